@@ -1,0 +1,71 @@
+using System;
+using System.Net;
+using System.IO;
+using Garnero.Services.Rest;
+
+namespace Garnero.Services.ContextStore.ContextStore
+{
+
+  /// <summary>
+  /// The receiver for data returned via the Garnero Context Store API
+  /// </summary>
+  internal class LorviniaSSOLoginReceiver : Receiver
+  {
+    string sessionToken;
+    private Action successCallback;
+    private string _fileFormat;
+    /// <summary>
+    /// The Lorvinia session token to identify a Lorvinia session
+    /// </summary>
+    public string SessionToken { get { return this.sessionToken; } }
+
+    /// <summary>
+    /// Default constructor
+    /// </summary>
+    public LorviniaSSOLoginReceiver()
+    {
+        // do nothing
+    }
+
+    /// <summary>
+    /// Initalises the new receiver with a callback
+    /// </summary>
+    /// <param name="successCallback"></param>
+    /// <param name="errorCallback"></param>
+    public LorviniaSSOLoginReceiver(Action successCallback, Action<RestException> errorCallback)
+        : base(errorCallback)
+    {
+      this.successCallback = successCallback;
+    }
+
+
+    /// <see cref="Receiver.ReadHeaders"/>
+    protected internal override void ReadHeaders(HttpWebResponse response)
+    {
+      this.sessionToken = response.Headers["LORVINIASessionToken"];
+    }
+
+    /// <see cref="Receiver.ReceiveBody"/>
+    protected internal override void ReceiveBody(Stream bodyStream)
+    {
+
+    }
+
+    /// <see cref="Receiver.Callback"/>
+    protected internal override void Callback()
+    {
+      this.successCallback();
+    }
+
+    protected internal override string ReadFileFormat()
+    {
+      if (this._fileFormat.ToLower().Contains("msg"))
+      {
+          return "msg";
+      }
+
+      return "eml";
+    }
+  }
+  
+}
