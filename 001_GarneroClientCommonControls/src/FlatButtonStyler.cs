@@ -65,7 +65,7 @@ namespace Garnero.Client.Common.Controls {
       button.MouseUp += ButtonOnMouseUp;
     }
 
-    public static void ApplyBorderless2013Style(ButtonBase button) {
+    public static void ApplyBorderless2013Style(this ButtonBase button) {
       // With a border size of 0 the border colour changes have nothing visible to paint.
       Apply2013Style(button, 0);
     }
@@ -101,7 +101,7 @@ namespace Garnero.Client.Common.Controls {
         Apply2013Style(button);
     }
 
-    public static void ApplyBorderless2013Style(params ButtonBase[] buttons) {
+    public static void ApplyBorderless2013Style(this ButtonBase[] buttons) {
       foreach (var button in buttons)
         ApplyBorderless2013Style(button);
     }
