@@ -17,7 +17,7 @@ namespace Garnero.Services.ContextStore
         /// </summary>
         string GetArtifactBinaryContent(string artifactId, System.IO.Stream downloadStream, ImpersonationSettings impersonationSettings = null, string containerId = null);
         RestMethodCall GetArtifactBinaryContentAsync(string artifactId, System.IO.Stream downloadStream, Action successCallback, Action<RestException> errorCallback = null, ImpersonationSettings impersonationSettings = null, string containerId = null);
-        void GetArtifactBinaryContentNew(string artifactId, System.IO.Stream downloadStream, string requestSource, string dmsIdentifier, ImpersonationSettings impersonationSettings = null);
+        void GetArtifactBinaryContentNew(string artifactId, System.IO.Stream downloadStream, string requestSource, string dmsIdentifier = null, ImpersonationSettings impersonationSettings = null);
         /// <summary>
         /// Breaks the naming pattern, with the suffix after Async. Code that finds methods by name
         /// must match it as it stands.
@@ -68,11 +68,11 @@ namespace Garnero.Services.ContextStore
         string GetHtmlRenditionOfEmail(string artifactId, ImpersonationSettings impersonationSettings = null);
         RestMethodCall GetHtmlRenditionOfEmailAsync(string artifactId, Action<string> successCallback, Action<RestException> errorCallback = null, ImpersonationSettings impersonationSettings = null);
         /// <summary>
-        /// Upload. contentHash goes with the stream, and callType, fileName and pendingContainerIds
-        /// are optional and sent as given; pendingContainerIds is a single string, not a list.
+        /// Upload. contentHash goes with the stream, and fileNamePart, contentType and
+        /// overrideHashValidation are optional and sent as given (named so by 003's callers).
         /// </summary>
-        void SetArtifactBinaryContent(string artifactId, string contentHash, System.IO.Stream uploadStream, ImpersonationSettings impersonationSettings = null, string callType = null, string fileName = null, string pendingContainerIds = null);
-        RestMethodCall SetArtifactBinaryContentAsync(string artifactId, string contentHash, System.IO.Stream uploadStream, Action successCallback, Action<RestException> errorCallback = null, ImpersonationSettings impersonationSettings = null, string callType = null, string fileName = null, string pendingContainerIds = null);
+        void SetArtifactBinaryContent(string artifactId, string contentHash, System.IO.Stream uploadStream, ImpersonationSettings impersonationSettings = null, string fileNamePart = null, string contentType = null, string overrideHashValidation = null);
+        RestMethodCall SetArtifactBinaryContentAsync(string artifactId, string contentHash, System.IO.Stream uploadStream, Action successCallback, Action<RestException> errorCallback = null, ImpersonationSettings impersonationSettings = null, string fileNamePart = null, string contentType = null, string overrideHashValidation = null);
         /// <summary>
         /// Size, date check and force-unlock flag are all strings. documentSize is given separately
         /// from the stream, so it must describe the stream's content.

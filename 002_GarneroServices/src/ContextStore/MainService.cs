@@ -6,7 +6,7 @@ using Garnero.Services.Rest;
 namespace Garnero.Services.ContextStore
 {
 	//A service for calling the rest service at the resource "main"
-	internal class MainService : LorviniaAuthenticatedService, IMainService, IRestService
+	internal partial class MainService : LorviniaAuthenticatedService, IMainService, IRestService
 	{
 
 		/// <summary>

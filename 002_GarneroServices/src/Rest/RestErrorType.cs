@@ -14,6 +14,7 @@ namespace Garnero.Services.Rest
 		AuthorizationError,
 		AccessForbidden,
 		ServiceError,
+		UnrecognisedUsernameOrPassword,
 
 		/// <summary>
 		/// UnknownError is kept last, so a new member placed above it shifts UnknownError's numeric

@@ -373,7 +373,8 @@ namespace Garnero.Services.Rest
             switch (statusCode)
             {
                 case HttpStatusCode.Unauthorized:
-                    return new RestException("Authorization failed.", RestErrorType.AuthorizationError, webResponse.StatusCode);
+                    // A 401 on a login route means the credentials were not recognised.
+                    return new RestException("Authorization failed.", path.StartsWith("LORVINIASession/") ? RestErrorType.UnrecognisedUsernameOrPassword : RestErrorType.AuthorizationError, webResponse.StatusCode);
                 case HttpStatusCode.Forbidden:
                     return new RestException("Access is Forbidden to this resource", RestErrorType.AccessForbidden, webResponse.StatusCode);
                 case HttpStatusCode.NotFound:
