@@ -1,0 +1,55 @@
+// Stand-in for the VSTO add-in and form-region base types (Microsoft.Office.Tools.AddInBase,
+// Microsoft.Office.Tools.Outlook.OutlookAddInBase, FormRegionControl, FormRegionBase).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Office.Tools.Ribbon;
+
+namespace Microsoft.Office.Tools {
+  /// <summary>The add-in's lifecycle; the host calls Start and Stop where Office would.</summary>
+  public abstract class AddInBase : Component {
+    public event EventHandler Startup;
+    public event EventHandler Shutdown;
+    protected virtual void Initialize() { }
+    protected virtual void FinishInitialization() { }
+    protected virtual void OnStartup() { Startup?.Invoke(this, EventArgs.Empty); }
+    protected virtual void OnShutdown() { Shutdown?.Invoke(this, EventArgs.Empty); }
+    /// <summary>The add-in's ribbons; the host shows their buttons.</summary>
+    protected virtual IRibbonExtension[] CreateRibbonObjects() { return new IRibbonExtension[0]; }
+    public IList<RibbonBase> Ribbons { get; private set; } = new List<RibbonBase>();
+
+    public void Start() {
+      Initialize(); FinishInitialization();
+      Ribbons = CreateRibbonObjects().OfType<RibbonBase>().ToList();
+      OnStartup();
+      foreach (var r in Ribbons) r.PerformLoad();
+    }
+    public void Stop() { OnShutdown(); Dispose(); }
+  }
+}
+
+namespace Microsoft.Office.Tools.Outlook {
+  public abstract class OutlookAddInBase : AddInBase {
+    /// <summary>The add-in's form regions; the host shows an explorer region in its reading-pane area.</summary>
+    protected virtual FormRegionControl[] CreateFormRegions() { return new FormRegionControl[0]; }
+    public IList<FormRegionControl> FormRegions { get; private set; } = new List<FormRegionControl>();
+    protected override void FinishInitialization() { FormRegions = CreateFormRegions().ToList(); }
+  }
+
+  /// <summary>A form region: a UserControl that the host places in a window for an item (null for an explorer region).</summary>
+  public class FormRegionControl : UserControl {
+    public event EventHandler FormRegionShowing;
+    public event EventHandler FormRegionClosed;
+    public object OutlookItem { get; private set; }
+    protected virtual void OnFormRegionShowing(EventArgs e) { FormRegionShowing?.Invoke(this, e); }
+    protected virtual void OnFormRegionClosed(EventArgs e) { FormRegionClosed?.Invoke(this, e); }
+    public void ShowIn(Control host, object item) {
+      OutlookItem = item; Dock = DockStyle.Fill; host.Controls.Add(this); OnFormRegionShowing(EventArgs.Empty);
+    }
+    public void CloseRegion() { Parent?.Controls.Remove(this); OnFormRegionClosed(EventArgs.Empty); }
+  }
+
+  public class FormRegionBase : FormRegionControl { }
+}
