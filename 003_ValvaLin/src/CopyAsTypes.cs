@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Garnero.Services.ContextStore;
-using ValvaLin.Helpers;
-using ValvaLin.UI;
 using log4net;
 using System.Collections.Concurrent;
 

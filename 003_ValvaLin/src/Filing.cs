@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
-using ValvaLin.Logging;
+using static ValvaLin.Logging;
 using Garnero.Services.Rest;
 using Garnero.Services.ContextStore;
 using LorviniaObject = Garnero.Services.ContextStore.LorviniaObject;

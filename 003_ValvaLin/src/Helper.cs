@@ -10,7 +10,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using Garnero.Client.Common.Util;
 using Garnero.Services.ContextStore;
 using Garnero.Services.Rest;
-using Logging;
+using static ValvaLin.Logging;
 using Microsoft.CSharp.RuntimeBinder;
 using ValvaLin.Properties;
 using ValvaLin.UserControls;

@@ -5,14 +5,9 @@ using Infragistics.Win.Misc;
 
 using ContextStore = Garnero.Services.ContextStore.ContextStore;
 using Garnero.Services.ContextStore;
-using QueryBuilder = Garnero.Services.ContextStore.QueryBuilder;
 using TreeNode = Garnero.Services.ContextStore.TreeNode;
-using UD;
-using ValvaLin.Helpers;
 using Microsoft.Office.Interop.Outlook;
 using Outlook = Microsoft.Office.Interop.Outlook;
-using ValvaLin.UI;
-using ManagedWinapi.Windows;
 using log4net;
 using Exception = System.Exception;
 

@@ -1,6 +1,4 @@
 using Garnero.Services.ContextStore;
-using ValvaLin.Helpers;
-using ValvaLin.UI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

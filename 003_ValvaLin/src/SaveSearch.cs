@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using ValvaLin.Forms;
-using ValvaLin.Logging;
+using static ValvaLin.Logging;
 using Garnero.Services.ContextStore;
 using Garnero.Services.Rest;
 using TreeNode = Garnero.Services.ContextStore.TreeNode;

@@ -92,7 +92,8 @@ namespace ValvaLin
             Global = 0,
             Context = 1,
             None = 2,
-            Folder = 3
+            Folder = 3,
+            CurrentArea = 4
         }
 
         public enum SearchTypes

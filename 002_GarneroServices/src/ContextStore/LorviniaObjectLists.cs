@@ -66,6 +66,8 @@ namespace Garnero.Services.ContextStore
     public class EmailAddressWithCountList : LorviniaObjectBaseList<EmailAddressWithCount> { }
     [XmlRoot(Namespace = "", ElementName = "emailDomains", IsNullable = false), XmlType(AnonymousType = true), ProtoContract]
     public class EmailDomainList : LorviniaObjectBaseList<EmailDomain> { }
+    [XmlRoot(Namespace = "", ElementName = "emailRecipients", IsNullable = false), XmlType(AnonymousType = true), ProtoContract]
+    public class EmailRecipientList : LorviniaObjectBaseList<EmailRecipient> { }
     [XmlRoot(Namespace = "", ElementName = "emailDomainWithCounts", IsNullable = false), XmlType(AnonymousType = true), ProtoContract]
     public class EmailDomainWithCountList : LorviniaObjectBaseList<EmailDomainWithCount> { }
     [XmlRoot(Namespace = "", ElementName = "errors", IsNullable = false), XmlType(AnonymousType = true), ProtoContract]

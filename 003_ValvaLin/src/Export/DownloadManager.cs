@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Threading.Tasks.Schedulers;
 using Garnero.Services.ContextStore;
-using Logging;
+using static ValvaLin.Logging;
 using ValvaLin.Model.Decorator;
 using System.IO;
 using ZetaLongPaths;

@@ -2,7 +2,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Garnero.Services.ContextStore;
 using ValvaLin.Extensions;
-using ValvaLin.Grid.Gui;
 using ValvaLin.Model;
 using ValvaLin.Model.Grid;
 using ValvaLin.UserControls;
@@ -190,7 +189,7 @@ namespace ValvaLin.Forms
 				this.label1.Text = "Workspaces :";
 				this._currentSubgroups.Clear();
 			}
-			Garnero.Services.ContextStore.TreeNode treeNode = ContextSelector.SelectTNode(true, System.IntPtr.Zero, null);
+			Garnero.Services.ContextStore.TreeNode treeNode = ContextSelector.SelectTNode(true, System.IntPtr.Zero);
 			// A cancelled pick returns null and is ignored. A folder already in the scope is not
 			// added twice.
 			if (treeNode != null && this._currentTreeNodes.All((Garnero.Services.ContextStore.TreeNode t) => t.ContainerId != treeNode.ContainerId))

@@ -605,7 +605,7 @@ namespace ValvaLin.Forms
 						// The first picked id is captured before the loop, so the reload callback
 						// can select it once LoadAllNodes finishes.
 						string first = kmContextPicker.SelectedContextContainerIds.First<string>();
-						string[] selectedContextContainerIds = kmContextPicker.SelectedContextContainerIds;
+						string[] selectedContextContainerIds = kmContextPicker.SelectedContextContainerIds.ToArray();
 						for (int i = 0; i < selectedContextContainerIds.Length; i++)
 						{
 							string id = selectedContextContainerIds[i];
@@ -760,7 +760,7 @@ namespace ValvaLin.Forms
 		}
 		private void InitializeComponent()
 		{
-			this.components = new Container();
+			this.components = new System.ComponentModel.Container();
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(ContextSelector));
 			this.imageList1 = new ImageList(this.components);
 			this.splitContainer1 = new SplitContainer();

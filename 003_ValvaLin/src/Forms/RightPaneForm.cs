@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTabs;
 using Garnero.Client.Common.Util;
 using Garnero.Services.ContextStore;
-using Logging;
+using static ValvaLin.Logging;
 using ValvaLin.Extensions;
 using ValvaLin.Forms.AdvancedSearch;
 using ValvaLin.Model.Grid;

@@ -19,7 +19,8 @@ namespace ValvaLin.Model
             ManagedDoc,
             Attachment,
             Link,
-            Embedded
+            Embedded,
+            VelviZo
         }
     }
 }

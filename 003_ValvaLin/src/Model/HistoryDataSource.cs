@@ -1,4 +1,3 @@
-using ipnet.winforms;
 using Infragistics.Win.UltraWinDataSource;
 using Garnero.Services.ContextStore;
 using System;

@@ -1,7 +1,7 @@
 namespace ValvaLin.Model
 {
   /// <summary>
-  /// Members take the values 0 to 6 in the order listed, so Reset is 0 and reordering them changes
+  /// Members take the values 0 to 7 in the order listed, so Reset is 0 and reordering them changes
   /// their values.
   /// </summary>
   public enum LoadStatus
@@ -12,6 +12,7 @@ namespace ValvaLin.Model
     Finished,
     BackingItemUpdated,
     Final,
-    BatchLoaded
+    BatchLoaded,
+    LOAD_START
   }
 }

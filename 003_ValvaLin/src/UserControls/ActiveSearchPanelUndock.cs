@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using ValvaLin.Event;
 using ValvaLin.Model.Grid;
 using ValvaLin.Properties;
 using IContainer = System.ComponentModel.IContainer;

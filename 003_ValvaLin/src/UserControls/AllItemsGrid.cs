@@ -907,7 +907,7 @@ namespace ValvaLin.UserControls
             {
                 using (var sfd = new SaveFileDialog())
                 {
-                    sfd.FileName = MakeValidFileName(_selectedEmailArtifact.Subject) + ".msg"; // Default file name
+                    sfd.FileName = Helper.MakeValidFileName(_selectedEmailArtifact.Subject) + ".msg"; // Default file name
 
                     DialogResult result = sfd.ShowDialog(); // Show the dialog.
                     Cursor = Cursors.WaitCursor;
@@ -1066,7 +1066,7 @@ namespace ValvaLin.UserControls
         /// </summary>
         private TreeNode GetDestinationTreeNode()
         {
-            var destinationTreeNode = Forms.ContextSelector.SelectTNode(false, Helper.GetOutlookIWin32Window(), null);
+            var destinationTreeNode = Forms.ContextSelector.SelectTNode(false, Helper.GetOutlookIWin32Window());
             return destinationTreeNode;
         }
 

@@ -4,7 +4,6 @@ using System.Reactive.Subjects;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinListView;
-using Garnero.Client.Common.Common;
 using Garnero.Services.ContextStore;
 using ValvaLin.Model.Grid;
 using log4net;

@@ -14,7 +14,7 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Garnero.Services.ContextStore;
-using Logging;
+using static ValvaLin.Logging;
 using ValvaLin.Extensions;
 using ValvaLin.Forms;
 using ValvaLin.Model;
@@ -90,7 +90,7 @@ namespace ValvaLin.UserControls
         {
             OnSelectedAttachedDocSubject = new Subject<AttachedDoc>();
             // The subscription is kept so that Dispose can detach it from the grid.
-            var rowChanges = Observable.FromEventPattern(ultraGrid1, "AfterSelectChange").Select(ev => ev);
+            var rowChanges = Observable.FromEventPattern<EventArgs>(ultraGrid1, "AfterSelectChange").Select(ev => ev);
             _activeRowObserver = rowChanges.Subscribe(OnActiveRow);
         }
 

@@ -5,7 +5,7 @@ using ValvaLin.Extensions;
 using Garnero.Services.ContextStore;
 using Garnero.Services.Rest;
 using ValvaLin.Properties;
-using Logging = ValvaLin.Ui.Logging;
+using Logging = ValvaLin.Logging;
 using System.Text.RegularExpressions;
 using System;
 

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using EQATEC.Analytics;
 using Infragistics.Win.UltraWinGrid;
 using Garnero.Services.ContextStore;
-using ValvaLin.Exceptions;
 using ValvaLin.Extensions;
 using ValvaLin.Forms;
 using ValvaLin.Forms.Export_Wizard;

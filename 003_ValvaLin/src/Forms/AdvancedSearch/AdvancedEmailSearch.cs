@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Garnero.Client.Common.Controls;
 using Garnero.Services.ContextStore;
-using ValvaLin.Interfaces;
+using TreeNode = Garnero.Services.ContextStore.TreeNode;
 using ValvaLin.Model;
 using ValvaLin.Model.Grid;
 using ValvaLin.UserControls;
@@ -457,7 +457,7 @@ namespace ValvaLin.Forms.AdvancedSearch
                 label8.Text = "Workspaces :"; 
                 _currentTreeNodes.Clear();
             }
-            var selectedTreeNode = ContextSelector.SelectTNode(true);
+            var selectedTreeNode = ContextSelector.SelectTNode(true, IntPtr.Zero);
             // A folder is added only once per ContainerId. A cancelled picker returns null and
             // adds nothing.
             if (selectedTreeNode != null &&

@@ -7,7 +7,7 @@ namespace ValvaLin.Model.Decorator
     using System.Linq;
     using Infragistics.Win.UltraWinGrid;
     using Garnero.Services.ContextStore;
-    using Logging;
+    using static ValvaLin.Logging;
     using ValvaLin.Forms;
     using Properties;
 

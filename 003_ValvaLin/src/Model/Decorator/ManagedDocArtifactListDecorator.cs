@@ -6,7 +6,7 @@ using Garnero.Services.ContextStore;
 using System.Windows.Forms;
 
 using Microsoft.Office.Interop.Outlook;
-using ValvaLin.Logging;
+using static ValvaLin.Logging;
 using ValvaLin.Word2;
 using Exception = System.Exception;
 using TreeNode = Garnero.Services.ContextStore.TreeNode;

@@ -6,8 +6,6 @@ using System.Reactive.Subjects;
 using System.Reactive.Threading.Tasks;
 using System.Threading;
 using Infragistics.Win.UltraWinDataSource;
-using ValvaLin.Model.Util;
-using Garnero.Client.Common.Data;
 using Garnero.Client.Common.Image;
 using Garnero.Services.ContextStore;
 using Garnero.Client.Common.Util;

@@ -1,4 +1,3 @@
-using Garnero.Services.Common.Tracking;
 using Garnero.Services.ContextStore;
 
 namespace ValvaLin.Services.Commands

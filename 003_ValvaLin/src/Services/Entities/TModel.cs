@@ -1,5 +1,5 @@
 using Garnero.Services.ContextStore;
-using Logging;
+using static ValvaLin.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
