@@ -58,7 +58,11 @@ namespace OutlookHost {
         window.StatusBar.Text = "No add-in: " + path + " is missing";
         return null;
       }
-      Type type = Assembly.LoadFrom(path).GetTypes().First(t => typeof(OutlookAddInBase).IsAssignableFrom(t) && !t.IsAbstract);
+      Type type = Assembly.LoadFrom(path).GetTypes().FirstOrDefault(t => typeof(OutlookAddInBase).IsAssignableFrom(t) && !t.IsAbstract);
+      if (type == null) {
+        window.StatusBar.Text = "No add-in class in " + path;
+        return null;
+      }
       var addIn = (OutlookAddInBase)Activator.CreateInstance(type);
       type.GetProperty("Application").SetValue(addIn, application);
       addIn.Start();
