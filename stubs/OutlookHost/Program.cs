@@ -20,11 +20,12 @@ namespace OutlookHost {
     [STAThread]
     public static int Main(string[] args) {
       if (args.Length < 1 || !Directory.Exists(args[0])) {
-        Console.Error.WriteLine("usage: OutlookHost.exe MAILBOX_FOLDER   (a folder of .eml/.msg files)");
+        Console.Error.WriteLine("usage: OutlookHost.exe MAILBOX_FOLDER [USER_ADDRESS]   (a folder of .eml/.msg files; the signed-in address)");
         return 2;
       }
       NativeShim.Install();
       var application = new Application();
+      if (args.Length > 1) application.Session.SetCurrentUser(args[1].Split('@')[0], args[1]);
       MAPIFolder inbox = application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
       foreach (var file in Directory.GetFiles(args[0]).Where(IsMail).OrderBy(f => f))
         MailFiles.AddToFolder(inbox, file);
@@ -65,7 +66,14 @@ namespace OutlookHost {
       }
       var addIn = (OutlookAddInBase)Activator.CreateInstance(type);
       type.GetProperty("Application").SetValue(addIn, application);
-      addIn.Start();
+      try {
+        addIn.Start();
+      } catch (System.Exception ex) {
+        // Outlook reports an add-in whose start-up throws, and goes on without it.
+        Console.Error.WriteLine(ex);
+        window.StatusBar.Text = "The add-in failed to start: " + ex.Message;
+        return null;
+      }
       foreach (var button in addIn.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items).OfType<Microsoft.Office.Tools.Ribbon.RibbonButton>())
         window.AddRibbonButton(button.Label, (s, e) => button.PerformClick());
       foreach (var region in addIn.FormRegions)

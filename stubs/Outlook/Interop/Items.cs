@@ -175,6 +175,7 @@ namespace Microsoft.Office.Interop.Outlook {
     public virtual string Name { get; set; } = "";
     public virtual string Address { get; set; } = "";
     public virtual string Type { get; set; } = "SMTP";
+    public virtual string ID { get; set; } = OutlookItem.NewEntryID();
     public virtual OlAddressEntryUserType AddressEntryUserType { get; set; } = OlAddressEntryUserType.olSmtpAddressEntry;
     public virtual ExchangeUser ExchangeUser { get; set; }
     public virtual ExchangeUser GetExchangeUser() { return ExchangeUser; }

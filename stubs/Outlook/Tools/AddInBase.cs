@@ -20,12 +20,15 @@ namespace Microsoft.Office.Tools {
     protected virtual IRibbonExtension[] CreateRibbonObjects() { return new IRibbonExtension[0]; }
     public IList<RibbonBase> Ribbons { get; private set; } = new List<RibbonBase>();
 
+    /// <summary>As Outlook does: start-up first, then the explorer's form regions and ribbons.</summary>
     public void Start() {
       Initialize(); FinishInitialization();
-      Ribbons = CreateRibbonObjects().OfType<RibbonBase>().ToList();
       OnStartup();
+      ShowExplorer();
+      Ribbons = CreateRibbonObjects().OfType<RibbonBase>().ToList();
       foreach (var r in Ribbons) r.PerformLoad();
     }
+    protected virtual void ShowExplorer() { }
     public void Stop() { OnShutdown(); Dispose(); }
   }
 }
@@ -35,7 +38,7 @@ namespace Microsoft.Office.Tools.Outlook {
     /// <summary>The add-in's form regions; the host shows an explorer region in its reading-pane area.</summary>
     protected virtual FormRegionControl[] CreateFormRegions() { return new FormRegionControl[0]; }
     public IList<FormRegionControl> FormRegions { get; private set; } = new List<FormRegionControl>();
-    protected override void FinishInitialization() { FormRegions = CreateFormRegions().ToList(); }
+    protected override void ShowExplorer() { FormRegions = CreateFormRegions().ToList(); }
   }
 
   /// <summary>A form region: a UserControl that the host places in a window for an item (null for an explorer region).</summary>

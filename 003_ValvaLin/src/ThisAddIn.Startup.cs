@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using Garnero.Services.ContextStore;
+using ValvaLin.Forms;
+using ValvaLin.Model;
+using ValvaLin.Services;
+using ValvaLin.Services.Entities;
+using ValvaLin.SqlCache;
+using Outlook = Microsoft.Office.Interop.Outlook;
+
+namespace ValvaLin
+{
+    /// <summary>
+    /// Start-up and shut-down: settings, logging, log on, roles, the tree model and cache, the
+    /// navigation panel (Engine), the Outlook events the add-in handles, and the background filer.
+    /// </summary>
+    public partial class ThisAddIn
+    {
+        public IEngine Engine { get; private set; }
+
+        private void ThisAddIn_Startup(object sender, EventArgs e)
+        {
+            Logging.ConfigureLog4Net();
+            Outlook.Explorer explorer = Application.ActiveExplorer();
+            Outlook.AddressEntry me = Application.Session.CurrentUser.AddressEntry;
+            Outlook.ExchangeUser exchangeUser = me.GetExchangeUser();
+            MyPrimarySmtpAddress = exchangeUser != null ? exchangeUser.PrimarySmtpAddress : me.Address;
+
+            LorviniaSessionService = new LorviniaSessionService(new LorviniaServerSettings
+            {
+                LocalUserUrl = VelviZoConfig.LocalUserServiceURL,
+                UserName = VelviZoConfig.LastLogin,
+                PassWord = VelviZoConfig.LastLoginPwd,
+                UserEmailAddress = MyPrimarySmtpAddress,
+                UserEntryID = me.ID
+            });
+            LorviniaSessionService.LogonResult logon = LorviniaSessionService.Initialise();
+            Logging.Log.InfoFormat("Logon: {0}", logon);
+            LorviniaOnline = logon == LorviniaSessionService.LogonResult.Sucsessfull;
+            isOffline = !LorviniaOnline;
+            LorviniaSession = LorviniaSessionService.LorviniaSession;
+
+            CacheController = new SqliteCacheController(LorviniaOnline);
+            if (LorviniaOnline)
+            {
+                CurrentUser = LorviniaSession.LoggedOnUser;
+                CacheController.SaveLorviniaSession(CurrentUser);
+                SetRoles();
+                if (LorviniaSessionService.UserEmailAddressList != null)
+                    AllMySmtpAddresses = LorviniaSessionService.UserEmailAddressList.Select(a => a.SmtpAddress).Concat(new[] { MyPrimarySmtpAddress }).Distinct().ToList();
+            }
+            else
+            {
+                CurrentUser = CacheController.ReadLorviniaSession(VelviZoConfig.LastLogin);
+            }
+            if (!AllMySmtpAddresses.Any()) AllMySmtpAddresses = new[] { MyPrimarySmtpAddress };
+            AllMyDomains = AllMySmtpAddresses.Where(a => a != null && a.Contains("@")).Select(a => a.Substring(a.IndexOf('@') + 1)).Distinct().ToList();
+            RecentSearchs.AddRange(CacheController.ReadRecentLookups());
+
+            ContextTreeModel = new TModel();
+            Engine = new Engine();
+            Engine.Startup(explorer.Caption);
+            Engine.ContainerSelected += (node, force) => SelectedTreeNode = node;
+            // Offline, the tree is read back from the cache, which holds one only after a session
+            // was once online.
+            if (LorviniaOnline || CurrentUser != null) ContextTreeModel.LoadAllNodes();
+
+            Application.ItemSend += Application_ItemSend;
+            Application.NewMailEx += Application_NewMailEx;
+            BackFiler.Instance.StartUp();
+        }
+
+        private void ThisAddIn_Shutdown(object sender, EventArgs e)
+        {
+            Application.ItemSend -= Application_ItemSend;
+            Application.NewMailEx -= Application_NewMailEx;
+            BackFiler.Instance.Shutdown();
+            if (Engine != null) Engine.Shutdown();
+        }
+
+        /// <summary>The roles are the names of the user's groups on the server.</summary>
+        private void SetRoles()
+        {
+            var roles = LorviniaSession.MainService.GetUserGroups(CurrentUser.Id).Select(g => g.Name).ToList();
+            IsSysAdmin = roles.Contains("SysAdmin");
+            IsAdmin = IsSysAdmin || roles.Contains("Admin");
+            IsAdhocCreator = roles.Contains("AdhocCreator");
+            IsContextCreator = roles.Contains("ContextCreator");
+            IsExporter = roles.Contains("Exporter");
+            IsShareExternal = roles.Contains("ShareExternal");
+            IsWorkspaceInvitationCreators = roles.Contains("WorkspaceInvitationCreators");
+            KMCategories = LorviniaSession.MainService.GetCategories("EMAIL");
+        }
+
+        /// <summary>
+        /// File on send: the workspace picker asks where the outgoing mail goes, or "Do Not File";
+        /// a mail filed to a workspace carries its subject tag out.
+        /// </summary>
+        private void Application_ItemSend(object item, ref bool cancel)
+        {
+            var mail = item as Outlook.MailItem;
+            if (mail == null || isOffline) return;
+            bool fileDelete = false, doNotFile = false;
+            TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, null, ref fileDelete, ref doNotFile);
+            Filing.SendAndDoNotFile = doNotFile;
+            if (destination == null) return;
+            Filing.FileMail(mail, destination);
+            SubjectTagging.AddSubjectTag(mail);
+        }
+
+        /// <summary>Incoming mail whose subject carries a workspace tag is filed there.</summary>
+        private void Application_NewMailEx(string entryIdCollection)
+        {
+            if (isOffline) return;
+            foreach (string entryId in entryIdCollection.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                SubjectTagging.FileEmailIfConatinsSubjectTags(entryId);
+        }
+    }
+}
