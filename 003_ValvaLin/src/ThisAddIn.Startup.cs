@@ -18,9 +18,14 @@ namespace ValvaLin
     {
         public IEngine Engine { get; private set; }
 
+        /// <summary>The REST client hands the results of its async calls to this thread through it.</summary>
+        private readonly System.Windows.Forms.Control _dispatcher = new System.Windows.Forms.Control();
+
         private void ThisAddIn_Startup(object sender, EventArgs e)
         {
             Logging.ConfigureLog4Net();
+            _dispatcher.CreateControl();
+            Garnero.Services.Rest.ThreadDispatcher.Initialize(_dispatcher);
             Outlook.Explorer explorer = Application.ActiveExplorer();
             Outlook.AddressEntry me = Application.Session.CurrentUser.AddressEntry;
             Outlook.ExchangeUser exchangeUser = me.GetExchangeUser();

@@ -40,7 +40,7 @@ namespace OutlookHost {
     public readonly ListView MailList = new ListView { View = System.Windows.Forms.View.Details, FullRowSelect = true, Dock = DockStyle.Fill, HideSelection = false };
     public readonly Panel ReadingPane = new Panel { Dock = DockStyle.Right, Width = 520 };
     public readonly Label StatusBar = new StatusBarPane { Name = "msctls_statusbar32", Dock = DockStyle.Bottom, Height = 22, BorderStyle = BorderStyle.Fixed3D };
-    public readonly ToolStrip Ribbon = new ToolStrip { Dock = DockStyle.Top };
+    public readonly ToolStrip Ribbon = new ToolStrip { Dock = DockStyle.Top, LayoutStyle = ToolStripLayoutStyle.Flow };
     readonly Explorer explorer;
 
     public ExplorerWindow(Application application) {

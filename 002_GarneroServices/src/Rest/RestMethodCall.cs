@@ -210,100 +210,112 @@ namespace Garnero.Services.Rest
 
             StartTimeout();
 
-            // GET sends no body. Every other method, including DELETE, opens a request stream
-            // first.
-            if (method == "GET")
+            // Mono's HttpWebRequest completes through the caller's SynchronizationContext, which a
+            // user-interface thread blocked in ExecuteSynchronous never runs. The request starts
+            // without one, so its callbacks run on the thread pool as they do on .NET Framework.
+            var callerContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
             {
-                SetState(State.WaitingForResponse);
-                webRequest.BeginGetResponse(getResponseResult =>
+                // GET sends no body. Every other method, including DELETE, opens a request stream
+                // first.
+                if (method == "GET")
                 {
-                    StopTimeout();
-                    SetState(State.ReceivingResponse);
-                    try
+                    SetState(State.WaitingForResponse);
+                    webRequest.BeginGetResponse(getResponseResult =>
                     {
-                        using (var response = (HttpWebResponse)webRequest.EndGetResponse(getResponseResult))
+                        StopTimeout();
+                        SetState(State.ReceivingResponse);
+                        try
                         {
-                            receiver.ReadHeaders(response);
-                            // A non-200 success status, such as 204, still reaches the success
-                            // callback, but without a body having been read.
-                            if (response.StatusCode == HttpStatusCode.OK)
+                            using (var response = (HttpWebResponse)webRequest.EndGetResponse(getResponseResult))
                             {
-                                using (var responseBodyStream = response.GetResponseStream())
+                                receiver.ReadHeaders(response);
+                                // A non-200 success status, such as 204, still reaches the success
+                                // callback, but without a body having been read.
+                                if (response.StatusCode == HttpStatusCode.OK)
                                 {
-                                    receiver.ReceiveBody(responseBodyStream);
+                                    using (var responseBodyStream = response.GetResponseStream())
+                                    {
+                                        receiver.ReceiveBody(responseBodyStream);
                                     
+                                    }
+                                }
+                                if (!calledSynchronously)
+                                {
+                                    ThreadDispatcher.Execute(() => receiver.Callback());
                                 }
                             }
-                            if (!calledSynchronously)
-                            {
-                                ThreadDispatcher.Execute(() => receiver.Callback());
-                            }
                         }
-                    }
-                    catch (Exception exception)
-                    {
-                        // A timed-out or aborted request ends up here as a WebException.
-                        HandleException(exception);
-                    }
-                    SetState(State.Completed);
-                    // Set even after an error, so that ExecuteSynchronous always returns.
-                    completed.Set();
-                }, null);
-            }
-            else
-            {
-                SetState(State.Connecting);
-                webRequest.BeginGetRequestStream(getRequestStreamResult =>
+                        catch (Exception exception)
+                        {
+                            // A timed-out or aborted request ends up here as a WebException.
+                            HandleException(exception);
+                        }
+                        SetState(State.Completed);
+                        // Set even after an error, so that ExecuteSynchronous always returns.
+                        completed.Set();
+                    }, null);
+                }
+                else
                 {
-                    // The timeout is stopped once the stream is open, so sending the body and
-                    // waiting for the response are not time-limited.
-                    StopTimeout();
-                    SetState(State.SendingRequest);
-                    try
+                    SetState(State.Connecting);
+                    webRequest.BeginGetRequestStream(getRequestStreamResult =>
                     {
-                        using (var requestBodyStream = webRequest.EndGetRequestStream(getRequestStreamResult))
+                        // The timeout is stopped once the stream is open, so sending the body and
+                        // waiting for the response are not time-limited.
+                        StopTimeout();
+                        SetState(State.SendingRequest);
+                        try
                         {
-                            sender.SendBody(requestBodyStream);
-                        }
-                        SetState(State.WaitingForResponse);
-                        webRequest.BeginGetResponse(getResponseResult =>
-                        {
-                            SetState(State.ReceivingResponse);
-                            try
+                            using (var requestBodyStream = webRequest.EndGetRequestStream(getRequestStreamResult))
                             {
-                                using (var response = (HttpWebResponse)webRequest.EndGetResponse(getResponseResult))
+                                sender.SendBody(requestBodyStream);
+                            }
+                            SetState(State.WaitingForResponse);
+                            webRequest.BeginGetResponse(getResponseResult =>
+                            {
+                                SetState(State.ReceivingResponse);
+                                try
                                 {
-                                    receiver.ReadHeaders(response);
-                                    if (response.StatusCode == HttpStatusCode.OK)
+                                    using (var response = (HttpWebResponse)webRequest.EndGetResponse(getResponseResult))
                                     {
-                                        using (var responseBodyStream = response.GetResponseStream())
+                                        receiver.ReadHeaders(response);
+                                        if (response.StatusCode == HttpStatusCode.OK)
                                         {
-                                            receiver.ReceiveBody(responseBodyStream);
-                                            if (responseBodyStream != null) responseBodyStream.Close();
+                                            using (var responseBodyStream = response.GetResponseStream())
+                                            {
+                                                receiver.ReceiveBody(responseBodyStream);
+                                                if (responseBodyStream != null) responseBodyStream.Close();
+                                            }
+                                        }
+                                        if (!calledSynchronously)
+                                        {
+                                            ThreadDispatcher.Execute(() => receiver.Callback());
                                         }
                                     }
-                                    if (!calledSynchronously)
-                                    {
-                                        ThreadDispatcher.Execute(() => receiver.Callback());
-                                    }
                                 }
-                            }
-                            catch (Exception exception)
-                            {
-                                HandleException(exception);
-                            }
-                            SetState(State.Completed); 
-                            completed.Set();
-                        }, null);
-                    }
-                    catch (Exception exception)
-                    {
-                        // When sending fails, completed is set only by RaiseException in
-                        // synchronous mode; an asynchronous caller waiting on WaitHandle is never
-                        // signalled.
-                        HandleException(exception);
-                    }
-                }, null);
+                                catch (Exception exception)
+                                {
+                                    HandleException(exception);
+                                }
+                                SetState(State.Completed); 
+                                completed.Set();
+                            }, null);
+                        }
+                        catch (Exception exception)
+                        {
+                            // When sending fails, completed is set only by RaiseException in
+                            // synchronous mode; an asynchronous caller waiting on WaitHandle is never
+                            // signalled.
+                            HandleException(exception);
+                        }
+                    }, null);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(callerContext);
             }
         }
 
