@@ -42,7 +42,6 @@ namespace ValvaLin
             _navPanel.NavCollapseEvent += () => { if (ContentPaneVisibilityChanged != null) ContentPaneVisibilityChanged(this, false); };
             _navPanel.NavExpandEvent += () => { if (ContentPaneVisibilityChanged != null) ContentPaneVisibilityChanged(this, true); };
             _navPanel.Add2Outlook(caption);
-            Globals.ThisAddIn.treeView1 = _lookUp.Controls.Find("contextTreeView", true).OfType<TreeView>().FirstOrDefault() ?? Globals.ThisAddIn.treeView1;
         }
 
         public void Shutdown()

@@ -293,6 +293,7 @@ namespace ValvaLin.UserControls
         public void SetContainer(TreeNode treeNode, bool forceRefresh = false)
         {
 
+            var previousTreeNode = _currentTreeNode;
             _currentTreeNode = treeNode;
             contextPathLabel.Text = treeNode.ContainerFolderPath;
 
@@ -308,7 +309,7 @@ namespace ValvaLin.UserControls
             {
                 if (CheckReadItemsPermission())
                 {
-                    if (_currentTreeNode != null && _currentTreeNode.ContainerId == treeNode.ContainerId && !forceRefresh) return;
+                    if (previousTreeNode != null && previousTreeNode.ContainerId == treeNode.ContainerId && !forceRefresh) return;
 
                     _gridController.SetContainer(_currentTreeNode, null);
                     return;

@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using LorviniaStandIn;
+using Microsoft.Office.Interop.Outlook;
+using OutlookHost;
+using ValvaLin;
+using Xunit;
+using Application = Microsoft.Office.Interop.Outlook.Application;
+
+namespace ValvaLin.Tests.Jobs {
+  /// <summary>Every test that starts the add-in runs in this collection, one at a time.</summary>
+  [CollectionDefinition("AddIn", DisableParallelization = true)]
+  public class AddInCollection { }
+
+  /// <summary>
+  /// The add-in as the host example starts it: the server replacement in-process on a free
+  /// loopback port, the Outlook stand-in with a mailbox, the explorer window on its own UI
+  /// thread, and ThisAddIn loaded and started with the settings pointing at the server.
+  /// </summary>
+  public sealed class AddInSession : IDisposable {
+    public readonly LorviniaStandInServer Server = new LorviniaStandInServer();
+    public readonly string Folder = Path.Combine(Path.GetTempPath(), "valvalin-" + Guid.NewGuid().ToString("N"));
+    public Application Outlook { get; private set; }
+    public ExplorerWindow Window { get; private set; }
+    public ThisAddIn AddIn { get; private set; }
+    readonly Thread ui;
+
+    public AddInSession(string user = "alice", string password = "alice-pw", params string[] mails) {
+      Directory.CreateDirectory(Folder);
+      Server.Start(LorviniaStandInServer.FreePort(), Path.Combine(Folder, "data.xml"));
+      VelviZoConfig.LocalUserServiceURL = Server.Url;
+      VelviZoConfig.LastLogin = user;
+      VelviZoConfig.LastLoginPwd = password;
+      var ready = new ManualResetEvent(false);
+      System.Exception failure = null;
+      ui = new Thread(() => {
+        try {
+          NativeShim.Install();
+          Outlook = new Application();
+          Outlook.Session.SetCurrentUser(user, user + "@lorvinia.test");
+          MAPIFolder inbox = Outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
+          for (int i = 0; i < mails.Length; i++) {
+            string path = Path.Combine(Folder, "mail" + i + ".eml");
+            File.WriteAllText(path, mails[i]);
+            MailFiles.AddToFolder(inbox, path);
+          }
+          Window = new ExplorerWindow(Outlook);
+          Window.Shown += (s, e) => {
+            try { Window.ShowFolder(); AddIn = (ThisAddIn)Program.LoadAddIn(Outlook, Window); } catch (System.Exception ex) { failure = ex; }
+            ready.Set();
+          };
+          System.Windows.Forms.Application.Run(Window);
+        } catch (System.Exception ex) { failure = ex; ready.Set(); }
+      });
+      ui.SetApartmentState(ApartmentState.STA);
+      ui.Start();
+      Assert.True(ready.WaitOne(60000), "the host did not start");
+      if (failure != null) throw new InvalidOperationException("the host failed to start", failure);
+    }
+
+    public T Ui<T>(Func<T> f) { return (T)Window.Invoke(f); }
+    public void Ui(System.Action a) { Window.Invoke(a); }
+
+    /// <summary>Waits, with the UI thread free, until the condition holds on it.</summary>
+    public bool WaitFor(Func<bool> condition, int milliseconds = 20000) {
+      var end = DateTime.UtcNow.AddMilliseconds(milliseconds);
+      while (DateTime.UtcNow < end) {
+        if (Ui(condition)) return true;
+        Thread.Sleep(100);
+      }
+      return false;
+    }
+
+    public void Dispose() {
+      try { if (Window != null) Ui(() => Window.Close()); } catch (System.Exception) { }
+      ui.Join(20000);
+      Server.Stop();
+      try { Directory.Delete(Folder, true); } catch (IOException) { }
+    }
+  }
+}
