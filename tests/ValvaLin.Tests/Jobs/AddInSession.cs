@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using LorviniaStandIn;
@@ -71,6 +72,12 @@ namespace ValvaLin.Tests.Jobs {
         Thread.Sleep(100);
       }
       return false;
+    }
+
+    /// <summary>The node of the loaded workspace tree with this name.</summary>
+    public Garnero.Services.ContextStore.TreeNode Node(string name) {
+      Assert.True(WaitFor(() => ThisAddIn.ContextTreeModel.GetNodes() != null && ThisAddIn.ContextTreeModel.GetNodes().Any(n => n.Name == name)), "no node " + name);
+      return Ui(() => ThisAddIn.ContextTreeModel.GetNodes().First(n => n.Name == name));
     }
 
     public void Dispose() {
