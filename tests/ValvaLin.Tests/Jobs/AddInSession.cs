@@ -34,6 +34,9 @@ namespace ValvaLin.Tests.Jobs {
       VelviZoConfig.LocalUserServiceURL = Server.Url;
       VelviZoConfig.LastLogin = user;
       VelviZoConfig.LastLoginPwd = password;
+      // The session's cache is its own, so runs side by side do not share one SQLite file.
+      ValvaLin.Properties.Settings.Default.CacheLocation = Folder;
+      VelviZoConfig.LocalCacheLocation = Path.Combine(Folder, "GarneRo", "sql_cache.sqlite");
       var ready = new ManualResetEvent(false);
       System.Exception failure = null;
       ui = new Thread(() => {
