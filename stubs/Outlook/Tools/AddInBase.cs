@@ -49,7 +49,15 @@ namespace Microsoft.Office.Tools.Outlook {
     protected virtual void OnFormRegionShowing(EventArgs e) { FormRegionShowing?.Invoke(this, e); }
     protected virtual void OnFormRegionClosed(EventArgs e) { FormRegionClosed?.Invoke(this, e); }
     public void ShowIn(Control host, object item) {
-      OutlookItem = item; Dock = DockStyle.Fill; host.Controls.Add(this); OnFormRegionShowing(EventArgs.Empty);
+      OutlookItem = item; Dock = DockStyle.Fill; host.Controls.Add(this);
+      // As Outlook does, the region's windows are all made on this (the UI) thread, hidden tab pages
+      // included; Mono otherwise makes a hidden control's window on the first thread that shows it.
+      CreateWindows(this);
+      OnFormRegionShowing(EventArgs.Empty);
+    }
+    static void CreateWindows(Control control) {
+      var handle = control.Handle;
+      foreach (Control child in control.Controls) CreateWindows(child);
     }
     public void CloseRegion() { Parent?.Controls.Remove(this); OnFormRegionClosed(EventArgs.Empty); }
   }

@@ -83,6 +83,17 @@ namespace ValvaLin.Tests.Jobs {
       return Ui(() => ThisAddIn.ContextTreeModel.GetNodes().First(n => n.Name == name));
     }
 
+    /// <summary>Selects the first node of the docked tree with this text, as a click does.</summary>
+    public void Select(string text) {
+      Func<System.Windows.Forms.TreeNode> find = () => Flatten(AddIn.treeView1.Nodes).FirstOrDefault(n => n.Text == text);
+      Assert.True(WaitFor(() => find() != null), "no tree node " + text);
+      Ui(() => { var node = find(); node.EnsureVisible(); AddIn.treeView1.SelectedNode = node; });
+    }
+
+    static System.Collections.Generic.IEnumerable<System.Windows.Forms.TreeNode> Flatten(TreeNodeCollection nodes) {
+      return nodes.Cast<System.Windows.Forms.TreeNode>().SelectMany(n => new[] { n }.Concat(Flatten(n.Nodes)));
+    }
+
     public void Dispose() {
       try { if (Window != null) Ui(() => Window.Close()); } catch (System.Exception) { }
       ui.Join(20000);
