@@ -20,13 +20,48 @@ namespace ValvaLin.Tests.Jobs {
   /// loopback port, the Outlook stand-in with a mailbox, the explorer window on its own UI
   /// thread, and ThisAddIn loaded and started with the settings pointing at the server.
   /// </summary>
+  /// <summary>
+  /// The one UI thread of the test process, where every session's windows live. Mono's
+  /// WindowsFormsSynchronizationContext marshals through one control made by whichever thread first
+  /// touched WinForms (here perhaps a test thread that never pumps), so this thread has a context of
+  /// its own that marshals to it.
+  /// </summary>
+  static class UiThread {
+    static Control invoker;
+
+    sealed class InvokerContext : SynchronizationContext {
+      public override void Send(SendOrPostCallback d, object state) { invoker.Invoke(d, state); }
+      public override void Post(SendOrPostCallback d, object state) { invoker.BeginInvoke(d, state); }
+      public override SynchronizationContext CreateCopy() { return this; }
+    }
+
+    public static void Run(System.Action action) {
+      lock (typeof(UiThread)) {
+        if (invoker == null) {
+          var started = new ManualResetEvent(false);
+          var thread = new Thread(() => {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            invoker = new Control();
+            invoker.CreateControl();
+            SynchronizationContext.SetSynchronizationContext(new InvokerContext());
+            started.Set();
+            System.Windows.Forms.Application.Run();
+          }) { IsBackground = true };
+          thread.SetApartmentState(ApartmentState.STA);
+          thread.Start();
+          started.WaitOne();
+        }
+      }
+      invoker.Invoke(action);
+    }
+  }
+
   public sealed class AddInSession : IDisposable {
     public readonly LorviniaStandInServer Server = new LorviniaStandInServer();
     public readonly string Folder = Path.Combine(Path.GetTempPath(), "valvalin-" + Guid.NewGuid().ToString("N"));
     public Application Outlook { get; private set; }
     public ExplorerWindow Window { get; private set; }
     public ThisAddIn AddIn { get; private set; }
-    readonly Thread ui;
 
     public AddInSession(string user = "alice", string password = "alice-pw", params string[] mails) {
       Directory.CreateDirectory(Folder);
@@ -39,27 +74,24 @@ namespace ValvaLin.Tests.Jobs {
       VelviZoConfig.LocalCacheLocation = Path.Combine(Folder, "GarneRo", "sql_cache.sqlite");
       var ready = new ManualResetEvent(false);
       System.Exception failure = null;
-      ui = new Thread(() => {
-        try {
-          NativeShim.Install();
-          Outlook = new Application();
-          Outlook.Session.SetCurrentUser(user, user + "@lorvinia.test");
-          MAPIFolder inbox = Outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
-          for (int i = 0; i < mails.Length; i++) {
-            string path = Path.Combine(Folder, "mail" + i + ".eml");
-            File.WriteAllText(path, mails[i]);
-            MailFiles.AddToFolder(inbox, path);
-          }
-          Window = new ExplorerWindow(Outlook);
-          Window.Shown += (s, e) => {
-            try { Window.ShowFolder(); AddIn = (ThisAddIn)Program.LoadAddIn(Outlook, Window); } catch (System.Exception ex) { failure = ex; }
-            ready.Set();
-          };
-          System.Windows.Forms.Application.Run(Window);
-        } catch (System.Exception ex) { failure = ex; ready.Set(); }
+      UiThread.Run(() => {
+        NativeShim.Install();
+        Application.CurrentSession = StandInObject.Create<NameSpace>();
+        Outlook = new Application();
+        Outlook.Session.SetCurrentUser(user, user + "@lorvinia.test");
+        MAPIFolder inbox = Outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
+        for (int i = 0; i < mails.Length; i++) {
+          string path = Path.Combine(Folder, "mail" + i + ".eml");
+          File.WriteAllText(path, mails[i]);
+          MailFiles.AddToFolder(inbox, path);
+        }
+        Window = new ExplorerWindow(Outlook);
+        Window.Shown += (s, e) => {
+          try { Window.ShowFolder(); AddIn = (ThisAddIn)Program.LoadAddIn(Outlook, Window); } catch (System.Exception ex) { failure = ex; }
+          ready.Set();
+        };
+        Window.Show();
       });
-      ui.SetApartmentState(ApartmentState.STA);
-      ui.Start();
       Assert.True(ready.WaitOne(60000), "the host did not start");
       if (failure != null) throw new InvalidOperationException("the host failed to start", failure);
     }
@@ -95,8 +127,7 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     public void Dispose() {
-      try { if (Window != null) Ui(() => Window.Close()); } catch (System.Exception) { }
-      ui.Join(20000);
+      try { if (Window != null) Ui(() => { if (AddIn != null) AddIn.Stop(); Window.Close(); }); } catch (System.Exception) { }
       Server.Stop();
       try { Directory.Delete(Folder, true); } catch (IOException) { }
     }
