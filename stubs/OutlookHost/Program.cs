@@ -26,6 +26,7 @@ namespace OutlookHost {
       NativeShim.Install();
       var application = new Application();
       if (args.Length > 1) application.Session.SetCurrentUser(args[1].Split('@')[0], args[1]);
+      AddDefaultCategories(application.Session);
       MAPIFolder inbox = application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
       foreach (var file in Directory.GetFiles(args[0]).Where(IsMail).OrderBy(f => f))
         MailFiles.AddToFolder(inbox, file);
@@ -49,6 +50,17 @@ namespace OutlookHost {
       }));
       System.Windows.Forms.Application.Run(window);
       return 0;
+    }
+
+    /// <summary>Outlook's colour categories of a new profile, once per session.</summary>
+    public static void AddDefaultCategories(NameSpace session) {
+      if (session.Categories.Count > 0) return;
+      session.Categories.Add("Red Category", OlCategoryColor.olCategoryColorRed);
+      session.Categories.Add("Orange Category", OlCategoryColor.olCategoryColorOrange);
+      session.Categories.Add("Yellow Category", OlCategoryColor.olCategoryColorYellow);
+      session.Categories.Add("Green Category", OlCategoryColor.olCategoryColorGreen);
+      session.Categories.Add("Blue Category", OlCategoryColor.olCategoryColorBlue);
+      session.Categories.Add("Purple Category", OlCategoryColor.olCategoryColorPurple);
     }
 
     /// <summary>Creates the add-in's ThisAddIn, hands it the Application and starts it, then shows
