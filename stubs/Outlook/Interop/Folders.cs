@@ -141,11 +141,12 @@ namespace Microsoft.Office.Interop.Outlook {
     public virtual int Count { get { return list.Count; } }
     public virtual ViewField this[object Index] { get { return Index is string s ? list.FirstOrDefault(v => v.ViewXMLSchemaName.EndsWith(s)) : list[Convert.ToInt32(Index) - 1]; } }
     public virtual ViewField Add(string PropertyName) { return Insert(PropertyName, list.Count + 1); }
-    /// <summary>Only a user-defined property of the folder, or a schema name, can become a column.</summary>
+    /// <summary>Only a user-defined property of the folder, or a schema name, can become a column, and only once.</summary>
     public virtual ViewField Insert(string PropertyName, object Index) {
       string schema = PropertyName.Contains(":") ? PropertyName
         : folder.UserDefinedProperties.Find(PropertyName) != null ? UserPropertySchema + PropertyName
         : throw new COMException("The property \"" + PropertyName + "\" does not exist.", unchecked((int)0x80020009));
+      if (list.Any(v => v.ViewXMLSchemaName == schema)) throw new COMException("The property \"" + PropertyName + "\" is already in the view.", unchecked((int)0x80020009));
       var v = Field(schema); list.Insert(Math.Min(Math.Max(Convert.ToInt32(Index) - 1, 0), list.Count), v); return v;
     }
     public virtual void Remove(object Index) { list.Remove(this[Index]); }
