@@ -261,6 +261,9 @@ namespace ValvaLin.SqlCache
             artifacts.AddSubType(70, typeof(EmailArtifact));
             artifacts.AddSubType(80, typeof(ManagedDocArtifact));
             containers.AddSubType(90, typeof(Context));
+            // A workspace folder arrives as a ContextFolder (Container's XmlInclude), in a folder's
+            // own state and in its artifacts' Containers; without it those rows cannot be saved.
+            containers.AddSubType(91, typeof(ContextFolder));
 
             _compileModel = model.Compile();
         }
