@@ -27,7 +27,8 @@ namespace ValvaLin.Ribbon
                 Button("File PC Folder", Filing.FileWindowsFolder));
             Group(tab, "Mail",
                 Button("New Mail", () => { if (ThisAddIn.SelectedTreeNode != null) Launcher.NewMail(ThisAddIn.SelectedTreeNode); }),
-                Button("Categories", PickCategories));
+                Button("Categories", PickCategories),
+                Button("Delete Mail", DeleteSelectedMail));
             Group(tab, "Panes",
                 Button("Attachments", () => ShowPane(new AttachmentPane(), "Attachments")),
                 Button("Attachment Cart", () => ShowPane(new AttachmentCart(), "Attachment Cart")),
@@ -74,6 +75,18 @@ namespace ValvaLin.Ribbon
                     mail.Save();
                 }
             }
+        }
+
+        /// <summary>Moves the selected mails to Deleted Items, unless one still has to be filed first.</summary>
+        private static void DeleteSelectedMail()
+        {
+            if (Helper.SelectionIncludesUnfiledMail())
+            {
+                Helper.WarnThatUnfiledMailIsInSelection();
+                return;
+            }
+            foreach (Outlook.MailItem mail in Globals.ThisAddIn.Application.ActiveExplorer().Selection.OfType<Outlook.MailItem>().ToList())
+                Helper.DeleteMailItemFromEntryID(mail.EntryID);
         }
 
         private static void ShowPane(Control pane, string title)
