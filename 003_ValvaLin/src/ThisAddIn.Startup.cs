@@ -105,6 +105,14 @@ namespace ValvaLin
         {
             var mail = item as Outlook.MailItem;
             if (mail == null || isOffline) return;
+            // A reply, forward or Send As started from the add-in is audited as it goes.
+            string action = mail.GetMAPIProperty(Constants.MAPI_LORVINIA_ACTION_TYPE);
+            if (action == Constants.LORVINIA_ACTION_REPLY || action == Constants.LORVINIA_ACTION_REPLYALL || action == Constants.LORVINIA_ACTION_FORWARD)
+                AuditHelper.AddLogsForReplyReplyAllForward(mail);
+            else if (action == Constants.LORVINIA_ACTION_EMAIL_DETAILS)
+                AuditHelper.AddLogsForEmailDetails(mail);
+            else
+                AuditHelper.AddLogsForSendAs(mail);
             bool fileDelete = false, doNotFile = false;
             TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, null, ref fileDelete, ref doNotFile);
             Filing.SendAndDoNotFile = doNotFile;

@@ -572,9 +572,12 @@ namespace LorviniaStandIn
         Resp AuditOne<T>(Req q, string other, string type) where T : Artifact
         {
             var a = q.Read<T>();
-            var id = S.Artifact(a.Id) != null ? a.Id : other;
-            Need(S.Artifact(id ?? ""), "Artifact");
-            Audit(q, id, type, q["sourceContainer"] ?? other);
+            // A mail being sent has no id yet: it is audited on the parent it names (an artifact, or the
+            // container a reply was started from) or, for a Send As, on each artifact it carries.
+            var sent = (a as EmailArtifact)?.AttachedDocs;
+            var ids = S.Artifact(a.Id) != null ? new[] { a.Id } : other == null && sent != null ? sent.Select(d => d.AttachedDocId).ToArray() : new[] { other };
+            foreach (var id in ids) Need((object)S.Artifact(id ?? "") ?? S.Container(id ?? ""), "Artifact " + id);
+            foreach (var id in ids) Audit(q, id, type, q["sourceContainer"] ?? other);
             return Saved(Resp.Ok());
         }
 
