@@ -27,6 +27,9 @@ namespace ValvaLin
 
         public ContextLookUpControl LookUpControl { get { return _lookUp; } }
 
+        /// <summary>The add-in's text in Outlook's status bar (nothing in the add-in sets one yet).</summary>
+        public StatusPanel StatusPanel { get; private set; }
+
         public void Startup(string caption)
         {
             _navPanel = new NavPanel { Name = "NavPanel", Height = _maximumHeight };
@@ -42,6 +45,8 @@ namespace ValvaLin
             _navPanel.NavCollapseEvent += () => { if (ContentPaneVisibilityChanged != null) ContentPaneVisibilityChanged(this, false); };
             _navPanel.NavExpandEvent += () => { if (ContentPaneVisibilityChanged != null) ContentPaneVisibilityChanged(this, true); };
             _navPanel.Add2Outlook(caption);
+            StatusPanel = new StatusPanel();
+            StatusPanel.Add2Outlook(caption);
         }
 
         public void Shutdown()
