@@ -30,6 +30,8 @@ namespace ValvaLin
             Outlook.AddressEntry me = Application.Session.CurrentUser.AddressEntry;
             Outlook.ExchangeUser exchangeUser = me.GetExchangeUser();
             MyPrimarySmtpAddress = exchangeUser != null ? exchangeUser.PrimarySmtpAddress : me.Address;
+            // The add-in's shared Redemption session, on Outlook's own MAPI logon (nothing set it).
+            RedemptionSession = new Redemption.RDOSession { MAPIOBJECT = Application.Session.MAPIOBJECT };
 
             LorviniaSessionService = new LorviniaSessionService(new LorviniaServerSettings
             {
