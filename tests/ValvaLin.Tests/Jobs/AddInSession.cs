@@ -84,6 +84,8 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     public void Dispose() {
+      // As the host does on closing: the add-in stops, so its handlers of Outlook's (process-wide) events go.
+      try { if (AddIn != null) Ui(() => AddIn.Stop()); } catch (System.Exception) { }
       try { if (Window != null) Ui(() => Window.Close()); } catch (System.Exception) { }
       ui.Join(20000);
       Server.Stop();
