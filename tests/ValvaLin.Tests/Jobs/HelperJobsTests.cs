@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Garnero.Client.Common.Controls;
 using Microsoft.Office.Interop.Outlook;
@@ -72,7 +73,7 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     [Fact]
-    public void ApplyViewsGivesEveryMailFolderTheLorviniaFieldsAndOneLorviniaColumn() {
+    public void ApplyViewsGivesEveryMailFolderOfTheUsersMailboxTheLorviniaFieldsAndOneLorviniaColumn() {
       using (var s = new AddInSession()) {
         var session = s.Outlook.Session;
         MAPIFolder inbox = s.Ui(() => session.GetDefaultFolder(OlDefaultFolders.olFolderInbox)), sent = s.Ui(() => session.GetDefaultFolder(OlDefaultFolders.olFolderSentMail));
@@ -90,28 +91,18 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Null(s.Ui(() => inbox.UserDefinedProperties.Find("KM")));
         Assert.Equal(Prop + "LORVINIA", s.Ui(() => ((TableView)inbox.CurrentView).ViewFields[2].ViewXMLSchemaName));
 
-        // The current folder and a newly made folder get the view on their own.
+        // The current folder and a new folder get the view on their own; a folder of a mailbox outside
+        // the user's mail domains does not.
         s.Ui(() => {
-          MAPIFolder current = inbox.Folders.Add("Current " + Guid.NewGuid()), fresh = inbox.Folders.Add("New " + Guid.NewGuid());
+          MAPIFolder current = inbox.Folders.Add("Current " + Guid.NewGuid()), fresh = inbox.Folders.Add("New " + Guid.NewGuid()), other = inbox.Folders.Add("Other " + Guid.NewGuid());
           s.Outlook.ActiveExplorer().CurrentFolder = current;
           try {
             using (var views = new ViewBuilder(session)) { views.ApplyViewToCurrentsSelectedFolder(); views.ApplyViewToNewFolder(fresh); }
-          } finally { s.Outlook.ActiveExplorer().CurrentFolder = inbox; }
+            session.SetCurrentUser("carol", "carol@client.example");
+            using (var views = new ViewBuilder(session)) views.ApplyViewToNewFolder(other);
+          } finally { s.Outlook.ActiveExplorer().CurrentFolder = inbox; session.SetCurrentUser("alice", "alice@lorvinia.test"); }
           Assert.Equal(1, LorviniaColumns(current));
           Assert.Equal(1, LorviniaColumns(fresh));
-        });
-      }
-    }
-
-    [Fact]
-    public void ViewsSkipFoldersOfAMailboxOutsideTheUsersMailDomains() {
-      using (var s = new AddInSession()) {
-        s.Ui(() => {
-          MAPIFolder other = s.Outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Folders.Add("Other " + Guid.NewGuid());
-          s.Outlook.Session.SetCurrentUser("carol", "carol@client.example");
-          try {
-            using (var views = new ViewBuilder(s.Outlook.Session)) views.ApplyViewToNewFolder(other);
-          } finally { s.Outlook.Session.SetCurrentUser("alice", "alice@lorvinia.test"); }
           Assert.Null(other.UserDefinedProperties.Find("LORVINIA"));
           Assert.Equal(0, LorviniaColumns(other));
         });
@@ -259,21 +250,17 @@ namespace ValvaLin.Tests.Jobs {
         int replies = Audits("KNOW-CF-ACMEOPP", "REPLY"), sendAs = Audits("KNOW-MD-0002", "SEND_AS");
 
         Send(s, "LORVINIAActionType", "Reply", "LORVINIAParentContainerID", "KNOW-CF-ACMEOPP", "LORVINIAContainerIDs", "KNOW-CF-ACMEOPP");
-        Assert.True(SpinWait(() => Audits("KNOW-CF-ACMEOPP", "REPLY") == replies + 1));
+        Assert.True(SpinWait.SpinUntil(() => Audits("KNOW-CF-ACMEOPP", "REPLY") == replies + 1, 10000));
 
         Send(s, "LORVINIAActionType", "Attachment", "LORVINIASendAsAttachmentIDs", "KNOW-MD-0001,KNOW-MD-0002");
-        Assert.True(SpinWait(() => Audits("KNOW-MD-0002", "SEND_AS") == sendAs + 1));
+        Assert.True(SpinWait.SpinUntil(() => Audits("KNOW-MD-0002", "SEND_AS") == sendAs + 1, 10000));
 
         // A mail the add-in did not start is not audited.
         int all = Audits("KNOW-MD-0002", null);
         Send(s);
-        System.Threading.Thread.Sleep(500);
+        Thread.Sleep(500);
         Assert.Equal(all, Audits("KNOW-MD-0002", null));
       }
-    }
-
-    static bool SpinWait(Func<bool> condition) {
-      return System.Threading.SpinWait.SpinUntil(condition, 10000);
     }
 
     [Fact]
