@@ -127,6 +127,7 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     public void Dispose() {
+      // As the host does on closing: the add-in stops, so its handlers of Outlook's (process-wide) events go.
       try { if (Window != null) Ui(() => { if (AddIn != null) AddIn.Stop(); Window.Close(); }); } catch (System.Exception) { }
       Server.Stop();
       try { Directory.Delete(Folder, true); } catch (IOException) { }
