@@ -25,6 +25,16 @@ namespace ValvaLin.UserControls
             Kind = kind;
             InitializeComponent();
             quickFilterTextBox.Visible = quickFilterLabel.Visible = kind == null;
+            // The grid's spinner and label are reached with MaybeInvoke from the loading threads;
+            // their handles are made here, on the UI thread, so a tab not yet shown does not get
+            // them made on a loading thread (Mono then posts every later Invoke to that thread).
+            CreateHandles(this);
+        }
+
+        private static void CreateHandles(Control control)
+        {
+            var handle = control.Handle;
+            foreach (Control child in control.Controls) CreateHandles(child);
         }
 
         public AllItem.KMType? Kind { get; private set; }
