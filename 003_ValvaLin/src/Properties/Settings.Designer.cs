@@ -13,6 +13,16 @@ namespace ValvaLin.Properties {
 
         public static Settings Default => defaultInstance;
 
+        /// <summary>
+        /// Every setting is set before saving: Mono writes a setting left at its default as an empty value,
+        /// which then reads back as whitespace (int.Parse of PopUpWidth threw in the picker).
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties) this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         // Window placement
         [UserScopedSetting, DefaultSettingValue("True")] public bool IsFirstRun { get => (bool)this["IsFirstRun"]; set => this["IsFirstRun"] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool CSisMoved { get => (bool)this["CSisMoved"]; set => this["CSisMoved"] = value; }
