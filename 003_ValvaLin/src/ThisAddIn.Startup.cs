@@ -105,6 +105,9 @@ namespace ValvaLin
         {
             var mail = item as Outlook.MailItem;
             if (mail == null || isOffline) return;
+            // Mails started by Reply/Forward or Send As in the grids carry their action: audited as they go.
+            if (mail.GetMAPIProperty(Constants.MAPI_LORVINIA_SEND_AS_ATTACHMENT_IDS).Length > 0) AuditHelper.AddLogsForSendAs(mail);
+            else AuditHelper.AddLogsForReplyReplyAllForward(mail);
             bool fileDelete = false, doNotFile = false;
             TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, null, ref fileDelete, ref doNotFile);
             Filing.SendAndDoNotFile = doNotFile;

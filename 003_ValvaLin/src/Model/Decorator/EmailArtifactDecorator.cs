@@ -141,7 +141,8 @@ namespace ValvaLin.Model.Decorator
                     MapiUtils.SetPendingLorviniaPropertiesOnMailItem(response, treeNode);
                 }
                 response.SetMAPIProperty(Constants.MAPI_LORVINIA_ACTION_TYPE, action);
-                response.SetMAPIProperty(Constants.MAPI_LORVINIA_PARENT_CONTAINER_ID, containerId ?? "");
+                // AuditHelper sends this as the audit's parentArtifactId: the email replied to or forwarded.
+                response.SetMAPIProperty(Constants.MAPI_LORVINIA_PARENT_CONTAINER_ID, _emailArtifact.Id);
                 response.Display();
             }
             finally
