@@ -184,7 +184,7 @@ namespace LorviniaStandIn
             Rest("PUT", "containers/{id}/artifacts", q =>
             {
                 var c = NeedContainer(q, q["id"]);
-                foreach (var a in Listed(q, q.Read<ArtifactList>())) { Link(q, a, c.Id, q["sourceContainerId"]); Audit(q, a.Id, q["sourceContainerId"] != null ? "MOVE" : "FILE", "to " + c.Id); }
+                foreach (var a in Listed(q, q.Read<ArtifactList>())) { Link(q, a, c.Id); Audit(q, a.Id, q["sourceContainerId"] != null ? "COPY" : "FILE", "to " + c.Id); }   // sourceContainerId only names where it came from
                 return Saved(Resp.Xml(Fill(c), typeof(Container)));
             });
             Rest("POST", "containers/{id}/artifacts/move", q =>
