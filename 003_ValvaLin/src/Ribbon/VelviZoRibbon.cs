@@ -31,7 +31,7 @@ namespace ValvaLin.Ribbon
             Group(tab, "Panes",
                 Button("Attachments", () => ShowPane(new AttachmentPane(), "Attachments")),
                 Button("Attachment Cart", () => ShowPane(new AttachmentCart(), "Attachment Cart")),
-                Button("Comments", () => ShowPane(new CommentsView(), "Comments")),
+                Button("Comments", () => ShowComments()),
                 Button("Filter", () => ShowPane(new FilterPane(), "Filter")));
             Group(tab, "Tools",
                 Button("Apply Views", () => { using (var views = new ViewBuilder(Globals.ThisAddIn.Application.Session)) views.AddViewsInAllFolders(); }),
@@ -74,6 +74,27 @@ namespace ValvaLin.Ribbon
                     mail.Save();
                 }
             }
+        }
+
+        /// <summary>
+        /// The comments of the document selected in the right pane's grids, following the
+        /// selection; an added or deleted comment shows the document's comments again.
+        /// </summary>
+        internal static CommentsView ShowComments()
+        {
+            var view = new CommentsView();
+            view.OnCommentUpdate += view.SetComments;
+            var grids = Globals.ThisAddIn.FormRegions.OfType<Regions.NewVelvizoRegion>()
+                .SelectMany(r => r.RightPaneView.Controls.Find("allItemsGrid1", true)).OfType<AllItemsGrid>().ToList();
+            Action<Model.Grid.AllItem> show = item => { if (item?.ManagedDocArtifact != null) view.SetComments(item.ManagedDocArtifact); };
+            foreach (var grid in grids)
+            {
+                grid.OnSelectedArtifact += show;
+                view.Disposed += (s, e) => grid.OnSelectedArtifact -= show;
+                show(grid.SelectedAllItem);
+            }
+            ShowPane(view, "Comments");
+            return view;
         }
 
         private static void ShowPane(Control pane, string title)

@@ -389,7 +389,14 @@ namespace LorviniaStandIn
             Rest("POST", "audit/artifacts/copyas", q => AuditAll(q, "COPY_AS"));
             Rest("POST", "audit/artifacts/saveasprint", q => AuditAll(q, string.IsNullOrEmpty(q["type"]) ? "SAVE_AS_PRINT" : q["type"].ToUpperInvariant()));
             Rest("POST", "audit/emails/replyforward", q => AuditOne<EmailArtifact>(q, q["parentArtifactId"], (q["action"] ?? "REPLY").ToUpperInvariant()));
-            Rest("POST", "audit/emails/sendas", q => AuditOne<EmailArtifact>(q, null, "SEND_AS"));
+            Rest("POST", "audit/emails/sendas", q =>
+            {
+                // The mail is new; the artifacts it sends are named in its attached docs' ids.
+                var ids = (q.Read<EmailArtifact>().AttachedDocs ?? new AttachedDoc[0]).Select(x => x.AttachedDocId).Where(id => S.Artifact(id ?? "") != null).ToList();
+                if (ids.Count == 0) throw NotFound("Artifact");
+                foreach (var id in ids) Audit(q, id, "SEND_AS", q["action"] + " " + q["sourceContainer"]);
+                return Saved(Resp.Ok());
+            });
             Rest("POST", "audit/manageddocs/copy", q => AuditOne<ManagedDocArtifact>(q, null, "COPY_DETAILS"));
             Rest("POST", "audit/manageddocs/print", q => AuditOne<ManagedDocArtifact>(q, null, "PRINT_DETAILS"));
             Rest("POST", "audit/manageddocs/email", q => AuditOne<EmailArtifact>(q, q["documentId"], "EMAIL_DETAILS"));
