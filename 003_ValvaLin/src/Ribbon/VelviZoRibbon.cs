@@ -32,6 +32,7 @@ namespace ValvaLin.Ribbon
                 Button("Attachments", () => ShowPane(new AttachmentPane(), "Attachments")),
                 Button("Attachment Cart", () => ShowPane(new AttachmentCart(), "Attachment Cart")),
                 Button("Comments", () => ShowComments()),
+                Button("Versions", ShowVersionsAndHistory),
                 Button("Filter", () => ShowPane(new FilterPane(), "Filter")));
             Group(tab, "Tools",
                 Button("Apply Views", () => { using (var views = new ViewBuilder(Globals.ThisAddIn.Application.Session)) views.AddViewsInAllFolders(); }),
@@ -84,8 +85,7 @@ namespace ValvaLin.Ribbon
         {
             var view = new CommentsView();
             view.OnCommentUpdate += view.SetComments;
-            var grids = Globals.ThisAddIn.FormRegions.OfType<Regions.NewVelvizoRegion>()
-                .SelectMany(r => r.RightPaneView.Controls.Find("allItemsGrid1", true)).OfType<AllItemsGrid>().ToList();
+            var grids = Grids();
             Action<Model.Grid.AllItem> show = item => { if (item?.ManagedDocArtifact != null) view.SetComments(item.ManagedDocArtifact); };
             foreach (var grid in grids)
             {
@@ -95,6 +95,20 @@ namespace ValvaLin.Ribbon
             }
             ShowPane(view, "Comments");
             return view;
+        }
+
+        /// <summary>The versions and audit history of the document selected in the right pane's grids.</summary>
+        private static void ShowVersionsAndHistory()
+        {
+            var document = Grids().Select(g => g.SelectedAllItem).FirstOrDefault(i => i?.ManagedDocArtifact != null && i.KmType != Model.Grid.AllItem.KMType.EMAIL)?.ManagedDocArtifact;
+            if (document == null) { MessageBox.Show("Select a document first.", "Versions"); return; }
+            new DocumentVersions(document).Show();
+        }
+
+        private static System.Collections.Generic.List<AllItemsGrid> Grids()
+        {
+            return Globals.ThisAddIn.FormRegions.OfType<Regions.NewVelvizoRegion>()
+                .SelectMany(r => r.RightPaneView.Controls.Find("allItemsGrid1", true)).OfType<AllItemsGrid>().ToList();
         }
 
         private static void ShowPane(Control pane, string title)
