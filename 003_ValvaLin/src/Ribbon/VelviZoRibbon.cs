@@ -32,7 +32,8 @@ namespace ValvaLin.Ribbon
             Group(tab, "Panes",
                 Button("Attachments", () => ShowPane(new AttachmentPane(), "Attachments")),
                 Button("Attachment Cart", () => ShowPane(new AttachmentCart(), "Attachment Cart")),
-                Button("Comments", () => ShowPane(new CommentsView(), "Comments")),
+                Button("Comments", () => ShowComments()),
+                Button("Versions", ShowVersionsAndHistory),
                 Button("Filter", () => ShowPane(new FilterPane(), "Filter")));
             Group(tab, "Tools",
                 Button("Apply Views", () => { using (var views = new ViewBuilder(Globals.ThisAddIn.Application.Session)) views.AddViewsInAllFolders(); }),
@@ -87,6 +88,40 @@ namespace ValvaLin.Ribbon
             }
             foreach (Outlook.MailItem mail in Globals.ThisAddIn.Application.ActiveExplorer().Selection.OfType<Outlook.MailItem>().ToList())
                 Helper.DeleteMailItemFromEntryID(mail.EntryID);
+        }
+
+        /// <summary>
+        /// The comments of the document selected in the right pane's grids, following the
+        /// selection; an added or deleted comment shows the document's comments again.
+        /// </summary>
+        internal static CommentsView ShowComments()
+        {
+            var view = new CommentsView();
+            view.OnCommentUpdate += view.SetComments;
+            var grids = Grids();
+            Action<Model.Grid.AllItem> show = item => { if (item?.ManagedDocArtifact != null) view.SetComments(item.ManagedDocArtifact); };
+            foreach (var grid in grids)
+            {
+                grid.OnSelectedArtifact += show;
+                view.Disposed += (s, e) => grid.OnSelectedArtifact -= show;
+                show(grid.SelectedAllItem);
+            }
+            ShowPane(view, "Comments");
+            return view;
+        }
+
+        /// <summary>The versions and audit history of the document selected in the right pane's grids.</summary>
+        private static void ShowVersionsAndHistory()
+        {
+            var document = Grids().Select(g => g.SelectedAllItem).FirstOrDefault(i => i?.ManagedDocArtifact != null && i.KmType != Model.Grid.AllItem.KMType.EMAIL)?.ManagedDocArtifact;
+            if (document == null) { MessageBox.Show("Select a document first.", "Versions"); return; }
+            new DocumentVersions(document).Show();
+        }
+
+        private static System.Collections.Generic.List<AllItemsGrid> Grids()
+        {
+            return Globals.ThisAddIn.FormRegions.OfType<Regions.NewVelvizoRegion>()
+                .SelectMany(r => r.RightPaneView.Controls.Find("allItemsGrid1", true)).OfType<AllItemsGrid>().ToList();
         }
 
         private static void ShowPane(Control pane, string title)
