@@ -58,5 +58,8 @@ namespace Infragistics.Win.Misc
         public UltraPanel() { Controls.Add(ClientArea = new Panel { Dock = DockStyle.Fill }); }
         public Panel ClientArea { get; }
         public Appearance Appearance { get; set; } = new Appearance();
+        /// ClientArea takes the panel's size at once, even while layout is suspended, so the designer's
+        /// right-anchored children keep their distance to the edge the designer gave them.
+        protected override void OnSizeChanged(EventArgs e) { ClientArea.Size = ClientSize; base.OnSizeChanged(e); }
     }
 }
