@@ -64,6 +64,10 @@ namespace ValvaLin.UserControls
         {
             this.MaybeInvoke(() =>
             {
+                // Mono does not lay out hidden anchored controls, so the pager is put at the strip's
+                // right edge as it is shown.
+                nextPageButton.Left = stripPanel.ClientSize.Width - nextPageButton.Width - 3;
+                prevPageButton.Left = nextPageButton.Left - prevPageButton.Width - 3;
                 prevPageButton.Visible = nextPageButton.Visible = true;
                 nextPageButton.Enabled = _gridController != null && _gridController.CanSearchNextPage();
             });
