@@ -12,19 +12,31 @@ namespace ValvaLin.Extensions
         /// </summary>
         public static void MaybeInvoke(this Control control, Action action)
         {
-            if (control != null && control.InvokeRequired) {
-                control.Invoke(action);
+            if (control != null && HandleOwner(control).InvokeRequired) {
+                HandleOwner(control).Invoke(action);
             }
             else {
                 action();
             }
         }
 
+        /// <summary>
+        /// The control, or its nearest parent with a handle: for a control without a handle, Mono's
+        /// InvokeRequired is false and its Invoke runs on the calling thread even when its parents'
+        /// handles are on another thread (.NET asks the parent), so the action (Visible = true)
+        /// would create the handle on the calling thread.
+        /// </summary>
+        private static Control HandleOwner(Control control)
+        {
+            while (!control.IsHandleCreated && control.Parent != null) control = control.Parent;
+            return control;
+        }
+
         public static T MaybeInvoke<T>(this Control control, Func<T> func)
         {
-            if (control != null && control.InvokeRequired) {
+            if (control != null && HandleOwner(control).InvokeRequired) {
                 // Invoke returns object, so the result is cast back to T.
-                return (T)control.Invoke(func);
+                return (T)HandleOwner(control).Invoke(func);
             }
             else {
                 return func();
