@@ -13,6 +13,21 @@ namespace ValvaLin.Properties {
 
         public static Settings Default => defaultInstance;
 
+        /// <summary>
+        /// Mono saves every setting that was never read with an empty value, so a blank text
+        /// setting reads as its default (PopUpWidth "0" would otherwise be "" and fail to parse).
+        /// </summary>
+        public override object this[string propertyName]
+        {
+            get
+            {
+                var value = base[propertyName];
+                var fallback = Properties[propertyName]?.DefaultValue as string;
+                return value is string text && text.Trim().Length == 0 && !string.IsNullOrEmpty(fallback) ? fallback : value;
+            }
+            set { base[propertyName] = value; }
+        }
+
         // Window placement
         [UserScopedSetting, DefaultSettingValue("True")] public bool IsFirstRun { get => (bool)this["IsFirstRun"]; set => this["IsFirstRun"] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool CSisMoved { get => (bool)this["CSisMoved"]; set => this["CSisMoved"] = value; }
