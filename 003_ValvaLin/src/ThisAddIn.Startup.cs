@@ -94,7 +94,7 @@ namespace ValvaLin
             IsExporter = roles.Contains("Exporter");
             IsShareExternal = roles.Contains("ShareExternal");
             IsWorkspaceInvitationCreators = roles.Contains("WorkspaceInvitationCreators");
-            KMCategories = LorviniaSession.MainService.GetCategories("EMAIL");
+            KMCategories = LorviniaSession.MainService.GetCategories(null);
         }
 
         /// <summary>
