@@ -191,7 +191,8 @@ namespace Infragistics.Win.UltraWinEditors
         public override string Text
         {
             get => CheckedListSettings.CheckBoxStyle == CheckStyle.CheckBox ? string.Join(CheckedListSettings.ListSeparator, CheckedItems.Select(i => i.DisplayText)) : combo.Text;
-            set { if (checkedText.Visible) checkedText.Text = value; else combo.Text = value; }
+            // As in the Infragistics editor, the selection follows the text: none when no item shows it.
+            set { if (checkedText.Visible) checkedText.Text = value; else { combo.Text = value; combo.SelectedIndex = combo.FindStringExact(value ?? ""); } }
         }
         public void Clear()
         {
