@@ -28,6 +28,10 @@ namespace ValvaLin.Forms
 		private System.IDisposable _statusObserber;
 		private Garnero.Services.ContextStore.TreeNode _orignalTreeNode;
 		private bool searchRunning;
+		// The type and language a saved search names, selected once their lists have arrived
+		// (they load after the form is refilled).
+		private string _refillDocType;
+		private string _refillLanguage;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.Button button1;
@@ -166,6 +170,7 @@ namespace ValvaLin.Forms
 					});
 					this.documentTypeComboBox.DataSource = result;
 					this.documentTypeComboBox.DisplayMember = "DisplayName";
+					if (this._refillDocType != null) this.documentTypeComboBox.SelectedItem = this.documentTypeComboBox.Items.FirstOrDefault(i => (i.ListObject as Garnero.Services.ContextStore.DocumentType)?.Name == this._refillDocType);
 				}, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.None, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
 				task2.ContinueWith(delegate(System.Threading.Tasks.Task<Garnero.Services.ContextStore.LanguageList> lanugTypesTask)
 				{
@@ -176,6 +181,7 @@ namespace ValvaLin.Forms
 					});
 					this.documentPrimaryLanguageCombobox.DataSource = result;
 					this.documentPrimaryLanguageCombobox.DisplayMember = "DisplayName";
+					if (this._refillLanguage != null) this.documentPrimaryLanguageCombobox.SelectedItem = this.documentPrimaryLanguageCombobox.Items.FirstOrDefault(i => (i.ListObject as Garnero.Services.ContextStore.Language)?.Name == this._refillLanguage);
 				}, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.None, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
 			}
 		}
@@ -319,6 +325,7 @@ namespace ValvaLin.Forms
 						this.documentFilenameTextBox.Text = value;
 						break;
 					case "doctype":
+						this._refillDocType = value;
 						foreach (Infragistics.Win.ValueListItem typeItem in this.documentTypeComboBox.Items)
 						{
 							Garnero.Services.ContextStore.DocumentType documentType = typeItem.ListObject as Garnero.Services.ContextStore.DocumentType;
@@ -333,6 +340,7 @@ namespace ValvaLin.Forms
 						this.documentExtensionTextBox.Text = value;
 						break;
 					case "language":
+						this._refillLanguage = value;
 						foreach (Infragistics.Win.ValueListItem languageItem in this.documentPrimaryLanguageCombobox.Items)
 						{
 							Garnero.Services.ContextStore.Language language = languageItem.ListObject as Garnero.Services.ContextStore.Language;
