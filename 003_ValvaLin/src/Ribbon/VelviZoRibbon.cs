@@ -3,6 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Tools.Ribbon;
 using ValvaLin.Forms;
+using ValvaLin.Model;
+using ValvaLin.Model.Decorator;
 using ValvaLin.UserControls;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
@@ -29,8 +31,8 @@ namespace ValvaLin.Ribbon
                 Button("New Mail", () => { if (ThisAddIn.SelectedTreeNode != null) Launcher.NewMail(ThisAddIn.SelectedTreeNode); }),
                 Button("Categories", PickCategories));
             Group(tab, "Panes",
-                Button("Attachments", () => ShowPane(new AttachmentPane(), "Attachments")),
-                Button("Attachment Cart", () => ShowPane(new AttachmentCart(), "Attachment Cart")),
+                Button("Attachments", ShowAttachments),
+                Button("Attachment Cart", ShowAttachmentCart),
                 Button("Comments", () => ShowPane(new CommentsView(), "Comments")),
                 Button("Filter", () => ShowPane(new FilterPane(), "Filter")));
             Group(tab, "Tools",
@@ -76,11 +78,70 @@ namespace ValvaLin.Ribbon
             }
         }
 
-        private static void ShowPane(Control pane, string title)
+        /// <summary>
+        /// The attachments of the emails listed in the right pane (its GridController), with the
+        /// internal / external and "my" filters above them.
+        /// </summary>
+        private static void ShowAttachments()
+        {
+            var pane = NewAttachmentPane();
+            var kind = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new System.Drawing.Point(4, 4), Width = 100 };
+            kind.Items.AddRange(new object[] { "All", "Internal", "External" });
+            kind.SelectedIndex = 0;
+            var mine = new CheckBox { Text = "Mine", Location = new System.Drawing.Point(112, 4) };
+            EventHandler apply = (s, e) =>
+            {
+                if (kind.SelectedIndex == 1) pane.ApplyInternalAttachmentFilter();
+                else if (kind.SelectedIndex == 2) pane.ApplyExternalAttachmentFilter();
+                else pane.RemoveInternalAttachmentFilter();
+                if (mine.Checked && kind.SelectedIndex == 2) pane.ApplyMyAttachmentExternalFilter();
+                else if (mine.Checked) pane.ApplyMyAttachmentFilter();
+                else pane.RemoveMyAttachmentFilter();
+            };
+            kind.SelectedIndexChanged += apply;
+            mine.CheckedChanged += apply;
+            var bar = new Panel { Dock = DockStyle.Top, Height = 30 };
+            bar.Controls.AddRange(new Control[] { kind, mine });
+            ShowPane(pane, "Attachments", bar);
+        }
+
+        /// <summary>
+        /// The attachment list with "Add to Cart" as its menu, the cart below it, and a button that
+        /// puts the cart's items into a new mail (AttachmentCartItemDecorator.AddToMail).
+        /// </summary>
+        private static void ShowAttachmentCart()
+        {
+            var pane = NewAttachmentPane();
+            var cart = new AttachmentCart { Dock = DockStyle.Bottom, Height = 150 };
+            pane.AttachmentView.OnAddSelectedToCart += () => cart.AddItems(pane.AttachmentView.SelectedAttachedDocs.Where(d => d != null).Select(d => new AttachmentCartItem
+            {
+                Key = d.AttachedDocId, ArtifactId = d.AttachedDocId, Filename = d.Filename, DisplayFileName = d.Filename, ContentHash = d.ContentHash,
+                Type = d.ContentType == "message/rfc822" ? AttachmentCartItem.ItemType.Embedded : AttachmentCartItem.ItemType.Attachment
+            }));
+            var addToMail = new Button { Text = "Add to New Mail", Dock = DockStyle.Bottom, Height = 28 };
+            addToMail.Click += (s, e) =>
+            {
+                var items = cart.GetCartContents();
+                if (items.Count == 0) { MessageBox.Show("The cart is empty.", "Attachment Cart"); return; }
+                var mail = (Outlook.MailItem)Globals.ThisAddIn.Application.CreateItem(Outlook.OlItemType.olMailItem);
+                foreach (AttachmentCartItem item in items) new AttachmentCartItemDecorator(item, ThisAddIn.LorviniaSession).AddToMail(mail);
+                mail.Display();
+            };
+            ShowPane(pane, "Attachment Cart", cart, addToMail);
+        }
+
+        private static AttachmentPane NewAttachmentPane()
+        {
+            var region = Globals.ThisAddIn.FormRegions.OfType<Regions.NewVelvizoRegion>().FirstOrDefault();
+            return new AttachmentPane { GridController = region == null ? null : region.RightPaneView.GridCtrlr };
+        }
+
+        private static void ShowPane(Control pane, string title, params Control[] more)
         {
             var form = new Form { Text = title, Width = 520, Height = 480 };
             pane.Dock = DockStyle.Fill;
             form.Controls.Add(pane);
+            form.Controls.AddRange(more);
             form.Show();
         }
     }

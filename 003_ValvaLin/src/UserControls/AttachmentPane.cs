@@ -101,6 +101,8 @@ namespace ValvaLin.UserControls
         }
 
 
+        public AttachmentView AttachmentView { get { return attachmentView1; } }
+
         public void SetQuickFilter(string txt)
         {
             attachmentView1.SetQuickFilter(txt);

@@ -41,7 +41,18 @@ namespace LorviniaStandIn
             a.Comments = S.D.Comments.Where(c => c.LorviniaObjectId == a.Id).ToArray();
             var d = a as ManagedDocArtifact;
             if (d != null) d.NumOfPreviousVersions = Series(d.SeriesId).Count(x => Version(x.VersionLabel) < Version(d.VersionLabel));
+            var e = a as EmailArtifact;
+            if (e != null) Addresses(e);
             return a;
+        }
+        // An email stored without them gets its recipients from its From/To/Cc/Bcc, and its domains from those addresses.
+        static void Addresses(EmailArtifact e)
+        {
+            Func<string, string, IEnumerable<EmailRecipient>> of = (s, f) => (s ?? "").Split(',', ';').Select(x => x.Trim()).Where(x => x.Contains("@"))
+                .Select(x => new EmailRecipient { ArtifactId = e.Id, Field = f, SmtpAddress = x.Contains("<") ? x.Substring(x.IndexOf('<') + 1).TrimEnd('>') : x });
+            if (e.EmailRecipients == null) e.EmailRecipients = of(e.From, "FROM").Concat(of(e.To, "TO")).Concat(of(e.Cc, "CC")).Concat(of(e.Bcc, "BCC")).ToArray();
+            if (e.EmailDomains == null) e.EmailDomains = e.EmailRecipients.Where(r => r.SmtpAddress != null && r.SmtpAddress.Contains("@"))
+                .Select(r => r.SmtpAddress.Substring(r.SmtpAddress.IndexOf('@') + 1).ToLowerInvariant()).Distinct().Select(x => new EmailDomain { SmtpDomain = x }).ToArray();
         }
         IEnumerable<T> Readable<T>(Req q, IEnumerable<T> arts) where T : Artifact { return arts.Where(a => S.CanRead(q.User, a.Id)).Select(Out); }
         IEnumerable<Artifact> Listed(Req q, ArtifactList l) { return (l ?? new ArtifactList()).Select(a => S.Artifact(a.Id)).Where(a => a != null && S.CanRead(q.User, a.Id)); }
