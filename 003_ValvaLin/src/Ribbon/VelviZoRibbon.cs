@@ -122,7 +122,6 @@ namespace ValvaLin.Ribbon
             addToMail.Click += (s, e) =>
             {
                 var items = cart.GetCartContents();
-                if (items.Count == 0) { MessageBox.Show("The cart is empty.", "Attachment Cart"); return; }
                 var mail = (Outlook.MailItem)Globals.ThisAddIn.Application.CreateItem(Outlook.OlItemType.olMailItem);
                 foreach (AttachmentCartItem item in items) new AttachmentCartItemDecorator(item, ThisAddIn.LorviniaSession).AddToMail(mail);
                 mail.Display();
