@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Garnero.Services.ContextStore;
 using System.Linq;
@@ -163,7 +164,13 @@ namespace Garnero.Services.Rest
         {
             calledSynchronously = true;
             this.receiver = receiver;
-            ExecuteAsynchronous(sender, receiver);
+            // Mono's HttpWebRequest runs its own continuations on the caller's TaskScheduler; inside
+            // a task of a limited-concurrency scheduler whose slots are all waiting here (the export's
+            // DownloadManager) they never run. Such a caller's request starts on the default scheduler.
+            if (TaskScheduler.Current != TaskScheduler.Default)
+                Task.Factory.StartNew(() => ExecuteAsynchronous(sender, receiver), CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default).GetAwaiter().GetResult();
+            else
+                ExecuteAsynchronous(sender, receiver);
             completed.WaitOne();
             if (synchronousException != null)
             {

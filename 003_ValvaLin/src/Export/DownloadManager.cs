@@ -183,10 +183,10 @@ namespace ValvaLin.Export
             {
                 ManagedDocArtifact document = _mainService.GetManagedDocArtifact(d.Id);
                 Log.Info($"Downloaded Item: {d.ArtifactType}  = {document.Containers[0].FolderPath} ({_complete.Count + 1})");
-                // A null VersionLabel marks the working copy, shown as "WC" in names.
+                // A null VersionLabel is shown as "WC" in names; the working copy is the one so marked.
                 var version = document.VersionLabel ?? "WC";
 
-                if (version == "WC")
+                if (version == "WC" || document.IsWorkingCopy)
                    d.WorkingCopy = true;
 
                 var docFilename = GetManagedDocFileName(document);
