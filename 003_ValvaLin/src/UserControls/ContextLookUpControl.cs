@@ -665,11 +665,12 @@ namespace ValvaLin.UserControls
                 }
                 else if (e.Button == MouseButtons.Right && !HideContextMenu)
                 {
-                    // Set before the selection changes, so the AfterSelect raised by the next line
-                    // is swallowed and opening the menu does not load the workspace.
-                    isRightClick = true;
                     if (!e.Node.IsSelected)
                     {
+                        // Set before the selection changes, so the AfterSelect raised by the next line
+                        // is swallowed and opening the menu does not load the workspace. (Set for a
+                        // node already selected, no AfterSelect came and the next selection was lost.)
+                        isRightClick = true;
                         contextTreeView.SelectedNode = e.Node;
                     }
                     // contextMenuTree_Closed makes this the selection again once the menu closes.
