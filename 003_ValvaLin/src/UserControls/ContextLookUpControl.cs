@@ -2956,7 +2956,9 @@ namespace ValvaLin.UserControls
 
         private void syncWithOneDrive_Click(object sender, EventArgs e)
         {
-            var selectedNode = SelectedTreeViewNode;
+            // The label right-clicked, which decided that this entry is shown (the last selected
+            // node is some other one).
+            var selectedNode = _rightClickedNode;
             if (selectedNode == null )
             {
                 Logging.Log.Error("Error while sharing folder externally");
@@ -2970,7 +2972,7 @@ namespace ValvaLin.UserControls
             }
 
             var oneDriveSync =
-                new ValvaLin.SyncWithOneDrive(SelectedTreeViewNode);
+                new ValvaLin.SyncWithOneDrive(selectedNode);
 
         }
 

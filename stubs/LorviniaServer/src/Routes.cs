@@ -125,7 +125,9 @@ namespace LorviniaStandIn
             var u = q.User.User.Id; var l = new TreeNodeList();
             var mine = S.D.Contexts.Where(c => Personal(c) && S.AclOf(c.Id).Owner == u).OrderBy(c => c.Name).ToList();
             l.Add(Label(q, "M-" + u, "USER_LABEL", "My Profile"));
-            foreach (var c in mine) Subtree(q, l, "MCF", "M-" + u, c);
+            // The user's private workspaces hang under their own label, as the add-in expects (its Sync with OneDrive).
+            var privateLabel = Label(q, "MP-" + u, "MANDATORY_CONTEXTS_LABEL", "Private Workspaces"); privateLabel.Pid = "M-" + u; l.Add(privateLabel);
+            foreach (var c in mine) Subtree(q, l, "MCF", "MP-" + u, c);
             if (savedSearches)
                 foreach (var s in S.D.SavedSearches.Where(s => s.Owner?.Id == u).OrderBy(s => s.Name))
                     l.Add(SavedNode(q, s));
