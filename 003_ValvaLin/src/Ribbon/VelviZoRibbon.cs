@@ -78,6 +78,14 @@ namespace ValvaLin.Ribbon
             }
         }
 
+        private static void ShowPane(Control pane, string title)
+        {
+            var form = new Form { Text = title, Width = 520, Height = 480 };
+            pane.Dock = DockStyle.Fill;
+            form.Controls.Add(pane);
+            form.Show();
+        }
+
         /// <summary>
         /// The attachments of the emails listed in the right pane (its GridController), with the
         /// internal / external and "my" filters above them.
@@ -102,7 +110,7 @@ namespace ValvaLin.Ribbon
             mine.CheckedChanged += apply;
             var bar = new Panel { Dock = DockStyle.Top, Height = 30 };
             bar.Controls.AddRange(new Control[] { kind, mine });
-            ShowPane(pane, "Attachments", bar);
+            ShowPane(With(pane, bar), "Attachments");
         }
 
         /// <summary>
@@ -126,7 +134,7 @@ namespace ValvaLin.Ribbon
                 foreach (AttachmentCartItem item in items) new AttachmentCartItemDecorator(item, ThisAddIn.LorviniaSession).AddToMail(mail);
                 mail.Display();
             };
-            ShowPane(pane, "Attachment Cart", cart, addToMail);
+            ShowPane(With(pane, cart, addToMail), "Attachment Cart");
         }
 
         private static AttachmentPane NewAttachmentPane()
@@ -135,13 +143,14 @@ namespace ValvaLin.Ribbon
             return new AttachmentPane { GridController = region == null ? null : region.RightPaneView.GridCtrlr };
         }
 
-        private static void ShowPane(Control pane, string title, params Control[] more)
+        /// <summary>The pane filling a panel, with the other controls docked around it.</summary>
+        private static Control With(Control pane, params Control[] more)
         {
-            var form = new Form { Text = title, Width = 520, Height = 480 };
+            var panel = new Panel();
             pane.Dock = DockStyle.Fill;
-            form.Controls.Add(pane);
-            form.Controls.AddRange(more);
-            form.Show();
+            panel.Controls.Add(pane);
+            panel.Controls.AddRange(more);
+            return panel;
         }
     }
 }
