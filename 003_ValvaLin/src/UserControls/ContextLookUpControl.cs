@@ -665,11 +665,12 @@ namespace ValvaLin.UserControls
                 }
                 else if (e.Button == MouseButtons.Right && !HideContextMenu)
                 {
-                    // Set before the selection changes, so the AfterSelect raised by the next line
-                    // is swallowed and opening the menu does not load the workspace.
-                    isRightClick = true;
                     if (!e.Node.IsSelected)
                     {
+                        // Set before the selection changes, so the AfterSelect raised by the next line
+                        // is swallowed and opening the menu does not load the workspace. (Set for a
+                        // node already selected, no AfterSelect came and the next selection was lost.)
+                        isRightClick = true;
                         contextTreeView.SelectedNode = e.Node;
                     }
                     // contextMenuTree_Closed makes this the selection again once the menu closes.
@@ -2955,7 +2956,9 @@ namespace ValvaLin.UserControls
 
         private void syncWithOneDrive_Click(object sender, EventArgs e)
         {
-            var selectedNode = SelectedTreeViewNode;
+            // The label right-clicked, which decided that this entry is shown (the last selected
+            // node is some other one).
+            var selectedNode = _rightClickedNode;
             if (selectedNode == null )
             {
                 Logging.Log.Error("Error while sharing folder externally");
@@ -2969,7 +2972,7 @@ namespace ValvaLin.UserControls
             }
 
             var oneDriveSync =
-                new ValvaLin.SyncWithOneDrive(SelectedTreeViewNode);
+                new ValvaLin.SyncWithOneDrive(selectedNode);
 
         }
 

@@ -41,7 +41,18 @@ namespace LorviniaStandIn
             a.Comments = S.D.Comments.Where(c => c.LorviniaObjectId == a.Id).ToArray();
             var d = a as ManagedDocArtifact;
             if (d != null) d.NumOfPreviousVersions = Series(d.SeriesId).Count(x => Version(x.VersionLabel) < Version(d.VersionLabel));
+            var e = a as EmailArtifact;
+            if (e != null) Addresses(e);
             return a;
+        }
+        // An email stored without them gets its recipients from its From/To/Cc/Bcc, and its domains from those addresses.
+        static void Addresses(EmailArtifact e)
+        {
+            Func<string, string, IEnumerable<EmailRecipient>> of = (s, f) => (s ?? "").Split(',', ';').Select(x => x.Trim()).Where(x => x.Contains("@"))
+                .Select(x => new EmailRecipient { ArtifactId = e.Id, Field = f, SmtpAddress = x.Contains("<") ? x.Substring(x.IndexOf('<') + 1).TrimEnd('>') : x });
+            if (e.EmailRecipients == null) e.EmailRecipients = of(e.From, "FROM").Concat(of(e.To, "TO")).Concat(of(e.Cc, "CC")).Concat(of(e.Bcc, "BCC")).ToArray();
+            if (e.EmailDomains == null) e.EmailDomains = e.EmailRecipients.Where(r => r.SmtpAddress != null && r.SmtpAddress.Contains("@"))
+                .Select(r => r.SmtpAddress.Substring(r.SmtpAddress.IndexOf('@') + 1).ToLowerInvariant()).Distinct().Select(x => new EmailDomain { SmtpDomain = x }).ToArray();
         }
         IEnumerable<T> Readable<T>(Req q, IEnumerable<T> arts) where T : Artifact { return arts.Where(a => S.CanRead(q.User, a.Id)).Select(Out); }
         IEnumerable<Artifact> Listed(Req q, ArtifactList l) { return (l ?? new ArtifactList()).Select(a => S.Artifact(a.Id)).Where(a => a != null && S.CanRead(q.User, a.Id)); }
@@ -114,7 +125,9 @@ namespace LorviniaStandIn
             var u = q.User.User.Id; var l = new TreeNodeList();
             var mine = S.D.Contexts.Where(c => Personal(c) && S.AclOf(c.Id).Owner == u).OrderBy(c => c.Name).ToList();
             l.Add(Label(q, "M-" + u, "USER_LABEL", "My Profile"));
-            foreach (var c in mine) Subtree(q, l, "MCF", "M-" + u, c);
+            // The user's private workspaces hang under their own label, as the add-in expects (its Sync with OneDrive).
+            var privateLabel = Label(q, "MP-" + u, "MANDATORY_CONTEXTS_LABEL", "Private Workspaces"); privateLabel.Pid = "M-" + u; l.Add(privateLabel);
+            foreach (var c in mine) Subtree(q, l, "MCF", "MP-" + u, c);
             if (savedSearches)
                 foreach (var s in S.D.SavedSearches.Where(s => s.Owner?.Id == u).OrderBy(s => s.Name))
                     l.Add(SavedNode(q, s));
