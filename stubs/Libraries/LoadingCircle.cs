@@ -64,6 +64,18 @@ namespace MRG.Controls.UI
             }
         }
 
+        // Mono answers InvokeRequired false for a control without a handle (.NET asks the nearest
+        // parent that has one), so a hidden spinner shown from a worker thread got its window, and
+        // its queue, on that thread, and a later Invoke waited for ever. The window is made with
+        // the parent's, on the parent's thread.
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent == null) return;
+            if (Parent.IsHandleCreated) CreateHandle();
+            else Parent.HandleCreated += (s, a) => { if (!IsHandleCreated && !IsDisposed) CreateHandle(); };
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing) _timer.Dispose();
