@@ -83,9 +83,11 @@ namespace LorviniaStandIn
         bool Personal(Context c) { var a = S.AclOf(c.Id); return a != null && !a.Public && string.IsNullOrWhiteSpace(a.Members) && string.IsNullOrWhiteSpace(a.Readers); }
 
         // ---- tree nodes ----
-        TreeNode Label(Req q, string id, string type, string name)
+        // The user's label is the root (pid "R"); the other labels hang under it, where the add-in
+        // looks for them (it takes a root for a user, and knows a label only below one).
+        TreeNode Label(Req q, string id, string type, string name, string pid = "R")
         {
-            return new TreeNode { Id = id, Pid = "R", UserId = q.User.User.Id, Type = type, Name = name, CanRead = true };
+            return new TreeNode { Id = id, Pid = pid, UserId = q.User.User.Id, Type = type, Name = name, CanRead = true };
         }
         TreeNode Node(Req q, string prefix, string pid, Container c)
         {
@@ -118,13 +120,13 @@ namespace LorviniaStandIn
             if (savedSearches)
                 foreach (var s in S.D.SavedSearches.Where(s => s.Owner?.Id == u).OrderBy(s => s.Name))
                     l.Add(SavedNode(q, s));
-            l.Add(Label(q, "F-" + u, "FAVOURITE_CONTEXTS_LABEL", "Favourites"));
+            l.Add(Label(q, "F-" + u, "FAVOURITE_CONTEXTS_LABEL", "Favourites", "M-" + u));
             foreach (var c in q.User.Favourites.Select(S.ContextOf).Where(c => c != null && S.CanRead(q.User, c.Id)))
                 Subtree(q, l, "FCF", "F-" + u, c);
-            l.Add(Label(q, "S-" + u, "PUBLIC_CONTEXTS_LABEL", "Public Workspaces"));
+            l.Add(Label(q, "S-" + u, "PUBLIC_CONTEXTS_LABEL", "Public Workspaces", "M-" + u));
             foreach (var c in Contexts(q, null).Where(c => !Personal(c)))
                 Subtree(q, l, "SCF", "S-" + u, c);
-            l.Add(Label(q, "R-" + u, "RECENT_CONTEXTS_LABEL", "Recently Filed Locations"));
+            l.Add(Label(q, "R-" + u, "RECENT_CONTEXTS_LABEL", "Recently Filed Locations", "M-" + u));
             foreach (var c in q.User.Recents.Select(S.Container).Where(c => c != null && S.CanRead(q.User, c.Id)))
                 l.Add(Node(q, "RCF", "R-" + u, c));
             return l;

@@ -15,7 +15,7 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal("alice", ThisAddIn.CurrentUser.LogonId);
         Assert.True(s.AddIn.IsAdmin);
         Assert.True(s.WaitFor(() => s.AddIn.treeView1.Nodes.Count > 0));
-        var labels = s.Ui(() => s.AddIn.treeView1.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Select(n => n.Text).ToList());
+        var labels = s.Ui(() => s.AddIn.treeView1.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(c => new[] { c }.Concat(c.Nodes.Cast<TreeNode>())))).Select(n => n.Text).ToList());
         Assert.Contains("Public Workspaces", labels);
         Assert.Contains("[BUD-003] Budget 2027", labels);
         var panel = s.Ui(() => s.Window.NavigationArea.Controls.OfType<NavPanel>().SingleOrDefault());
