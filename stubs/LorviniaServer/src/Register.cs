@@ -420,7 +420,8 @@ namespace LorviniaStandIn
             {
                 var acl = Need(S.AclOf(NeedContext(q, q["id"]).Id), "Permissions");
                 Check(Rights(q, acl.Id).Delete);
-                acl.Members = acl.Readers = "";
+                // The list is the whole of who may read: a user left out loses a public workspace too.
+                acl.Members = acl.Readers = ""; acl.Public = false;
                 foreach (var p in q.Read<PermissionList>()) { p.Id = acl.Id; Grant(q, p, true); }
                 return Saved(Resp.Xml(ToList<PermissionList, Permission>(S.D.Users.Select(u => S.Rights(u, acl.Id)).Where(p => p.Read))));
             });
