@@ -56,7 +56,7 @@ namespace ValvaLin
             }
             else
             {
-                CurrentUser = CacheController.ReadLorviniaSession(VelviZoConfig.LastLogin);
+                CurrentUser = CacheController.ReadLorviniaSession("LoogedOnUser"); // the key SaveLorviniaSession stores it under
             }
             if (!AllMySmtpAddresses.Any()) AllMySmtpAddresses = new[] { MyPrimarySmtpAddress };
             AllMyDomains = AllMySmtpAddresses.Where(a => a != null && a.Contains("@")).Select(a => a.Substring(a.IndexOf('@') + 1)).Distinct().ToList();
