@@ -233,7 +233,7 @@ namespace ValvaLin.Tests.Jobs {
       });
       s.Window.BeginInvoke((System.Action)(() => mail.Send()));
       Assert.True(s.WaitFor(() => {
-        foreach (var picker in System.Windows.Forms.Application.OpenForms.OfType<ContextSelector>()) picker.DialogResult = DialogResult.Cancel;
+        foreach (var picker in System.Windows.Forms.Application.OpenForms.OfType<ContextSelector>().ToList()) picker.DialogResult = DialogResult.Cancel;
         return mail.Sent;
       }));
     }
