@@ -83,7 +83,9 @@ namespace ValvaLin.Tests.Jobs {
     static Task<string> Answer(string button) {
       return Task.Run(() => {
         for (var end = DateTime.UtcNow.AddSeconds(60); DateTime.UtcNow < end; Thread.Sleep(100)) {
-          var box = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+          Form box;
+          try { box = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible); }
+          catch (InvalidOperationException) { continue; } // the UI thread opened or closed a form meanwhile
           if (box == null) continue;
           var texts = string.Join(" | ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
           box.Invoke(new Action(() => {
