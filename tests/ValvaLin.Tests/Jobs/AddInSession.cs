@@ -27,6 +27,8 @@ namespace ValvaLin.Tests.Jobs {
     public ExplorerWindow Window { get; private set; }
     public ThisAddIn AddIn { get; private set; }
     readonly Thread ui;
+    /// <summary>When set, sessions keep their SQLite cache there (so a later session reads what an earlier one cached).</summary>
+    public static string CacheFolder;
 
     public AddInSession(string user = "alice", string password = "alice-pw", params string[] mails) {
       Directory.CreateDirectory(Folder);
@@ -35,13 +37,17 @@ namespace ValvaLin.Tests.Jobs {
       VelviZoConfig.LastLogin = user;
       VelviZoConfig.LastLoginPwd = password;
       // The session's cache is its own, so runs side by side do not share one SQLite file.
-      ValvaLin.Properties.Settings.Default.CacheLocation = Folder;
-      VelviZoConfig.LocalCacheLocation = Path.Combine(Folder, "GarneRo", "sql_cache.sqlite");
+      ValvaLin.Properties.Settings.Default.CacheLocation = CacheFolder ?? Folder;
+      VelviZoConfig.LocalCacheLocation = Path.Combine(CacheFolder ?? Folder, "GarneRo", "sql_cache.sqlite");
       var ready = new ManualResetEvent(false);
       System.Exception failure = null;
       ui = new Thread(() => {
         try {
           NativeShim.Install();
+          // Mono's WindowsFormsSynchronizationContext posts through one static control made on the
+          // first UI thread; after that session ends, grids of a later one would wait on it for ever.
+          var marshal = new Control(); marshal.CreateControl();
+          typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.SetValue(null, marshal);
           Outlook = new Application();
           Outlook.Session.SetCurrentUser(user, user + "@lorvinia.test");
           MAPIFolder inbox = Outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
@@ -84,6 +90,8 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     public void Dispose() {
+      // As the host does on closing its window: the add-in shuts down (background filer included).
+      try { if (AddIn != null) Ui(() => AddIn.Stop()); } catch (System.Exception) { }
       try { if (Window != null) Ui(() => Window.Close()); } catch (System.Exception) { }
       ui.Join(20000);
       Server.Stop();
