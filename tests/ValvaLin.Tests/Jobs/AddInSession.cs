@@ -62,6 +62,8 @@ namespace ValvaLin.Tests.Jobs {
     public Application Outlook { get; private set; }
     public ExplorerWindow Window { get; private set; }
     public ThisAddIn AddIn { get; private set; }
+    /// <summary>When set, sessions keep their SQLite cache there (so a later session reads what an earlier one cached).</summary>
+    public static string CacheFolder;
 
     public AddInSession(string user = "alice", string password = "alice-pw", params string[] mails) {
       Directory.CreateDirectory(Folder);
@@ -70,8 +72,8 @@ namespace ValvaLin.Tests.Jobs {
       VelviZoConfig.LastLogin = user;
       VelviZoConfig.LastLoginPwd = password;
       // The session's cache is its own, so runs side by side do not share one SQLite file.
-      ValvaLin.Properties.Settings.Default.CacheLocation = Folder;
-      VelviZoConfig.LocalCacheLocation = Path.Combine(Folder, "GarneRo", "sql_cache.sqlite");
+      ValvaLin.Properties.Settings.Default.CacheLocation = CacheFolder ?? Folder;
+      VelviZoConfig.LocalCacheLocation = Path.Combine(CacheFolder ?? Folder, "GarneRo", "sql_cache.sqlite");
       var ready = new ManualResetEvent(false);
       System.Exception failure = null;
       UiThread.Run(() => {
@@ -127,8 +129,14 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     public void Dispose() {
-      // As the host does on closing: the add-in stops, so its handlers of Outlook's (process-wide) events go.
-      try { if (Window != null) Ui(() => { if (AddIn != null) AddIn.Stop(); Window.Close(); }); } catch (System.Exception) { }
+      // As the host does on closing: the add-in stops, so its handlers of Outlook's (process-wide)
+      // events and its background filer go, and every window of the session closes.
+      try { if (AddIn != null) Ui(() => AddIn.Stop()); } catch (System.Exception) { }
+      try {
+        if (Window != null) Ui(() => {
+          foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList()) form.Close();
+        });
+      } catch (System.Exception) { }
       Server.Stop();
       try { Directory.Delete(Folder, true); } catch (IOException) { }
     }
