@@ -116,8 +116,9 @@ namespace ValvaLin.Tests.Jobs {
     public void TheTreeLoadsUnderTheUserRefreshesAndGroupsByCollection() {
       using (var s = new AddInSession()) {
         Shown(s, "My Profile");
-        foreach (var label in new[] { "Recent Items", "[ALI-PERS] Alice Personal", "Acme emails", "Favourites", "Public Workspaces", "Recently Filed Locations" })
+        foreach (var label in new[] { "Recent Items", "Private Workspaces", "Acme emails", "Favourites", "Public Workspaces", "Recently Filed Locations" })
           Assert.True(Shows(s, label, "My Profile"), label);
+        Assert.True(Shows(s, "[ALI-PERS] Alice Personal", "Private Workspaces"));
         Assert.True(Shows(s, "Opponent", "Correspondence"));
         Assert.Contains(Globals.ThisAddIn.CacheController.ReadLorviniaSession(), n => n.ContainerId == "KNOW-CX-BUDGET");
         Ms.AddToFavouriteContexts("KNOW-CX-HARB");
