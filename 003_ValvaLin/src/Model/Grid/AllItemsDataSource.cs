@@ -192,6 +192,13 @@ namespace ValvaLin.Model.Grid
                     case "DmsId":
                         e.Data = _backingAllitems[e.Row.Index].DmsId;
                         break;
+                    // The tree's DragDrop reads a dragged row's Id and ArtifactType cells.
+                    case "Id":
+                        e.Data = ((Garnero.Services.ContextStore.Artifact)_backingAllitems[e.Row.Index].EmailArtifact ?? _backingAllitems[e.Row.Index].ManagedDocArtifact)?.Id;
+                        break;
+                    case "ArtifactType":
+                        e.Data = _backingAllitems[e.Row.Index].KmType.ToString();
+                        break;
                 }
             }
         }
