@@ -42,6 +42,10 @@ namespace ValvaLin.Tests.Jobs {
       ui = new Thread(() => {
         try {
           NativeShim.Install();
+          // Mono's WindowsFormsSynchronizationContext sends and posts through one static control made on the
+          // first UI thread; each session's UI thread gets its own, or a later session's grids wait on an ended thread.
+          var invoker = new Control(); invoker.CreateControl();
+          typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.SetValue(null, invoker);
           Outlook = new Application();
           Outlook.Session.SetCurrentUser(user, user + "@lorvinia.test");
           MAPIFolder inbox = Outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
