@@ -13,6 +13,13 @@ namespace ValvaLin.Properties {
 
         public static Settings Default => defaultInstance;
 
+        /// <summary>Mono writes a setting never read in this process as an empty value, which
+        /// reads back as blanks; every setting is read once before the file is written.</summary>
+        public override void Save() {
+            foreach (SettingsProperty property in Properties) { object unused = this[property.Name]; }
+            base.Save();
+        }
+
         // Window placement
         [UserScopedSetting, DefaultSettingValue("True")] public bool IsFirstRun { get => (bool)this["IsFirstRun"]; set => this["IsFirstRun"] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool CSisMoved { get => (bool)this["CSisMoved"]; set => this["CSisMoved"] = value; }
