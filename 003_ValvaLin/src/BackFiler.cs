@@ -86,6 +86,7 @@ namespace ValvaLin
                 if (mail != null)
                 {
                     MapiUtils.SetPendingLorviniaPropertiesOnMailItem(mail, filingJob.Container);
+                    Filing.UploadMail(filingJob.EntryId, filingJob.Container.Id);
                     log.InfoFormat("Delayed Filing Success : {0}", mail.Subject);
                 }
                 else

@@ -99,9 +99,10 @@ namespace ValvaLin
                     AsyncProcessing(d, containerId);
                 else
                 {
-                    string[] stringSeparator = { "\\" };
+                    string[] stringSeparator = { "\\", "/" };
 
-                    // The path is split on backslashes with empty entries removed, so a trailing
+                    // The path is split on backslashes (and slashes, as Mono gives paths) with
+                    // empty entries removed, so a trailing
                     // separator still yields the folder name. For example, "C:\Docs\Matter1\"
                     // gives "Matter1".
                     var directory = d.Split(stringSeparator, StringSplitOptions.RemoveEmptyEntries);
@@ -212,6 +213,27 @@ namespace ValvaLin
                 catch (System.Exception)
                 {
                 }
+            }
+        }
+
+        /// <summary>
+        /// Uploads a tagged item as the PC-folder filing uploads a .msg: Redemption writes it as
+        /// EML, the converter builds the artifact, and the artifact and its content are sent.
+        /// </summary>
+        internal static void UploadMail(string entryId, string containerId)
+        {
+            RDOMail rDoMail = ThisAddIn.RedemptionSession.GetMessageFromID(entryId);
+            // Its own temp file, as the background filer may upload at the same time.
+            var emlfile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".eml");
+            try
+            {
+                rDoMail.SaveAs(emlfile, VelviZoConfig.RedemptionImportType);
+                CreateEmailArtifact(containerId, File.ReadAllBytes(emlfile), rDoMail);
+            }
+            finally
+            {
+                Marshal.ReleaseComObject(rDoMail);
+                DeleteFile(emlfile);
             }
         }
 
@@ -427,9 +449,10 @@ namespace ValvaLin
                         if (item is Microsoft.Office.Interop.Outlook.MailItem)
                         {
                             Microsoft.Office.Interop.Outlook.MailItem mi = (Microsoft.Office.Interop.Outlook.MailItem)item;
-                            // This only tags the item for background filing. Nothing is deleted
-                            // and the recent list is not updated on this path.
+                            // This tags and uploads the item. Nothing is deleted and the recent
+                            // list is not updated on this path.
                             MapiUtils.SetPendingLorviniaPropertiesOnMailItem(mi, destn);
+                            UploadMail(mi.EntryID, destn.ContainerId);
                         }
                     }
                     finally
@@ -810,6 +833,7 @@ namespace ValvaLin
                 // delayed filing by EntryID instead.
                 item.Subject = item.Subject;
                 MapiUtils.SetPendingLorviniaPropertiesOnMailItem(item, destn);
+                UploadMail(item.EntryID, destn.ContainerId);
                 // FileDelete is shared static state set by the destination dialog and keeps its
                 // last value between runs. Deletion happens only after the item has been tagged.
                 if(FileDelete)
@@ -832,6 +856,7 @@ namespace ValvaLin
             {
                 item.Subject = item.Subject;
                 MapiUtils.SetPendingLorviniaPropertiesOnMeetingItem(item, destn);
+                UploadMail(item.EntryID, destn.ContainerId);
                 if(FileDelete)
                     item.Delete();
 

@@ -96,6 +96,7 @@ namespace ValvaLin {
 								{
 									// commit email
 									MapiUtils.SetPendingLorviniaPropertiesOnMailItem(mail, c);
+									Filing.UploadMail((string)mail.EntryID, c.Id);
 									beenFiled = true;
 								}
 							}
@@ -125,6 +126,7 @@ namespace ValvaLin {
 									if (permission.CreateArtifacts) {
 										// commit email
 										MapiUtils.SetPendingLorviniaPropertiesOnMailItem(mail, container);
+										Filing.UploadMail((string)mail.EntryID, container.Id);
 										beenFiled = true;
 									}
 								}

@@ -70,6 +70,8 @@ namespace ValvaLin
             // was once online.
             if (LorviniaOnline || CurrentUser != null) ContextTreeModel.LoadAllNodes();
 
+            RedemptionSession = Redemption.RedemptionLoader.new_RDOSession();
+            RedemptionSession.MAPIOBJECT = Application.Session.MAPIOBJECT;
             Application.ItemSend += Application_ItemSend;
             Application.NewMailEx += Application_NewMailEx;
             BackFiler.Instance.StartUp();
@@ -105,8 +107,8 @@ namespace ValvaLin
         {
             var mail = item as Outlook.MailItem;
             if (mail == null || isOffline) return;
-            bool fileDelete = false, doNotFile = false;
-            TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, null, ref fileDelete, ref doNotFile);
+            bool doNotFile = false;
+            TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, null, ref Filing.FileDelete, ref doNotFile);
             Filing.SendAndDoNotFile = doNotFile;
             if (destination == null) return;
             Filing.FileMail(mail, destination);

@@ -32,6 +32,7 @@ namespace OutlookHost {
 
       var window = new ExplorerWindow(application);
       Application.DisplayRequested += item => new InspectorWindow(item).Show(window);
+      NameSpace.PickFolderHandler = () => FolderPickerDialog.Pick(window, application.Session);
       OutlookAddInBase addIn = null;
       window.Shown += (s, e) => {
         window.ShowFolder();

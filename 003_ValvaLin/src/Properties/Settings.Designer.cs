@@ -13,11 +13,17 @@ namespace ValvaLin.Properties {
 
         public static Settings Default => defaultInstance;
 
-        /// <summary>Mono writes a setting never read in this process as an empty value, which
-        /// reads back as blanks; every setting is read once before the file is written.</summary>
+        /// <summary>Mono writes a setting still at its default as an empty value, which reads back
+        /// as blanks (0 for numbers); every setting is set to its value before the file is written.</summary>
         public override void Save() {
-            foreach (SettingsProperty property in Properties) { object unused = this[property.Name]; }
+            foreach (SettingsProperty property in Properties) this[property.Name] = this[property.Name];
             base.Save();
+        }
+
+        /// <summary>An empty string comes back from Mono's file as the blanks around it.</summary>
+        public override object this[string propertyName] {
+            get { object value = base[propertyName]; return value is string text && text.Trim().Length == 0 ? "" : value; }
+            set { base[propertyName] = value; }
         }
 
         // Window placement
