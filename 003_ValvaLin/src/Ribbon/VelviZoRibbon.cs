@@ -29,7 +29,7 @@ namespace ValvaLin.Ribbon
                 Button("New Mail", () => { if (ThisAddIn.SelectedTreeNode != null) Launcher.NewMail(ThisAddIn.SelectedTreeNode); }),
                 Button("Categories", PickCategories));
             Group(tab, "Panes",
-                Button("Attachments", () => ShowPane(new AttachmentPane(), "Attachments")),
+                Button("Attachments", () => ShowPane(new AttachmentPane { GridController = Globals.ThisAddIn.FormRegions.OfType<Regions.NewVelvizoRegion>().First().RightPaneView.GridCtrlr }, "Attachments")),
                 Button("Attachment Cart", () => ShowPane(new AttachmentCart(), "Attachment Cart")),
                 Button("Comments", () => ShowPane(new CommentsView(), "Comments")),
                 Button("Filter", () => ShowPane(new FilterPane(), "Filter")));

@@ -242,7 +242,11 @@ namespace LorviniaStandIn
             Rest("GET", "attachedDoc/{id}", q => Resp.Xml(AttachedDoc(q, q["id"]).Item2));
             Rest("POST", "attachedDocToManagedDoc/{id}/{target}/copy", q =>
             {
-                var ad = AttachedDoc(q, q["id"]).Item2; var c = NeedContainer(q, q["target"]);
+                // The id is an email's, with the attachment's file name, or the attachment's own.
+                var em = S.Artifact(q["id"]) as EmailArtifact;
+                var ad = em != null ? Need((em.AttachedDocs ?? new AttachedDoc[0]).FirstOrDefault(x => x.Filename == q["filename"]), "Attachment " + q["filename"]) : AttachedDoc(q, q["id"]).Item2;
+                if (em != null) Check(S.CanRead(q.User, em.Id));
+                var c = NeedContainer(q, q["target"]);
                 var d = new ManagedDocArtifact { Filename = q["filename"] ?? ad.Filename, OriginalFilename = ad.Filename, Title = Path.GetFileNameWithoutExtension(q["filename"] ?? ad.Filename), Name = ad.Name ?? ad.Filename, ContentType = ad.ContentType, Extension = ad.Extension, Size = ad.Size, sizeSpecified = true, ContentHash = q["contentHash"] ?? ad.ContentHash };
                 d = NewDoc(q, d, c.Id); CopyBlob(ad.AttachedDocId, d.Id);
                 return Saved(Resp.Xml(d));
@@ -451,7 +455,7 @@ namespace LorviniaStandIn
                 S.D.Contents.Add(new Blob { Id = a.Id, Data = data, FileName = name, ContentType = q["contentType"] ?? d?.ContentType ?? System.Web.MimeMapping.GetMimeMapping(name) });
                 if (!string.IsNullOrEmpty(q["contentHash"])) a.ContentHash = q["contentHash"];
                 if (d != null) { d.Size = data.Length; d.sizeSpecified = true; if (d.Filename == null) d.Filename = name; }
-                if (a is EmailArtifact) ((EmailArtifact)a).Size = data.Length;
+                if (a is EmailArtifact) { ((EmailArtifact)a).Size = data.Length; AttachmentContents((EmailArtifact)a, data); }
                 Stamp(a, false); Audit(q, a.Id, "CONTENT", name);
                 return Saved(Resp.Ok());
             };
@@ -554,6 +558,22 @@ namespace LorviniaStandIn
             if (containerId != null) Link(q, d, containerId);
             Audit(q, d.Id, "CREATE"); Recent(q, d.Id);
             return d;
+        }
+
+        // A real server keeps the content of each attachment of an uploaded email; an .eml's parts are
+        // matched to the email's attached documents by file name.
+        void AttachmentContents(EmailArtifact e, byte[] data)
+        {
+            if (e.AttachedDocs == null || e.AttachedDocs.Length == 0) return;
+            MimeKit.MimeMessage m;
+            try { m = MimeKit.MimeMessage.Load(new MemoryStream(data)); } catch (FormatException) { return; }
+            foreach (var part in m.Attachments.OfType<MimeKit.MimePart>())
+                foreach (var ad in e.AttachedDocs.Where(x => x.Filename == part.FileName && x.AttachedDocId != null))
+                {
+                    var bytes = new MemoryStream(); part.Content.DecodeTo(bytes);
+                    S.D.Contents.RemoveAll(x => x.Id == ad.AttachedDocId);
+                    S.D.Contents.Add(new Blob { Id = ad.AttachedDocId, Data = bytes.ToArray(), FileName = ad.Filename, ContentType = part.ContentType.MimeType });
+                }
         }
 
         Tuple<EmailArtifact, AttachedDoc> AttachedDoc(Req q, string id)

@@ -41,6 +41,9 @@ namespace ValvaLin.Tests.Jobs {
       System.Exception failure = null;
       ui = new Thread(() => {
         try {
+          // Mono's WindowsFormsSynchronizationContext posts to the first UI thread of the process
+          // only, so each session's thread gets a context that posts to its own window.
+          WindowsFormsSynchronizationContext.AutoInstall = false;
           NativeShim.Install();
           Outlook = new Application();
           Outlook.Session.SetCurrentUser(user, user + "@lorvinia.test");
@@ -51,6 +54,7 @@ namespace ValvaLin.Tests.Jobs {
             MailFiles.AddToFolder(inbox, path);
           }
           Window = new ExplorerWindow(Outlook);
+          SynchronizationContext.SetSynchronizationContext(new WindowContext(Window));
           Window.Shown += (s, e) => {
             try { Window.ShowFolder(); AddIn = (ThisAddIn)Program.LoadAddIn(Outlook, Window); } catch (System.Exception ex) { failure = ex; }
             ready.Set();
@@ -62,6 +66,14 @@ namespace ValvaLin.Tests.Jobs {
       ui.Start();
       Assert.True(ready.WaitOne(60000), "the host did not start");
       if (failure != null) throw new InvalidOperationException("the host failed to start", failure);
+    }
+
+    sealed class WindowContext : SynchronizationContext {
+      readonly Control window;
+      public WindowContext(Control window) { this.window = window; IntPtr handle = window.Handle; }
+      public override void Post(SendOrPostCallback d, object state) { window.BeginInvoke(d, state); }
+      public override void Send(SendOrPostCallback d, object state) { window.Invoke(d, state); }
+      public override SynchronizationContext CreateCopy() { return this; }
     }
 
     public T Ui<T>(Func<T> f) { return (T)Window.Invoke(f); }

@@ -92,13 +92,13 @@ namespace ValvaLin.Tests.Jobs {
     /// <summary>Drops data on the tree node of this name in the docked workspace tree.</summary>
     static void Drop(AddInSession s, string node, IDataObject data) {
       s.Node(node);
-      s.Ui(() => {
+      s.Window.BeginInvoke((Action)(() => {
         var tree = (TreeView)((Engine)s.AddIn.Engine).LookUpControl.Controls.Find("contextTreeView", true)[0];
         var target = Flatten(tree.Nodes).First(n => (n.Tag as Garnero.Services.ContextStore.TreeNode)?.Name == node);
         target.EnsureVisible();
         var at = tree.PointToScreen(new Point(target.Bounds.X + 4, target.Bounds.Y + 4));
         typeof(Control).GetMethod("OnDragDrop", Hidden).Invoke(tree, new object[] { new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move) });
-      });
+      }));
     }
 
     static System.Collections.Generic.IEnumerable<System.Windows.Forms.TreeNode> Flatten(TreeNodeCollection nodes) {
@@ -119,9 +119,7 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal(new[] { "Directions hearing", "Disclosure list", "Witness statements" }, Emails(s, "KNOW-CF-ACMEPLEAD").Select(e => e.Subject).OrderBy(x => x));
         var first = Item<Outlook.MailItem>(s, Outlook.OlDefaultFolders.olFolderInbox, "Disclosure list");
         Assert.Contains("KNOW-CF-ACMEPLEAD", s.Ui(() => MapiUtils.GetContainerId(first)));
-        // The form region was refreshed with the selected node (its Emails tab fills from the server;
-        // in this test process only the first session's tabs load, see BrowseTests).
-        Assert.Same(pleadings, s.Ui(() => region.RightPaneView.GridCtrlr.LastSelectedTreeNode));
+        Assert.True(s.WaitFor(() => region.RightPaneView.GridCtrlr.EmailDataSource.BackingStore.BackingEmails.Count == 3), "emails tab");
 
         Select(s, "Lease plan");
         Click(s, "File Emails");
@@ -163,7 +161,154 @@ namespace ValvaLin.Tests.Jobs {
       using (var s = Start(Mail("Opponent letter", "m1"), Mail("Opponent reply", "m2"))) {
         Select(s, "Opponent letter", "Opponent reply");
         Drop(s, "Opponent", new DataObject("RenPrivateMessages", new MemoryStream()));
-        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-ACMEOPP").Length == 2), string.Join(";", s.Server.S.D.Emails.Select(e => e.Id + " " + e.Subject + "@" + string.Join(",", (e.Containers ?? new Container[0]).Select(c => c.Id)))));
+        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-ACMEOPP").Length == 2));
+      }
+    }
+
+    static string File(AddInSession s, string name, string text) {
+      string path = Path.Combine(s.Folder, name);
+      Directory.CreateDirectory(Path.GetDirectoryName(path));
+      System.IO.File.WriteAllText(path, text);
+      return path;
+    }
+
+    static string[] Subjects(AddInSession s, string container) { return Emails(s, container).Select(e => e.Subject).OrderBy(x => x).ToArray(); }
+
+    [Fact]
+    public void FileConversationFilesTheThreadOfTheSelectedMail() {
+      var root = Enumerable.Range(1, 22).Select(i => (byte)(i * 7)).ToArray();
+      string thread = "Thread-Index: " + Convert.ToBase64String(root) + "\r\n", reply = "Thread-Index: " + Convert.ToBase64String(root.Concat(new byte[] { 9, 8, 7, 6, 5 }).ToArray()) + "\r\n";
+      using (var s = Start(Mail("Settlement offer", "c1", extra: thread), Mail("RE: Settlement offer", "c2", "carol@client.test", reply), Mail("Costs budget", "c3"))) {
+        Select(s, "RE: Settlement offer");
+        Click(s, "File Conversation");
+        Pick(s, "Correspondence");
+        Assert.True(s.WaitFor(() => Subjects(s, "KNOW-CF-ACMECORR").SequenceEqual(new[] { "RE: Settlement offer", "Settlement offer" })), string.Join(",", Subjects(s, "KNOW-CF-ACMECORR")));
+        Select(s, "Settlement offer", "Costs budget");
+        Click(s, "File Conversation");
+        Assert.Equal("Multiple emails have been selected", Message(s));
+      }
+    }
+
+    [Fact]
+    public void FileOutlookFolderFilesEveryMailInThePickedFolder() {
+      using (var s = Start()) {
+        var folder = s.Ui(() => {
+          var f = Folder(s, Outlook.OlDefaultFolders.olFolderInbox).Folders.Add("Lease " + Guid.NewGuid().ToString("N"));
+          Outlook.MailFiles.AddToFolder(f, File(s, "f1.eml", Mail("Rent review", "f1")));
+          Outlook.MailFiles.AddToFolder(f, File(s, "f2.eml", Mail("Break clause", "f2")));
+          return f;
+        });
+        try {
+          Outlook.NameSpace.PickFolderHandler = () => null;
+          Click(s, "File Outlook Folder");
+          Assert.False(s.WaitFor(() => Application.OpenForms.OfType<ContextSelector>().Any(), 2000), "cancelling the folder picker opens no workspace picker");
+          Outlook.NameSpace.PickFolderHandler = () => folder;
+          Click(s, "File Outlook Folder");
+          Pick(s, "[HRB-002] Harbour Lease");
+          Assert.True(s.WaitFor(() => Subjects(s, "KNOW-CX-HARB").SequenceEqual(new[] { "Break clause", "Rent review" })));
+        } finally { Outlook.NameSpace.PickFolderHandler = null; }
+      }
+    }
+
+    [Fact]
+    public void FilePcFolderUploadsMailsAndDocumentsAndCreatesItsSubfolders() {
+      using (var s = Start()) {
+        File(s, "Matter/letter.eml", Mail("PC letter", "p1"));
+        Outlook.MailFiles.Save(Outlook.MailFiles.Load(File(s, "memo.eml", Mail("PC memo", "p2"))), Path.Combine(s.Folder, "Matter", "memo.msg"), true);
+        File(s, "Matter/Exhibits/plan.txt", "site plan");
+        // The folder the user picked in the folder browser, then the workspace picked.
+        s.Ui(() => typeof(Filing).GetMethod("AsyncProcessing", Hidden).Invoke(null, new object[] { Path.Combine(s.Folder, "Matter"), "KNOW-CF-ACMEPLEAD" }));
+        Assert.Equal(new[] { "PC letter", "PC memo" }, Subjects(s, "KNOW-CF-ACMEPLEAD"));
+        Assert.All(Emails(s, "KNOW-CF-ACMEPLEAD"), e => Assert.True(HasContent(s, e)));
+        var exhibits = s.Server.S.D.Folders.Single(f => f.Name == "Exhibits");
+        Assert.Equal("KNOW-CF-ACMEPLEAD", exhibits.Pid);
+        var plan = s.Server.S.D.Docs.Single(d => d.Name == "plan.txt");
+        Assert.Equal(exhibits.Id, plan.Containers.Single().Id);
+        Assert.True(HasContent(s, plan));
+      }
+    }
+
+    [Fact]
+    public void SendingAsksWhereToFileAndDoNotFileSendsTheMailUnfiled() {
+      using (var s = Start()) {
+        Func<string, Outlook.MailItem> draft = subject => s.Ui(() => {
+          var m = (Outlook.MailItem)s.Outlook.CreateItem(Outlook.OlItemType.olMailItem);
+          m.To = "carol@client.test"; m.Subject = subject; m.Body = "Please see the draft.";
+          return m;
+        });
+        var filed = draft("Draft order");
+        s.Window.BeginInvoke((Action)(() => filed.Send()));
+        Pick(s, "Pleadings");
+        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-ACMEPLEAD").Any(e => e.Subject.StartsWith("Draft order") && HasContent(s, e))));
+        Assert.True(s.Ui(() => filed.Sent));
+        Assert.Matches(@"^Draft order \[.+\]$", s.Ui(() => filed.Subject));
+
+        var unfiled = draft("Lunch");
+        s.Window.BeginInvoke((Action)(() => unfiled.Send()));
+        Pick(s, null, button: "closeButton");
+        Assert.True(s.WaitFor(() => unfiled.Sent));
+        Assert.True(Filing.SendAndDoNotFile);
+        Assert.Equal("Lunch", s.Ui(() => unfiled.Subject));
+        Assert.DoesNotContain(s.Server.S.D.Emails, e => e.Subject == "Lunch");
+      }
+    }
+
+    [Fact]
+    public void IncomingMailTaggedWithAWorkspaceIsFiledThere() {
+      using (var s = Start()) {
+        s.Ui(() => {
+          foreach (var subject in new[] { "Heads of terms [LV0000002]", "Heads of terms", "Heads of terms [LV0000009]" }) {
+            var item = Outlook.MailFiles.AddToFolder(Folder(s, Outlook.OlDefaultFolders.olFolderInbox), File(s, subject + ".eml", Mail(subject, Guid.NewGuid().ToString("N"))));
+            Outlook.Application.RaiseNewMailEx(((dynamic)item).EntryID);
+          }
+        });
+        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CX-HARB").Any()));
+        Assert.Equal(new[] { "Heads of terms [LV0000002]" }, s.Server.S.D.Emails.Where(e => e.Subject.StartsWith("Heads of terms")).Select(e => e.Subject));
+      }
+    }
+
+    [Fact]
+    public void FilesDroppedOnTheTreeAreUploadedIntoTheNodeAndNewSubfolders() {
+      using (var s = Start()) {
+        string report = File(s, "drop/report.txt", "report"), dir = Path.GetDirectoryName(File(s, "drop/Scans/scan1.txt", "scan"));
+        Drop(s, "Pleadings", new DataObject(DataFormats.FileDrop, new[] { report, dir }));
+        var form = Open<UploadToLorviniaForm>(s);
+        s.Ui(() => ((Button)form.Controls.Find("uploadButton", true)[0]).PerformClick());
+        Assert.Equal("All files were uploaded.", Message(s));
+        s.Ui(() => form.Close());
+        var scans = s.Server.S.D.Folders.Single(f => f.Name == "Scans");
+        Assert.Equal("KNOW-CF-ACMEPLEAD", scans.Pid);
+        Assert.Equal("KNOW-CF-ACMEPLEAD", s.Server.S.D.Docs.Single(d => d.Name == "report.txt").Containers.Single().Id);
+        Assert.True(HasContent(s, s.Server.S.D.Docs.Single(d => d.Name == "scan1.txt" && d.Containers.Single().Id == scans.Id)));
+      }
+    }
+
+    [Fact]
+    public void AnAttachmentIsSavedAsADocumentAndIntoAnExistingDocument() {
+      string lease = Mail("Signed lease", "a1", extra: "MIME-Version: 1.0\r\nContent-Type: multipart/mixed; boundary=\"m\"\r\n",
+        body: "\r\n--m\r\nContent-Type: text/plain\r\n\r\nSee attached.\r\n--m\r\nContent-Type: text/plain; name=\"lease.txt\"\r\nContent-Disposition: attachment; filename=\"lease.txt\"\r\n\r\nLease terms v2\r\n--m--\r\n");
+      using (var s = Start(lease)) {
+        Select(s, "Signed lease");
+        Click(s, "File Emails");
+        Pick(s, "Drafts");
+        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-HARBDRAFTS").Length == 1));
+        var attached = Emails(s, "KNOW-CF-HARBDRAFTS")[0].AttachedDocs.Single();
+        var drafts = s.Node("Drafts");
+        var list = new ValvaLin.Model.AttachedDocList();
+        list.Add(attached);
+        s.Window.BeginInvoke((Action)(() => new ValvaLin.Model.Decorator.AttachedDocListDecorator(list, ThisAddIn.LorviniaSession, drafts).SaveAsManagedDocuments()));
+        Pick(s, "Drafts");
+        var title = Open<DocumentTitle>(s);
+        s.Ui(() => { title.Title = "Lease (signed)"; ((Button)title.Controls.Find("okButton", true)[0]).PerformClick(); });
+        Assert.StartsWith("Document Uploaded", Message(s));
+        Func<Artifact, string> content = a => System.Text.Encoding.UTF8.GetString(s.Server.S.D.Contents.Single(b => b.Id == a.Id).Data);
+        var doc = s.Server.S.D.Docs.Single(d => d.Title == "Lease (signed)");
+        Assert.Equal("KNOW-CF-HARBDRAFTS", doc.Containers.Single().Id);
+        Assert.StartsWith("Lease terms v2", content(doc));
+
+        var existing = s.Server.S.D.Docs.First(d => d.IsWorkingCopy && d.Containers.Any(c => c.Id == "KNOW-CF-ACMEPLEAD"));
+        s.Ui(() => new ValvaLin.Model.Decorator.AttachedDocDecorator(attached, ThisAddIn.LorviniaSession, drafts).SaveIntoVersionSeries(existing));
+        Assert.StartsWith("Lease terms v2", content(s.Server.S.D.Docs.Single(d => d.SeriesId == existing.SeriesId && d.IsWorkingCopy)));
       }
     }
   }
