@@ -113,6 +113,8 @@ namespace ValvaLin
             if (destination == null) return;
             Filing.FileMail(mail, destination);
             SubjectTagging.AddSubjectTag(mail);
+            // Sent, the mail is in Sent Items; the background filer uploads it from there.
+            BackFiler.Instance.AddDelayedFilingJob(mail.EntryID, destination);
         }
 
         /// <summary>Incoming mail whose subject carries a workspace tag is filed there.</summary>

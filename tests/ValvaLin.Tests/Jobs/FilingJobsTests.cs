@@ -239,7 +239,7 @@ namespace ValvaLin.Tests.Jobs {
         var filed = draft("Draft order");
         s.Window.BeginInvoke((Action)(() => filed.Send()));
         Pick(s, "Pleadings");
-        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-ACMEPLEAD").Any(e => e.Subject.StartsWith("Draft order") && HasContent(s, e))));
+        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-ACMEPLEAD").Any(e => e.Subject.StartsWith("Draft order") && HasContent(s, e))), string.Join(";", s.Server.S.D.Emails.Select(e => e.Subject)));
         Assert.True(s.Ui(() => filed.Sent));
         Assert.Matches(@"^Draft order \[.+\]$", s.Ui(() => filed.Subject));
 
