@@ -96,8 +96,6 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     public void Dispose() {
-      // The host stops the add-in when its window closes (its Outlook events and background filer go).
-      try { if (AddIn != null) Ui(() => AddIn.Stop()); } catch (System.Exception) { }
       try { if (Window != null) Ui(() => Window.Close()); } catch (System.Exception) { }
       ui.Join(20000);
       Server.Stop();
