@@ -115,12 +115,14 @@ namespace ValvaLin
                 AuditHelper.AddLogsForEmailDetails(mail);
             else
                 AuditHelper.AddLogsForSendAs(mail);
-            bool fileDelete = false, doNotFile = false;
-            TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, null, ref fileDelete, ref doNotFile);
+            bool doNotFile = false;
+            TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, null, ref Filing.FileDelete, ref doNotFile);
             Filing.SendAndDoNotFile = doNotFile;
             if (destination == null) return;
             Filing.FileMail(mail, destination);
             SubjectTagging.AddSubjectTag(mail);
+            // Sent, the mail is in Sent Items; the background filer uploads it from there.
+            BackFiler.Instance.AddDelayedFilingJob(mail.EntryID, destination);
         }
 
         /// <summary>Incoming mail whose subject carries a workspace tag is filed there.</summary>
