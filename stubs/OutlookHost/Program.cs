@@ -24,6 +24,9 @@ namespace OutlookHost {
         return 2;
       }
       NativeShim.Install();
+      // As Outlook does, an add-in's error in a window's event is reported, and Outlook goes on.
+      System.Windows.Forms.Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+      System.Windows.Forms.Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "Add-in error");
       var application = new Application();
       if (args.Length > 1) application.Session.SetCurrentUser(args[1].Split('@')[0], args[1]);
       AddDefaultCategories(application.Session);
