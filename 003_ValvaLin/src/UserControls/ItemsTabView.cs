@@ -25,19 +25,9 @@ namespace ValvaLin.UserControls
             Kind = kind;
             InitializeComponent();
             quickFilterTextBox.Visible = quickFilterLabel.Visible = kind == null;
-            // The grid's spinner and label are reached with MaybeInvoke from the loading threads;
-            // their handles are made here, on the UI thread, so a tab not yet shown does not get
-            // them made on a loading thread (Mono then posts every later Invoke to that thread).
-            CreateHandles(this);
             // Dragging selected rows onto the workspace tree moves or copies them there (the tree's DragDrop).
             var grid = (UltraGrid)allItemsGrid1.Controls.Find("ultraGrid1", true)[0];
             grid.SelectionDrag += (s, e) => grid.DoDragDrop(grid.Selected.Rows, DragDropEffects.Copy | DragDropEffects.Move);
-        }
-
-        private static void CreateHandles(Control control)
-        {
-            var handle = control.Handle;
-            foreach (Control child in control.Controls) CreateHandles(child);
         }
 
         public AllItem.KMType? Kind { get; private set; }
