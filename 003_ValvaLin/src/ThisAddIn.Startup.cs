@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.ServiceModel;
 using Garnero.Services.ContextStore;
 using ValvaLin.Forms;
 using ValvaLin.Model;
@@ -17,6 +18,8 @@ namespace ValvaLin
     public partial class ThisAddIn
     {
         public IEngine Engine { get; private set; }
+
+        private ServiceHost _commandHost;
 
         /// <summary>The REST client hands the results of its async calls to this thread through it.</summary>
         private readonly System.Windows.Forms.Control _dispatcher = new System.Windows.Forms.Control();
@@ -75,6 +78,14 @@ namespace ValvaLin
             Application.ItemSend += Application_ItemSend;
             Application.NewMailEx += Application_NewMailEx;
             BackFiler.Instance.StartUp();
+            // Outside programs send "openfolder" and "addtofavourites" to the add-in through this host.
+            // Under Mono, ServiceHost.Open leaves a completed TransactionScope on its thread (which
+            // SQLite then trips on), so it opens on a thread of its own.
+            _commandHost = new ServiceHost(new UiThreadCommands { Service = new CommandService { Session = LorviniaSession }, Ui = _dispatcher }, new Uri(VelviZoConfig.CommandServiceUrl));
+            _commandHost.AddServiceEndpoint(typeof(ICommandService), new BasicHttpBinding(), "");
+            var opening = new System.Threading.Thread(_commandHost.Open);
+            opening.Start();
+            opening.Join();
         }
 
         private void ThisAddIn_Shutdown(object sender, EventArgs e)
@@ -82,7 +93,21 @@ namespace ValvaLin
             Application.ItemSend -= Application_ItemSend;
             Application.NewMailEx -= Application_NewMailEx;
             BackFiler.Instance.Shutdown();
+            if (_commandHost != null) _commandHost.Close();
             if (Engine != null) Engine.Shutdown();
+        }
+
+        /// <summary>
+        /// WCF on Windows runs the calls of a host opened on the UI thread on that thread, as the
+        /// commands' tree updates need; Mono runs them on pool threads, so each is handed over here.
+        /// </summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        private class UiThreadCommands : ICommandService
+        {
+            public CommandService Service;
+            public System.Windows.Forms.Control Ui;
+
+            public string SendCommand(string action, string data) => (string)Ui.Invoke(new Func<string>(() => Service.SendCommand(action, data)));
         }
 
         /// <summary>The roles are the names of the user's groups on the server.</summary>

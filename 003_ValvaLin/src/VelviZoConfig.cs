@@ -29,6 +29,8 @@ namespace ValvaLin
         public static string ClientEditionServiceUrl => OrNull(S.ClientEditionServiceUrl);
         public static string LastLogin { get => S.LastLogin; set => Save(() => S.LastLogin = value); }
         public static string LastLoginPwd { get => S.LastLoginPwd; set => Save(() => S.LastLoginPwd = value); }
+        /// <summary>Where the add-in hosts CommandService for outside callers.</summary>
+        public static string CommandServiceUrl { get => S.CommandServiceUrl; set => Save(() => S.CommandServiceUrl = value); }
 
         // Folders
         public static string InstallPath => OrNull(S.InstallPath) ?? Path.GetDirectoryName(typeof(VelviZoConfig).Assembly.Location);

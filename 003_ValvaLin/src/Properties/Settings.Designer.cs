@@ -45,6 +45,7 @@ namespace ValvaLin.Properties {
         [UserScopedSetting, DefaultSettingValue("")] public string ClientEditionServiceUrl { get => (string)this["ClientEditionServiceUrl"]; set => this["ClientEditionServiceUrl"] = value; }
         [UserScopedSetting, DefaultSettingValue("")] public string LastLogin { get => (string)this["LastLogin"]; set => this["LastLogin"] = value; }
         [UserScopedSetting, DefaultSettingValue("")] public string LastLoginPwd { get => (string)this["LastLoginPwd"]; set => this["LastLoginPwd"] = value; }
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:18091/ValvaLin/Command")] public string CommandServiceUrl { get => (string)this["CommandServiceUrl"]; set => this["CommandServiceUrl"] = value; }
 
         // Folders
         [UserScopedSetting, DefaultSettingValue("")] public string InstallPath { get => (string)this["InstallPath"]; set => this["InstallPath"] = value; }

@@ -71,6 +71,7 @@ namespace ValvaLin.Tests.Jobs {
       VelviZoConfig.LocalUserServiceURL = Server.Url;
       VelviZoConfig.LastLogin = user;
       VelviZoConfig.LastLoginPwd = password;
+      VelviZoConfig.CommandServiceUrl = "http://127.0.0.1:" + LorviniaStandInServer.FreePort() + "/ValvaLin/Command";
       // The session's cache is its own, so runs side by side do not share one SQLite file.
       ValvaLin.Properties.Settings.Default.CacheLocation = CacheFolder ?? Folder;
       VelviZoConfig.LocalCacheLocation = Path.Combine(CacheFolder ?? Folder, "GarneRo", "sql_cache.sqlite");

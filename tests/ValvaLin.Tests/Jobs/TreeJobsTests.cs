@@ -196,7 +196,8 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal("KNOW-EM-0001", ThisAddIn.SelectedEmailArtifact);
         Shown(s, "[ACM-001] Acme v Widget", "Recent Lookups");
         Assert.True(s.WaitFor(() => Tree(s).SelectedNode?.Text == "Opponent"));
-        var commands = new CommandService { Session = ThisAddIn.LorviniaSession };
+        // An outside program's call, through the add-in's WCF host.
+        var commands = new System.ServiceModel.ChannelFactory<ICommandService>(new System.ServiceModel.BasicHttpBinding(), VelviZoConfig.CommandServiceUrl).CreateChannel();
         commands.SendCommand("addtofavourites", "KNOW-CX-HARB");
         Assert.Contains(Ms.GetFavouriteContexts(), c => c.Id == "KNOW-CX-HARB");
         Shown(s, "[HRB-002] Harbour Lease", "Favourites");
