@@ -22,6 +22,8 @@ namespace ValvaLin
         {
             var region = new Regions.NewVelvizoRegion();
             Globals.FormRegions[Application.ActiveExplorer()].Base.Add(region);
+            var explorer = Application.ActiveExplorer();
+            explorer.SelectionChange += () => region.ShowFiledLocations(explorer);
             return new FormRegionControl[] { region };
         }
 

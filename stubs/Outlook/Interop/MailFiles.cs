@@ -79,7 +79,7 @@ namespace Microsoft.Office.Interop.Outlook {
       Clear(i);
       i.Subject = m.Subject ?? ""; i.HTMLBody = m.HtmlBody ?? ""; i.Body = m.TextBody;
       var from = m.From.Mailboxes.FirstOrDefault(); var sender = m.Sender ?? from;
-      if (sender != null) i.Sender = AddressEntry.New(sender.Name, sender.Address, false);
+      if (sender != null) i.Sender = AddressEntry.New(string.IsNullOrEmpty(sender.Name) ? sender.Address : sender.Name, sender.Address, false);
       if (m.Sender != null && from != null && !string.Equals(from.Address, m.Sender.Address, StringComparison.OrdinalIgnoreCase))
         i.SentOnBehalfOf = AddressEntry.New(from.Name, from.Address, false);
       foreach (var t in new[] { m.To, m.Cc, m.Bcc }.Select((l, n) => new { l, n }))

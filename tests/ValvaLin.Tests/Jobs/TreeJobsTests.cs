@@ -189,9 +189,19 @@ namespace ValvaLin.Tests.Jobs {
 
     [Fact]
     public void AFiledLocationLinkAndTheOutsideCommandsOpenAndFavouriteWorkspaces() {
-      using (var s = new AddInSession()) {
+      using (var s = new AddInSession("alice", "alice-pw", Eml("filed one"))) {
         Shown(s, "Favourites");
-        var link = s.Ui(() => { var l = new ContainerLabel("KNOW-EM-0001"); l.SetContainerLabel(Ms.GetContainer("KNOW-CF-ACMEOPP"), FilingState.Filed); return l; });
+        // A mail filed to the Opponent folder: selecting it shows the link to there above the right pane.
+        s.Ui(() => {
+          var mail = s.Outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Items.Cast<MailItem>().Single();
+          mail.SetMAPIProperty(Constants.MAPI_LORVINIA_CONTAINER_IDS, "KNOW-CF-ACMEOPP");
+          mail.SetMAPIProperty(Constants.MAPI_LORVINIA_ARTIFACTID, "KNOW-EM-0001");
+          s.Window.ShowFolder();
+          s.Window.MailList.Items[0].Selected = true;
+        });
+        var strip = s.AddIn.FormRegions.OfType<NewVelvizoRegion>().Single().FiledTo;
+        Assert.True(s.WaitFor(() => strip.Controls.OfType<ContainerLabel>().Any(l => ((Control)Field(l, "label")).Text.EndsWith("Opponent"))));
+        var link = s.Ui(() => strip.Controls.OfType<ContainerLabel>().Single());
         s.Ui(() => Call(Field(link, "label"), "OnClick", EventArgs.Empty));
         Assert.Equal("KNOW-EM-0001", ThisAddIn.SelectedEmailArtifact);
         Shown(s, "[ACM-001] Acme v Widget", "Recent Lookups");
