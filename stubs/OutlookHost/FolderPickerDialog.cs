@@ -7,6 +7,8 @@ using Microsoft.Office.Interop.Outlook;
 namespace OutlookHost {
   public class FolderPickerDialog : Form {
     public readonly TreeView Folders = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
+    /// <summary>Kept as it is selected: Mono's tree view forgets its selection when the dialog closes.</summary>
+    MAPIFolder picked;
 
     public FolderPickerDialog(NameSpace session) {
       Text = "Select Folder";
@@ -19,6 +21,7 @@ namespace OutlookHost {
       buttons.Controls.Add(ok);
       foreach (MAPIFolder folder in session.Folders) Folders.Nodes.Add(Node(folder));
       Folders.ExpandAll();
+      Folders.AfterSelect += (s, e) => picked = e.Node.Tag as MAPIFolder;
       Controls.Add(Folders);
       Controls.Add(buttons);
       AcceptButton = ok;
@@ -34,7 +37,7 @@ namespace OutlookHost {
     /// <summary>Shows the dialog over owner; the folder selected, or null.</summary>
     public static MAPIFolder Pick(IWin32Window owner, NameSpace session) {
       using (var dialog = new FolderPickerDialog(session))
-        return dialog.ShowDialog(owner) == DialogResult.OK ? dialog.Folders.SelectedNode?.Tag as MAPIFolder : null;
+        return dialog.ShowDialog(owner) == DialogResult.OK ? dialog.picked : null;
     }
   }
 }
