@@ -130,7 +130,8 @@ namespace LorviniaStandIn
 
             // ---- folders ----
             Rest("PUT", "contextfolders", q => Saved(Resp.Xml(NewFolder(q, q.Read<ContextFolder>()))));
-            Rest("GET", "contextfolders/{id}", q => Resp.Xml(Need(NeedContainer(q, q["id"]) as ContextFolder, "Folder")));
+            // A workspace answers as its own root folder: the add-in files PC subfolders under it and its filed-to links jump to it.
+            Rest("GET", "contextfolders/{id}", q => { var c = NeedContainer(q, q["id"]); return Resp.Xml(c as ContextFolder ?? new ContextFolder { Id = c.Id, Name = c.Name, FolderPath = c.FolderPath, ContextContainerId = Need(c as Context, "Folder").Id }); });
             Rest("POST", "contextfolders/update", q =>
             {
                 var f = q.Read<ContextFolder>(); var old = Need(S.D.Folders.FirstOrDefault(x => x.Id == f.Id), "Folder");
