@@ -90,15 +90,18 @@ namespace ValvaLin.Tests.Jobs {
     static bool HasContent(AddInSession s, Artifact a) { return s.Server.S.D.Contents.Any(b => b.Id == a.Id && b.Data.Length > 0); }
 
     /// <summary>Drops data on the tree node of this name in the docked workspace tree.</summary>
-    static void Drop(AddInSession s, string node, IDataObject data) {
+    static void Drop(AddInSession s, string node, IDataObject data) { s.Window.BeginInvoke(DropOn(s, node, data, 0)); }
+
+    /// <summary>The drop of data on the tree node of this name, to run on the UI thread.</summary>
+    internal static Action DropOn(AddInSession s, string node, IDataObject data, int keyState) {
       s.Node(node);
-      s.Window.BeginInvoke((Action)(() => {
+      return () => {
         var tree = (TreeView)((Engine)s.AddIn.Engine).LookUpControl.Controls.Find("contextTreeView", true)[0];
         var target = Flatten(tree.Nodes).First(n => (n.Tag as Garnero.Services.ContextStore.TreeNode)?.Name == node);
         target.EnsureVisible();
         var at = tree.PointToScreen(new Point(target.Bounds.X + 4, target.Bounds.Y + 4));
-        typeof(Control).GetMethod("OnDragDrop", Hidden).Invoke(tree, new object[] { new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move) });
-      }));
+        typeof(Control).GetMethod("OnDragDrop", Hidden).Invoke(tree, new object[] { new DragEventArgs(data, keyState, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move) });
+      };
     }
 
     static System.Collections.Generic.IEnumerable<System.Windows.Forms.TreeNode> Flatten(TreeNodeCollection nodes) {

@@ -63,12 +63,17 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     [Fact]
-    public void MoveAnEmailToAnotherWorkspaceWithThePicker() {
+    public void MoveAnEmailWithThePickerAndCopyItByDraggingItsRow() {
       using (var s = new AddInSession()) {
         var grid = Show(s, "[HRB-002] Harbour Lease", AllItem.KMType.EMAIL, "KNOW-EM-0002");
         Do(s, grid, "toolStripMenuItem5_Click", Picker(s.Node("[BUD-003] Budget 2027")));
         Assert.Equal(new[] { "KNOW-CX-BUDGET" }, Containers(s, "KNOW-EM-0002"));
         Assert.True(s.WaitFor(() => UG(grid).Rows.Count == 0), "the grid still lists the moved email");
+        // Dragging its row from the grid onto a tree node with Ctrl held copies it there.
+        s.Select("[BUD-003] Budget 2027");
+        grid = Show(s, "[BUD-003] Budget 2027", AllItem.KMType.EMAIL, "KNOW-EM-0002");
+        Run(s, FilingJobsTests.DropOn(s, "[HRB-002] Harbour Lease", s.Ui(() => new DataObject(UG(grid).Selected.Rows)), 8), Box(DialogResult.OK));
+        Assert.Equal(new[] { "KNOW-CX-BUDGET", "KNOW-CX-HARB" }, Containers(s, "KNOW-EM-0002").OrderBy(c => c));
       }
     }
 
@@ -110,6 +115,14 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal(new[] { "1.0", "2.0", "2.1" }, series.Select(d => d.VersionLabel).OrderBy(v => v));
         Assert.True(series.Single(d => d.VersionLabel == "2.1").IsWorkingCopy);
         Assert.True(s.WaitFor(() => UG(grid).Rows.Count == 3), "the grid does not show the new version");
+        // Replace Working Copy offers the file last downloaded for the document, and uploads it.
+        var working = series.Single(d => d.VersionLabel == "2.1").Id;
+        grid = Show(s, "Pleadings", AllItem.KMType.MANAGED_DOC, working);
+        string file = Path.Combine(s.Folder, "particulars.txt");
+        File.WriteAllText(file, "amended particulars");
+        new DownloadLocationRepositry().PutDownloadLocationInRepositry(working, file);
+        Do(s, grid, "uploadNewDocumentToolStripMenuItem_Click", Box(DialogResult.Yes), Box(DialogResult.OK));
+        Assert.Equal("amended particulars", System.Text.Encoding.UTF8.GetString(s.Server.S.D.Contents.Single(b => b.Id == working).Data));
         var versions = s.Ui(() => new DocumentVersions(Doc(s, "KNOW-MD-0001")));
         Assert.True(s.WaitFor(() => versions.VersionRows.Rows.Count == 3 && versions.History.Rows.Count == 1), "versions or history not listed");
         s.Ui(() => versions.Dispose());
