@@ -3317,13 +3317,22 @@ namespace Garnero.Services.ContextStore {
             return call;
         }
 
+        /// <summary>The attachment as a plain AttachedDoc: callers may hand in a subclass (the add-in's AttachedDocEx), which XmlSerializer refuses.</summary>
+        private static AttachedDoc AsAttachedDoc(AttachedDoc doc) {
+            if (doc == null || doc.GetType() == typeof(AttachedDoc)) return doc;
+            var copy = new AttachedDoc();
+            foreach (var property in typeof(AttachedDoc).GetProperties())
+                if (property.CanRead && property.CanWrite && property.GetIndexParameters().Length == 0) property.SetValue(copy, property.GetValue(doc));
+            return copy;
+        }
+
         public ManagedDocArtifact SupersedeWorkingCopyWithAttachedDoc(string artifactId, string optionalDateCheck, string saveWithForceUnlock, AttachedDoc attachedDoc, ImpersonationSettings impersonationSettings = null) {
             String kmDomainUserId = "KNOW-US-00000000000000000000000000000000";
             LorviniaMethodCall call = new LorviniaMethodCall(this.Session, "POST", "LORVINIARest/main/user/{0}/workingCopyWithAttachedDoc/{1}/supersede", kmDomainUserId, artifactId);
             call.SetOptionalParameter("optionalDateCheck", optionalDateCheck);
             call.SetOptionalParameter("saveWithForceUnlock", saveWithForceUnlock);
             var receiver = new XmlReceiver<ManagedDocArtifact>();
-            var sender = new XmlSender<AttachedDoc>(attachedDoc);
+            var sender = new XmlSender<AttachedDoc>(AsAttachedDoc(attachedDoc));
             call.ExecuteSynchronous(sender, receiver, impersonationSettings);
             return receiver.DataObject;
         }
@@ -3334,7 +3343,7 @@ namespace Garnero.Services.ContextStore {
             call.SetOptionalParameter("optionalDateCheck", optionalDateCheck);
             call.SetOptionalParameter("saveWithForceUnlock", saveWithForceUnlock);
             var receiver = new XmlReceiver<ManagedDocArtifact>(successCallback, errorCallback);
-            var sender = new XmlSender<AttachedDoc>(attachedDoc);
+            var sender = new XmlSender<AttachedDoc>(AsAttachedDoc(attachedDoc));
             call.ExecuteAsynchronous(sender, receiver, impersonationSettings);
             return call;
         }

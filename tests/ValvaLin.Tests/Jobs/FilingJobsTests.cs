@@ -310,7 +310,9 @@ namespace ValvaLin.Tests.Jobs {
         Assert.StartsWith("Lease terms v2", content(doc));
 
         var existing = s.Server.S.D.Docs.First(d => d.IsWorkingCopy && d.Containers.Any(c => c.Id == "KNOW-CF-ACMEPLEAD"));
-        s.Ui(() => new ValvaLin.Model.Decorator.AttachedDocDecorator(attached, ThisAddIn.LorviniaSession, drafts).SaveIntoVersionSeries(existing));
+        // The attachment pane hands on its rows' AttachedDocEx.
+        var row = new ValvaLin.Model.AttachedDocEx(attached, "Signed lease", DateTime.Now, null, null);
+        s.Ui(() => new ValvaLin.Model.Decorator.AttachedDocDecorator(row, ThisAddIn.LorviniaSession, drafts).SaveIntoVersionSeries(existing));
         Assert.StartsWith("Lease terms v2", content(s.Server.S.D.Docs.Single(d => d.SeriesId == existing.SeriesId && d.IsWorkingCopy)));
       }
     }
