@@ -21,8 +21,8 @@ namespace ValvaLin
         protected override FormRegionControl[] CreateFormRegions()
         {
             var region = new Regions.NewVelvizoRegion();
-            Globals.FormRegions[Application.ActiveExplorer()].Base.Add(region);
             var explorer = Application.ActiveExplorer();
+            Globals.FormRegions[explorer].Base.Add(region);
             explorer.SelectionChange += () => region.ShowFiledLocations(explorer);
             return new FormRegionControl[] { region };
         }
