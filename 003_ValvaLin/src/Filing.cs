@@ -229,6 +229,7 @@ namespace ValvaLin
             {
                 rDoMail.SaveAs(emlfile, VelviZoConfig.RedemptionImportType);
                 CreateEmailArtifact(containerId, File.ReadAllBytes(emlfile), rDoMail);
+                rDoMail.Save();
             }
             finally
             {
@@ -254,6 +255,7 @@ namespace ValvaLin
                 // The metadata record is created first because the content upload below needs the
                 // Id that the service returns.
                 artifact1 = ThisAddIn.LorviniaSession.MainService.CreateEmailArtifact(artifact1, null);
+                docProfile.SetMAPIProperty(Constants.MAPI_LORVINIA_ARTIFACTID, artifact1.Id);
 
                 using (Stream stream = new MemoryStream(decompressedBytes))
                 {

@@ -83,7 +83,12 @@ namespace ValvaLin
             // SQLite then trips on), so it opens on a thread of its own.
             _commandHost = new ServiceHost(new UiThreadCommands { Service = new CommandService { Session = LorviniaSession }, Ui = _dispatcher }, new Uri(VelviZoConfig.CommandServiceUrl));
             _commandHost.AddServiceEndpoint(typeof(ICommandService), new BasicHttpBinding(), "");
-            var opening = new System.Threading.Thread(_commandHost.Open);
+            // A port that another program holds costs only the outside commands, not the add-in.
+            var opening = new System.Threading.Thread(() =>
+            {
+                try { _commandHost.Open(); }
+                catch (Exception ex) { Logging.Log.Error("The command host did not open at " + VelviZoConfig.CommandServiceUrl, ex); _commandHost = null; }
+            });
             opening.Start();
             opening.Join();
         }
@@ -140,8 +145,20 @@ namespace ValvaLin
                 AuditHelper.AddLogsForEmailDetails(mail);
             else
                 AuditHelper.AddLogsForSendAs(mail);
+            // A mail started from the add-in (New Mail for a workspace, Send As, a reply from the
+            // grid) already carries its destination and is filed there without asking.
+            string carried = mail.GetMAPIProperty(Constants.MAPI_LORVINIA_CONTAINER_IDS);
+            if (carried != "")
+            {
+                SubjectTagging.AddSubjectTag(mail);
+                foreach (string containerId in carried.Split(' '))
+                    BackFiler.Instance.AddDelayedFilingJob(mail.EntryID, new Container { Id = containerId });
+                return;
+            }
+            // The picker gets the mail, as Filing's do, for its subject and suggestions.
+            var artifact = new EmailArtifact { Subject = mail.Subject, ConversationId = mail.ConversationIndex, EmailRecipients = Helper.GetEmailRecipientsFromEmail(mail).ToArray() };
             bool doNotFile = false;
-            TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, null, ref Filing.FileDelete, ref doNotFile);
+            TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, artifact, ref Filing.FileDelete, ref doNotFile);
             Filing.SendAndDoNotFile = doNotFile;
             if (destination == null) return;
             Filing.FileMail(mail, destination);

@@ -37,8 +37,9 @@ namespace OutlookHost {
     public readonly Panel NavigationArea = new NavigationPane { Name = "AfxWndW", Dock = DockStyle.Left, Width = 260 };
     public readonly Panel Wunderbar = new Panel { Name = "WUNDERBAR" };
     public readonly TreeView FolderTree = new TreeView { Name = "NetUIHWND", Dock = DockStyle.Fill, HideSelection = false };
-    public readonly ListView MailList = new ListView { View = System.Windows.Forms.View.Details, FullRowSelect = true, Dock = DockStyle.Fill, HideSelection = false };
-    public readonly Panel ReadingPane = new Panel { Dock = DockStyle.Right, Width = 520 };
+    public readonly ListView MailList = new ListView { View = System.Windows.Forms.View.Details, FullRowSelect = true, Dock = DockStyle.Left, Width = 280, HideSelection = false };
+    /// <summary>As in Outlook, the reading pane has the room left beside the mail list.</summary>
+    public readonly Panel ReadingPane = new Panel { Dock = DockStyle.Fill };
     public readonly Label StatusBar = new StatusBarPane { Name = "msctls_statusbar32", Dock = DockStyle.Bottom, Height = 22, BorderStyle = BorderStyle.Fixed3D };
     public readonly ToolStrip Ribbon = new ToolStrip { Dock = DockStyle.Top, LayoutStyle = ToolStripLayoutStyle.Flow };
     readonly Explorer explorer;
@@ -53,9 +54,9 @@ namespace OutlookHost {
       MailList.Columns.Add("Received", 130);
       Wunderbar.Controls.Add(FolderTree);
       NavigationArea.Controls.Add(Wunderbar);
-      Controls.Add(MailList);
-      Controls.Add(new Splitter { Dock = DockStyle.Right });
       Controls.Add(ReadingPane);
+      Controls.Add(new Splitter { Dock = DockStyle.Left });
+      Controls.Add(MailList);
       Controls.Add(new Splitter { Dock = DockStyle.Left });
       Controls.Add(NavigationArea);
       Controls.Add(Ribbon);

@@ -38,10 +38,11 @@ namespace ValvaLin.Regions
             }
         }
 
-        /// <summary>Reloads the container shown in the right pane.</summary>
+        /// <summary>Reloads the container shown in the right pane and where the selected mail is filed.</summary>
         public void RefreshData()
         {
             if (ThisAddIn.SelectedTreeNode != null) RightPaneView.SetContainer(ThisAddIn.SelectedTreeNode, true);
+            ShowFiledLocations(Globals.ThisAddIn.Application.ActiveExplorer());
         }
     }
 }

@@ -2946,9 +2946,7 @@ namespace ValvaLin.UserControls
         private void exportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ExportWizard export = new ExportWizard();
-            // Uses SelectedTNode, which a right click does not change, because the AfterSelect
-            // that click causes is skipped.
-            export.ExportTreeNode = SelectedTNode;
+            export.ExportTreeNode = _rightClickedNode.Tag as Garnero.Services.ContextStore.TreeNode;
             export.ShowDialog();
         }
 
@@ -3166,7 +3164,7 @@ namespace ValvaLin.UserControls
 
         private async void MnuShareOnClick(object sender, EventArgs e)
         {
-            ShareExternally ExtShareForm = new ShareExternally(SelectedTNode);
+            ShareExternally ExtShareForm = new ShareExternally(_rightClickedNode.Tag as Garnero.Services.ContextStore.TreeNode);
             ExtShareForm.Show();
         }
 

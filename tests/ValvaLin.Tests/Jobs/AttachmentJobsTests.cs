@@ -311,21 +311,44 @@ namespace ValvaLin.Tests.Jobs {
     [InlineData("bob", "bob-pw", false)]
     public void ExportAndShareExternallyAreOfferedOnlyToTheirRoles(string user, string password, bool offered) {
       using (var s = new AddInSession(user, password)) {
-        Assert.True(s.WaitFor(() => FindTreeNode(s.AddIn.treeView1.Nodes, "[HRB-002] Harbour Lease") != null));
-        var items = s.Ui(() => {
-          var node = FindTreeNode(s.AddIn.treeView1.Nodes, "[HRB-002] Harbour Lease");
-          Control lookUp = s.AddIn.treeView1;
-          while (!(lookUp is ContextLookUpControl)) lookUp = lookUp.Parent;
-          var at = new System.Drawing.Point(node.Bounds.X + 5, node.Bounds.Y + 2);
-          lookUp.GetType().GetMethod("contextTreeView_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(lookUp, new object[] { s.AddIn.treeView1, new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, at.X, at.Y) });
-          Func<string, ToolStripItem> item = name => (ToolStripItem)lookUp.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lookUp);
-          var result = new[] { item("exportToolStripMenuItem").Available, item("mnuShare").Available };
-          item("mnuShare").Owner.Hide();
-          return result;
-        });
+        var lookUp = RightClick(s, "[HRB-002] Harbour Lease");
+        var items = s.Ui(() => new[] { MenuItem(lookUp, "exportToolStripMenuItem").Available, MenuItem(lookUp, "mnuShare").Available });
+        s.Ui(() => MenuItem(lookUp, "mnuShare").Owner.Hide());
         Assert.Equal(new[] { offered, offered }, items);
       }
+    }
+
+    [Fact]
+    public void ExportAndShareExternallyWorkOnTheRightClickedWorkspaceNotTheSelectedOne() {
+      using (var s = new AddInSession()) {
+        s.Select("[BUD-003] Budget 2027");
+        var harbour = s.Node("[HRB-002] Harbour Lease").ContainerId;
+        var lookUp = RightClick(s, "[HRB-002] Harbour Lease");
+        s.Window.BeginInvoke((Action)(() => { MenuItem(lookUp, "mnuShare").Owner.Hide(); MenuItem(lookUp, "exportToolStripMenuItem").PerformClick(); }));
+        Assert.True(s.WaitFor(() => Application.OpenForms.OfType<ValvaLin.Forms.Export_Wizard.ExportWizard>().Any(f => f.Visible)), "no export wizard");
+        Assert.Equal(harbour, s.Ui(() => { var wizard = Application.OpenForms.OfType<ValvaLin.Forms.Export_Wizard.ExportWizard>().First(); wizard.Close(); return wizard.ExportTreeNode.ContainerId; }));
+        s.Ui(() => MenuItem(lookUp, "mnuShare").PerformClick());
+        var share = s.Ui(() => Application.OpenForms.OfType<ShareExternally>().First());
+        Assert.Equal(harbour, ((Garnero.Services.ContextStore.TreeNode)typeof(ShareExternally).GetField("_treeNode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(share)).ContainerId);
+      }
+    }
+
+    /// <summary>Right-clicks the docked tree's node with this text, as the mouse does.</summary>
+    static ContextLookUpControl RightClick(AddInSession s, string text) {
+      Assert.True(s.WaitFor(() => FindTreeNode(s.AddIn.treeView1.Nodes, text) != null));
+      return s.Ui(() => {
+        var node = FindTreeNode(s.AddIn.treeView1.Nodes, text);
+        Control lookUp = s.AddIn.treeView1;
+        while (!(lookUp is ContextLookUpControl)) lookUp = lookUp.Parent;
+        var at = new System.Drawing.Point(node.Bounds.X + 5, node.Bounds.Y + 2);
+        lookUp.GetType().GetMethod("contextTreeView_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+          .Invoke(lookUp, new object[] { s.AddIn.treeView1, new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, at.X, at.Y) });
+        return (ContextLookUpControl)lookUp;
+      });
+    }
+
+    static ToolStripItem MenuItem(ContextLookUpControl lookUp, string name) {
+      return (ToolStripItem)typeof(ContextLookUpControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lookUp);
     }
   }
 }

@@ -114,7 +114,9 @@ namespace ValvaLin.Tests.Jobs {
       string a = "del-a " + Guid.NewGuid(), b = "del-b " + Guid.NewGuid();
       using (var s = new AddInSession("alice", "alice-pw", Mail(a), Mail(b))) {
         var mails = Mails(s, a, b);
-        s.Ui(() => mails[0].PropertyAccessor.SetProperty(Prop + "LORVINIAArtifactID", "KNOW-EM-0001"));
+        var budget = s.Node("[BUD-003] Budget 2027");
+        Filing.FileDelete = false;
+        s.Ui(() => Filing.FileMail(mails[0], budget));
         Select(s, mails);
 
         var warning = ClickForDialog<Form>(s, "Delete Mail");
@@ -123,9 +125,10 @@ namespace ValvaLin.Tests.Jobs {
         Assert.True(s.WaitFor(() => !System.Windows.Forms.Application.OpenForms.Cast<Form>().Contains(warning)));
         Assert.All(mails, m => Assert.Equal("Inbox", s.Ui(() => ((MAPIFolder)m.Parent).Name)));
 
-        s.Ui(() => mails[1].PropertyAccessor.SetProperty(Prop + "LORVINIAArtifactID", "KNOW-EM-0002"));
-        s.Ui(() => Ribbon(s, "Delete Mail").PerformClick());
-        Assert.All(mails, m => Assert.Equal("Deleted Items", s.Ui(() => ((MAPIFolder)m.Parent).Name)));
+        s.Ui(() => Filing.FileMail(mails[1], budget));
+        var delete = Ribbon(s, "Delete Mail");
+        s.Window.BeginInvoke((System.Action)(() => delete.PerformClick()));
+        Assert.True(s.WaitFor(() => mails.All(m => ((MAPIFolder)m.Parent).Name == "Deleted Items")));
         // An entry id that names no mail is logged and goes no further.
         s.Ui(() => Helper.DeleteMailItemFromEntryID("no such entry id"));
       }
@@ -183,6 +186,12 @@ namespace ValvaLin.Tests.Jobs {
             Assert.Equal(node.ContainerId, mail.PropertyAccessor.GetProperty(Prop + "LORVINIAContainerIDs"));
             Assert.Equal("Budget 2027", mail.PropertyAccessor.GetProperty(Prop + "LORVINIA Context"));
           });
+
+          // Sent, it is filed where it was started, with no picker.
+          s.Ui(() => { mail.To = "carol@client.example"; mail.Subject = "Budget note"; });
+          s.Window.BeginInvoke((Action)(() => mail.Send()));
+          Assert.True(s.WaitFor(() => s.Server.S.D.Emails.Any(e => e.Subject.StartsWith("Budget note") && e.Containers != null && e.Containers.Any(c => c.Id == node.ContainerId))));
+          Assert.Empty(s.Ui(() => System.Windows.Forms.Application.OpenForms.OfType<ContextSelector>().ToArray()));
 
           s.Ui(() => Launcher.NewMailWithText("Budget figures", "<p>Attached.</p>"));
           var text = Assert.IsAssignableFrom<MailItem>(shown);

@@ -31,7 +31,7 @@ namespace ValvaLin.Tests.Jobs {
         var forward = Displayed(() => Do(s, grid, "forwardToolStripMenuItem_Click"));
         Assert.Equal("FW: Acme v Widget - disclosure timetable", forward.Subject);
         Assert.Equal("Forward", forward.GetMAPIProperty(Constants.MAPI_LORVINIA_ACTION_TYPE));
-        Run(s, () => { forward.To = "carol@client.test"; Application.RaiseItemSend(forward); }, DoNotFile);   // what Send raises first
+        Run(s, () => { forward.To = "carol@client.test"; Application.RaiseItemSend(forward); });   // what Send raises first; the forward carries its workspace, so no picker
         Assert.True(s.WaitFor(() => Audited(s, "KNOW-EM-0001", "FORWARD")), "the forward was not audited");
       }
     }
@@ -42,7 +42,7 @@ namespace ValvaLin.Tests.Jobs {
         var grid = Show(s, "Pleadings", AllItem.KMType.MANAGED_DOC, "KNOW-MD-0002");
         var mail = Displayed(() => Do(s, grid, "attachementToolStripMenuItem_Click"));
         Assert.Equal("particulars.txt", mail.Attachments[1].FileName);
-        Run(s, () => { mail.To = "carol@client.test"; Application.RaiseItemSend(mail); }, DoNotFile);
+        Run(s, () => { mail.To = "carol@client.test"; Application.RaiseItemSend(mail); });
         Assert.True(s.WaitFor(() => Audited(s, "KNOW-MD-0002", "SEND_AS")), "send as was not audited");
         // Copy As puts the same files on the clipboard; Mono's X11 clipboard serves only the process's first UI thread.
         var kmr = Displayed(() => Do(s, grid, "KMRToolStripMenuItemOnClick"));
@@ -194,11 +194,6 @@ namespace ValvaLin.Tests.Jobs {
       var answered = new System.Collections.Generic.HashSet<Form>();
       foreach (var answer in answers)
         Assert.True(s.WaitFor(() => System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && !answered.Contains(f)).ToList().Any(f => answer(f) && answered.Add(f))), "no dialog to answer");
-      // A session earlier in this process whose add-in missed its shutdown still handles ItemSend with its own picker.
-      for (int i = 0; i < 300 && !done.IsCompleted && answers.Contains(DoNotFile); i++) {
-        s.Ui(() => System.Windows.Forms.Application.OpenForms.OfType<ContextSelector>().Where(f => f.Visible && !answered.Contains(f)).ToList().ForEach(f => { DoNotFile(f); answered.Add(f); }));
-        System.Threading.Thread.Sleep(100);
-      }
       Assert.True(done.AsyncWaitHandle.WaitOne(30000), "the action did not finish; open: " + s.Ui(() => string.Join(" | ", System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + ":" + f.Text + ":" + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)))));
       s.Window.EndInvoke(done);
     }
@@ -209,7 +204,6 @@ namespace ValvaLin.Tests.Jobs {
     static Func<Form, bool> Picker(TreeNode node) {
       return f => { var c = f as ContextSelector; if (c == null) return false; c.SelectedTNode = node; c.DialogResult = DialogResult.OK; return true; };
     }
-    static readonly Func<Form, bool> DoNotFile = f => { if (!(f is ContextSelector)) return false; f.DialogResult = DialogResult.Ignore; return true; };
     static Func<Form, bool> Text(string text) {
       return f => {
         if (!(f is TextInputForm)) return false;

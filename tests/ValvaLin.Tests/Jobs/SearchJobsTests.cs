@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -142,6 +146,28 @@ namespace ValvaLin.Tests.Jobs {
           }
         }
         Assert.Contains("(context_subcode:PROP)", grid.LastSearchDefinition.ToString());
+      }
+    }
+
+    [Fact]
+    public void StopStopsTheRunningAdvancedSearch() {
+      using (var s = new AddInSession()) {
+        var pane = Open(s, "[ACM-001] Acme v Widget", "Emails");
+        s.Ui(() => Find<Button>(pane, "advanceSearch").PerformClick());
+        var form = Dialog<AdvancedEmailSearch>(s);
+        var search = s.Ui(() => {
+          Find<TextBox>(form, "fromTextBox").Text = "widget";
+          Find<Button>(form, "searchButton").PerformClick();
+          Assert.True(Find<Button>(form, "stopButton").Visible);
+          // The grid's task runner keeps the running search with its cancellation.
+          var runner = typeof(GridController).GetField("_taskRunner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pane.GridCtrlr);
+          var queue = (Queue<Tuple<Task, CancellationTokenSource>>)runner.GetType().GetField("_workQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(runner);
+          var running = queue.Peek().Item2;
+          Find<Button>(form, "stopButton").PerformClick();
+          return running;
+        });
+        Assert.True(search.IsCancellationRequested);
+        Assert.False(s.Ui(() => Find<Button>(form, "stopButton").Visible));
       }
     }
 

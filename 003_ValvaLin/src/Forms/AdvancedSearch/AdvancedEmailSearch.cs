@@ -113,11 +113,11 @@ namespace ValvaLin.Forms.AdvancedSearch
         /// </summary>
         private void Search()
         {
-            // OnNewLoadStatus hides the button again when the data source reports Finished.
-            stopButton.Visible = true;
             string search = BuildSearch();
             if (!string.IsNullOrEmpty(search))
             {
+                // OnNewLoadStatus hides the button again when the data source reports Finished.
+                stopButton.Visible = true;
 
                 SearchDefinition.SearchScopes searchScope = SearchDefinition.SearchScopes.None;
                 // All Workspaces and Collections search with Global scope. Selected Folders keeps
@@ -387,8 +387,8 @@ namespace ValvaLin.Forms.AdvancedSearch
 
         private void stopButton_Click(object sender, EventArgs e)
         {
-
-          
+            _gridController.StopTask();
+            HideStop();
         }    
 
         private void AllFoldersRadioButton_CheckedChanged(object sender, EventArgs e)
