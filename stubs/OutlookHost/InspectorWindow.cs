@@ -14,7 +14,7 @@ namespace OutlookHost {
       var body = new TextBox { Text = (string)item.Body, Multiline = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
       var send = new Button { Text = "Send", Dock = DockStyle.Top, Enabled = !(bool)item.Sent };
       send.Click += (s, e) => {
-        item.To = to.Text;
+        if (to.Modified) item.To = to.Text;    // Outlook keeps the resolved recipients unless the line was edited
         item.Subject = subject.Text;
         item.Body = body.Text;
         item.Send();
