@@ -362,12 +362,14 @@ namespace Infragistics.Win.UltraWinGrid
             return root;
         }
 
-        // Pressing on a selected row and moving raises SelectionDrag with the selection kept.
+        // Pressing on a selected row and moving raises SelectionDrag with the selection kept; a right press on it keeps the selection.
         protected override void OnMouseDown(MouseEventArgs e)
         {
             dragStart = null; deferredClick = false;
             var h = HitTest(e.X, e.Y);
-            if (e.Button == MouseButtons.Left && h.Type == DataGridViewHitTestType.Cell && h.RowIndex >= 0 && IsRowSelected(shown[h.RowIndex]))
+            bool onSelected = h.Type == DataGridViewHitTestType.Cell && h.RowIndex >= 0 && IsRowSelected(shown[h.RowIndex]);
+            if (e.Button == MouseButtons.Right && onSelected) { Focus(); return; }
+            if (e.Button == MouseButtons.Left && onSelected)
             {
                 dragStart = e.Location; dragRow = h.RowIndex;
                 if (ModifierKeys == Keys.None && SelectedRows.Count > 1) { deferredClick = true; Focus(); return; }
