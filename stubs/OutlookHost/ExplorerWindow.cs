@@ -22,11 +22,12 @@ namespace OutlookHost {
       }
     }
 
-    /// <summary>Outlook's status bar: takes its text from SB_SETTEXT, as msctls_statusbar32 does.</summary>
+    /// <summary>Outlook's status bar: takes its text from SB_SETTEXT, as msctls_statusbar32 does, when
+    /// the native shim's SendMessage delivers it.</summary>
     class StatusBarPane : Label {
       const int SB_SETTEXTA = 0x0401, SB_SETTEXTW = 0x040b;
       protected override void WndProc(ref Message m) {
-        if (m.Msg == SB_SETTEXTA || m.Msg == SB_SETTEXTW) {
+        if ((m.Msg == SB_SETTEXTA || m.Msg == SB_SETTEXTW) && NativeShim.IsSending(m)) {
           Text = m.LParam == IntPtr.Zero ? "" : Marshal.PtrToStringAuto(m.LParam);
           return;
         }

@@ -141,10 +141,22 @@ namespace OutlookHost {
     static readonly MethodInfo sendMessage = xplatUI == null ? null : xplatUI.GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
       .FirstOrDefault(m => m.Name == "SendMessage" && m.GetParameters().Length == 4 && m.GetParameters()[0].ParameterType == typeof(IntPtr));
 
+    [ThreadStatic] static Message sending;
+
+    /// <summary>Whether m is the message that SendMessage is delivering: Mono posts its own messages
+    /// with the same numbers (WM_MOUSE_ENTER is SB_SETTEXTA), whose lParam is no text.</summary>
+    public static bool IsSending(Message m) { return m.HWnd == sending.HWnd && m.Msg == sending.Msg; }
+
     /// <summary>Sends a message through Mono's window procedures, so NativeWindow subclassers see it.</summary>
     public static IntPtr SendMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam) {
       var type = sendMessage.GetParameters()[1].ParameterType;
-      return (IntPtr)sendMessage.Invoke(null, new object[] { hWnd, Enum.ToObject(type, (int)msg), wParam, lParam });
+      var outer = sending;
+      sending = Message.Create(hWnd, (int)msg, wParam, lParam);
+      try {
+        return (IntPtr)sendMessage.Invoke(null, new object[] { hWnd, Enum.ToObject(type, (int)msg), wParam, lParam });
+      } finally {
+        sending = outer;
+      }
     }
 
     static void SwitchToThisWindow(IntPtr hWnd) {
