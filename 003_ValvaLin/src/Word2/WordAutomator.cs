@@ -1,15 +1,13 @@
-using System;
+using Microsoft.Office.Interop.Word;
 
 namespace ValvaLin.Word2
 {
     /// <summary>
-    /// Drives Microsoft Word late-bound through COM ("Word.Application") to turn a document into
-    /// PDF or to compare two documents. Where Word is not installed, both throw
-    /// InvalidOperationException.
+    /// Drives Microsoft Word through its interop types to turn a document into PDF or to compare
+    /// two documents.
     /// </summary>
     public class WordAutomator
     {
-        private const int WdFormatPdf = 17;
         private readonly string _file;
 
         public WordAutomator(string file)
@@ -17,23 +15,13 @@ namespace ValvaLin.Word2
             _file = file;
         }
 
-        private static dynamic StartWord()
-        {
-            var type = Type.GetTypeFromProgID("Word.Application");
-            if (type == null)
-            {
-                throw new InvalidOperationException("Microsoft Word is needed to convert or compare documents, and it is not installed.");
-            }
-            return Activator.CreateInstance(type);
-        }
-
         public void SaveAsPdf(string pdfPath)
         {
-            var word = StartWord();
+            var word = new Application();
             try
             {
                 var document = word.Documents.Open(_file, false, true);
-                document.SaveAs2(pdfPath, WdFormatPdf);
+                document.SaveAs2(pdfPath, WdSaveFormat.wdFormatPDF);
                 document.Close(false);
             }
             finally
@@ -45,7 +33,7 @@ namespace ValvaLin.Word2
         /// <summary>Opens Word showing the changes from this document (original) to the revised one.</summary>
         public void CompareWith(string revisedFile)
         {
-            var word = StartWord();
+            var word = new Application();
             var original = word.Documents.Open(_file, false, true);
             var revised = word.Documents.Open(revisedFile, false, true);
             word.CompareDocuments(original, revised);
