@@ -27,7 +27,7 @@ namespace Microsoft.Office.Interop.Word {
     }
 
     public void Quit(object SaveChanges = null) {
-      foreach (var document in documents.ToList()) document.Close(SaveChanges);
+      foreach (var document in documents.List.ToList()) document.Close(SaveChanges);
       window?.Close();
     }
 
@@ -45,7 +45,7 @@ namespace Microsoft.Office.Interop.Word {
     internal void Refresh() {
       if (window == null || window.IsDisposed) return;
       tabs.TabPages.Clear();
-      foreach (var document in documents) {
+      foreach (var document in documents.List) {
         var page = new TabPage(document.Name);
         page.Controls.Add(new TextBox { Name = "documentText", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Text = string.Join("\r\n", document.Lines) });
         tabs.TabPages.Add(page);
@@ -55,9 +55,9 @@ namespace Microsoft.Office.Interop.Word {
     }
   }
 
-  public class Documents : IEnumerable<Document> {
+  public class Documents {
     readonly Application application;
-    readonly List<Document> open = new List<Document>();
+    internal readonly List<Document> List = new List<Document>();
 
     internal Documents(Application application) { this.application = application; }
 
@@ -65,9 +65,7 @@ namespace Microsoft.Office.Interop.Word {
       return Add(new Document(application, (string)FileName));
     }
 
-    internal Document Add(Document document) { open.Add(document); application.Refresh(); return document; }
-    internal void Remove(Document document) { open.Remove(document); application.Refresh(); }
-    public IEnumerator<Document> GetEnumerator() { return open.GetEnumerator(); }
-    System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    internal Document Add(Document document) { List.Add(document); application.Refresh(); return document; }
+    internal void Remove(Document document) { List.Remove(document); application.Refresh(); }
   }
 }
