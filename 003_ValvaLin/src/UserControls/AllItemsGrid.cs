@@ -1380,9 +1380,7 @@ namespace ValvaLin.UserControls
 
         private void overwriteChangesWithLocalCopyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Cursor.Current = Cursors.WaitCursor;
-
-            Cursor.Current = Cursors.Default;
+            uploadNewDocumentToolStripMenuItem_Click(sender, e);
         }
 
         private void majorVersionToolStripMenuItem_Click(object sender, EventArgs e)

@@ -54,6 +54,7 @@ namespace ValvaLin.Model.Decorator
             var path = Path.Combine(folder, FileName);
             SaveAsToDisk(path);
             DownloadPathRealFileName = path;
+            new Grid.DownloadLocationRepositry().PutDownloadLocationInRepositry(ManagedDocArtifact.Id, path);
         }
 
         public void SaveAsToDisk(string fileName)
@@ -72,6 +73,8 @@ namespace ValvaLin.Model.Decorator
         public void Open()
         {
             DownloadArtifact();
+            if (VelviZoConfig.AutoLockOnOpen && ManagedDocArtifact.IsWorkingCopy && ManagedDocArtifact.LockedBy == null)
+                LorviniaSession.MainService.AcquireLockOnManagedDoc(ManagedDocArtifact.Id, "false", null);
             Process.Start(new ProcessStartInfo(DownloadPathRealFileName) { UseShellExecute = true });
         }
 
