@@ -1509,7 +1509,7 @@ namespace ValvaLin.UserControls
             {
                 IMainService mainService = ThisAddIn.LorviniaSession.MainService;
                 mainService.CreateComments(new CommentList { new Comment { LorviniaObjectId = _selectedManagedDocArtifact.Id, Body = commentFormInstance.CommentText } });
-                var aa = ThisAddIn.LorviniaSession.MainService.GetManagedDocArtifact(_selectedManagedDocArtifact.Id);
+                _gridController.Refresh("MANAGED_DOC");
             }
         }
 
