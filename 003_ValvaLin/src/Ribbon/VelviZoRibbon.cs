@@ -94,20 +94,21 @@ namespace ValvaLin.Ribbon
 
         /// <summary>
         /// The comments of the document selected in the right pane's grids, following the
-        /// selection; an added or deleted comment shows the document's comments again.
+        /// selection (an e-mail selected shows none); an added or deleted comment shows the
+        /// document's comments again.
         /// </summary>
         internal static CommentsView ShowComments()
         {
             var view = new CommentsView();
             view.OnCommentUpdate += view.SetComments;
             var grids = Grids();
-            Action<Model.Grid.AllItem> show = item => { if (item?.ManagedDocArtifact != null) view.SetComments(item.ManagedDocArtifact); };
+            Action<Model.Grid.AllItem> show = item => view.SetComments(item?.KmType == Model.Grid.AllItem.KMType.EMAIL ? null : item?.ManagedDocArtifact);
             foreach (var grid in grids)
             {
                 grid.OnSelectedArtifact += show;
                 view.Disposed += (s, e) => grid.OnSelectedArtifact -= show;
-                show(grid.SelectedAllItem);
             }
+            show(grids.Select(g => g.SelectedAllItem).LastOrDefault(i => i != null));
             ShowPane(view, "Comments");
             return view;
         }

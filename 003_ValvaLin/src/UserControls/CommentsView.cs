@@ -36,7 +36,8 @@ namespace ValvaLin.UserControls
             tableLayoutPanel1.MaybeInvoke(()=>
             {
             tableLayoutPanel1.Controls.Clear();
-            if (managedDocArtifact.Comments != null)
+            addComment.Enabled = managedDocArtifact != null;
+            if (managedDocArtifact?.Comments != null)
             {
                 // Newest first, by CDate.
                 var seq = managedDocArtifact.Comments.OrderByDescending(c => c.CDate);
@@ -53,7 +54,7 @@ namespace ValvaLin.UserControls
             }
             else
             {
-                // Only a null Comments shows this label; an empty array shows an empty list.
+                // Only no document or a null Comments shows this label; an empty array shows an empty list.
                 var l = new Label() { Text = "No Comments" };
                 tableLayoutPanel1.Controls.Add(l);
             }
