@@ -1380,9 +1380,7 @@ namespace ValvaLin.UserControls
 
         private void overwriteChangesWithLocalCopyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Cursor.Current = Cursors.WaitCursor;
-
-            Cursor.Current = Cursors.Default;
+            uploadNewDocumentToolStripMenuItem_Click(sender, e);
         }
 
         private void majorVersionToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1511,7 +1509,7 @@ namespace ValvaLin.UserControls
             {
                 IMainService mainService = ThisAddIn.LorviniaSession.MainService;
                 mainService.CreateComments(new CommentList { new Comment { LorviniaObjectId = _selectedManagedDocArtifact.Id, Body = commentFormInstance.CommentText } });
-                var aa = ThisAddIn.LorviniaSession.MainService.GetManagedDocArtifact(_selectedManagedDocArtifact.Id);
+                _gridController.Refresh("MANAGED_DOC");
             }
         }
 
