@@ -49,7 +49,9 @@ namespace OutlookHost {
       explorer = application.ActiveExplorer();
       Name = "rctrl_renwnd32";
       Text = explorer.Caption;
-      Size = new Size(1280, 800);
+      // The whole screen, as Outlook usually runs.
+      StartPosition = FormStartPosition.Manual;
+      Bounds = Screen.PrimaryScreen.WorkingArea;
       MailList.Columns.Add("From", 160);
       MailList.Columns.Add("Subject", 260);
       MailList.Columns.Add("Received", 130);

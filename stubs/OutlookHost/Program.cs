@@ -52,7 +52,11 @@ namespace OutlookHost {
         window.ShowFolder();
         Application.RaiseNewMailEx(((dynamic)item).EntryID);
       }));
-      System.Windows.Forms.Application.Run(window);
+      // Outlook is no managed main form: one would own every message box the add-in shows without
+      // an owner, and Mono's finalizer of each would lay this window out off its thread.
+      window.FormClosed += (s, e) => System.Windows.Forms.Application.ExitThread();
+      window.Show();
+      System.Windows.Forms.Application.Run();
       return 0;
     }
 

@@ -17,14 +17,14 @@ namespace ValvaLin.Forms
         protected SynchronizationContext CurrentSynchronizationContext { get; private set; }
 
         /// <summary>
-        /// Mono's Form.Dispose does its work even when called from the finalizer: a dialog shown with
-        /// ShowDialog and never disposed then detaches itself from its owner and lays forms out on the
-        /// finalizer thread, where GDI+ fails. Its window is gone once it has closed, so only an
-        /// explicit Dispose does the rest.
+        /// Mono never disposes a message box, and its finalizer removes it from the form that owned
+        /// it and lays that form out on the finalizer thread, where GDI+ fails. Closed, this form lets
+        /// the message boxes shown over it go here, on its own thread.
         /// </summary>
-        protected override void Dispose(bool disposing)
+        protected override void OnFormClosed(FormClosedEventArgs e)
         {
-            if (disposing) base.Dispose(disposing);
+            foreach (Form owned in OwnedForms) owned.Owner = null;
+            base.OnFormClosed(e);
         }
     }
 }
