@@ -324,6 +324,7 @@ namespace LorviniaStandIn
                 return Saved(Resp.Xml(d));
             });
             Rest("GET", "documentTypes", q => Resp.Xml(ToList<DocumentTypeList, DocumentType>(S.D.DocumentTypes)));
+            Rest("GET", "contextTypes", q => Resp.Xml(ToList<ContextTypeList, ContextType>(S.D.ContextTypes)));
             // Categories of one kind of object (ARTIFACT-EMAIL, ARTIFACT-MANAGEDDOC); a category naming no kind applies to all.
             Rest("GET", "categories", q => Resp.Xml(ToList<CategoryList, Category>(S.D.Categories.Where(c => string.IsNullOrEmpty(q["compositeObjectType"]) || c.CompositeObjectTypes == null || c.CompositeObjectTypes.Any(t => t.Name == q["compositeObjectType"])))));
             Rest("GET", "languages", q => Resp.Xml(ToList<LanguageList, Language>(S.D.Languages)));

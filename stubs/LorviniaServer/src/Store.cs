@@ -53,6 +53,7 @@ namespace LorviniaStandIn
         public List<AuditMessage> Audit = new List<AuditMessage>();
         public List<ManagedDocLockReleaseRequest> LockRequests = new List<ManagedDocLockReleaseRequest>();
         public List<DocumentType> DocumentTypes = new List<DocumentType>();
+        public List<ContextType> ContextTypes = new List<ContextType>();
         public List<Category> Categories = new List<Category>();
         public List<Language> Languages = new List<Language>();
         public List<ContextInvite> Invites = new List<ContextInvite>();
