@@ -500,7 +500,9 @@ namespace LorviniaStandIn
             On("GET", "LORVINIARest/urlstream/kmr/artifacts/{id}/filename/{f}", q =>
             {
                 BrowserAuth(q);
-                var b = Need(S.D.Contents.FirstOrDefault(x => x.Id == Art<Artifact>(q, q["id"]).Id), "Content");
+                // The link names an artifact, or an email's attached document (links to attachments).
+                var id = S.Artifact(q["id"]) != null ? Art<Artifact>(q, q["id"]).Id : AttachedDoc(q, q["id"]).Item2.AttachedDocId;
+                var b = Need(S.D.Contents.FirstOrDefault(x => x.Id == id), "Content");
                 var r = Resp.Bytes(b.Data, b.ContentType); r.Headers["Content-Disposition"] = "attachment; filename=\"" + q["f"] + "\"";
                 Audit(q, q["id"], "DOWNLOAD", "link");
                 return Saved(r);
