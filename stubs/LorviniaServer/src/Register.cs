@@ -1,5 +1,6 @@
 // Stands in for the Lorvinia server: the dispatch table, verb + path template -> handler (templates as in 002's service classes).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -572,20 +573,30 @@ namespace LorviniaStandIn
             return d;
         }
 
-        // A real server keeps the content of each attachment of an uploaded email; an .eml's parts are
-        // matched to the email's attached documents by file name.
+        // A real server keeps the content of each attachment of an uploaded email, with the type and
+        // length of its MIME part. An .eml's attachments and attached emails (with or without a
+        // Content-Disposition), those inside attached emails too, are matched to the email's attached
+        // documents by file name (an attached email without one by its subject), as the add-in writes
+        // names: without ?:/*"<>|.
         void AttachmentContents(EmailArtifact e, byte[] data)
         {
             if (e.AttachedDocs == null || e.AttachedDocs.Length == 0) return;
             MimeKit.MimeMessage m;
             try { m = MimeKit.MimeMessage.Load(new MemoryStream(data)); } catch (FormatException) { return; }
-            foreach (var part in m.Attachments.OfType<MimeKit.MimePart>())
-                foreach (var ad in e.AttachedDocs.Where(x => x.Filename == part.FileName && x.AttachedDocId != null))
+            Func<string, string> name = s => System.Text.RegularExpressions.Regex.Replace(s ?? "", @"[?:\/*""<>|]", "");
+            foreach (var part in Attachments(m))
+                foreach (var ad in e.AttachedDocs.Where(x => name(x.Filename) == name(part.ContentDisposition?.FileName ?? part.ContentType.Name ?? (part as MimeKit.MessagePart)?.Message.Subject) && x.AttachedDocId != null))
                 {
-                    var bytes = new MemoryStream(); part.Content.DecodeTo(bytes);
+                    var bytes = new MemoryStream();
+                    if (part is MimeKit.MessagePart mp) mp.Message.WriteTo(bytes); else ((MimeKit.MimePart)part).Content.DecodeTo(bytes);
+                    ad.ContentType = part.ContentType.MimeType; ad.Size = bytes.Length;
                     S.D.Contents.RemoveAll(x => x.Id == ad.AttachedDocId);
-                    S.D.Contents.Add(new Blob { Id = ad.AttachedDocId, Data = bytes.ToArray(), FileName = ad.Filename, ContentType = part.ContentType.MimeType });
+                    S.D.Contents.Add(new Blob { Id = ad.AttachedDocId, Data = bytes.ToArray(), FileName = ad.Filename, ContentType = ad.ContentType });
                 }
+        }
+        static IEnumerable<MimeKit.MimeEntity> Attachments(MimeKit.MimeMessage m)
+        {
+            return m.BodyParts.Where(p => p.IsAttachment || p is MimeKit.MessagePart).SelectMany(a => new[] { a }.Concat(a is MimeKit.MessagePart mp ? Attachments(mp.Message) : new MimeKit.MimeEntity[0]));
         }
 
         Tuple<EmailArtifact, AttachedDoc> AttachedDoc(Req q, string id)
