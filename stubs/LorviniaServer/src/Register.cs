@@ -104,6 +104,7 @@ namespace LorviniaStandIn
                 Check(q.User.IsAdmin || q.User.HasRole("ContextCreator") || q.User.HasRole("AdhocCreator"));
                 var c = q.Read<Context>(); c.Id = Store.NewId("CX"); c.Pid = null; c.ContainerType = "CONTEXT"; Stamp(c, true);
                 if (string.IsNullOrEmpty(c.Code)) c.Code = "WS-" + (S.D.Contexts.Count + 1).ToString("000");
+                if (string.IsNullOrEmpty(c.ExternalTag)) c.ExternalTag = NextTag(q);
                 if (S.D.Contexts.Any(x => x.Code == c.Code)) throw new HttpError(400, "Workspace code " + c.Code + " exists already", 1001);
                 S.D.Contexts.Add(c);
                 S.D.Acls.Add(new Acl { Id = c.Id, Owner = q.User.User.Id, Public = c.ContextType != "PERSONAL_AREA" && c.ContextType != "GARBAGE_AREA" });
@@ -410,7 +411,12 @@ namespace LorviniaStandIn
             Rest("POST", "audit/containers/{id}/export", q => { NeedContainer(q, q["id"]); Audit(q, q["id"], "EXPORT", q["exportType"] + " " + q["outputFormat"]); return Saved(Resp.Ok()); });
 
             // ---- other lookups ----
-            Rest("GET", "salesforce/contextfolders/{id}/opportunityid", q => { var c = NeedContainer(q, q["id"]); return Resp.Text(Need(c.ExternalTag ?? S.ContextOf(c.Id).ExternalTag, "Opportunity")); });
+            // The Salesforce opportunity linked to a folder or, failing that, to its workspace (the data's Opportunities; few containers have one).
+            Rest("GET", "salesforce/contextfolders/{id}/opportunityid", q =>
+            {
+                var c = NeedContainer(q, q["id"]);
+                return Resp.Text(Need(S.D.Opportunities.FirstOrDefault(o => o.ContainerId == c.Id) ?? S.D.Opportunities.FirstOrDefault(o => o.ContainerId == S.ContextOf(c.Id).Id), "Opportunity").Id);
+            });
             Rest("POST", "dms/containermappings/bydmsid", q =>
             {
                 var m = q.Read<DMSMappingDTO>();
@@ -554,6 +560,7 @@ namespace LorviniaStandIn
             var parent = NeedContainer(q, f.Pid);
             Check(Rights(q, parent.Id).Create);
             f.Id = Store.NewId("CF"); f.ContainerType = "CONTEXT_FOLDER"; f.ContextContainerId = S.ContextOf(parent.Id).Id; Stamp(f, true);
+            if (string.IsNullOrEmpty(f.ExternalTag)) f.ExternalTag = NextTag(q);
             S.D.Folders.Add(f); f.FolderPath = S.FolderPath(f);
             Audit(q, f.Id, "CREATE");
             return f;

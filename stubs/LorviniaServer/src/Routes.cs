@@ -27,6 +27,12 @@ namespace LorviniaStandIn
         Container NeedContainer(Req q, string id) { var c = Need(S.Container(id), "Container " + id); Check(Rights(q, id).Read); return Fill(c); }
         Context NeedContext(Req q, string id) { var c = Need(S.ContextOf(id), "Context " + id); Check(Rights(q, c.Id).Read); return c; }
         Container Fill(Container c) { c.FolderPath = S.FolderPath(c); return c; }
+        // A new container's external tag: the creator's organisation code and the next seven-digit number, as the seed data's.
+        string NextTag(Req q)
+        {
+            var n = S.D.Contexts.Cast<Container>().Concat(S.D.Folders).Select(c => System.Text.RegularExpressions.Regex.Match(c.ExternalTag ?? "", @"\d+$").Value).Where(x => x.Length > 0).Select(long.Parse).DefaultIfEmpty(0).Max();
+            return q.User.User.OrgId + (n + 1).ToString("0000000");
+        }
 
         T Art<T>(Req q, string id, bool write = false) where T : Artifact
         {

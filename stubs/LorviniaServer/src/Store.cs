@@ -30,6 +30,12 @@ namespace LorviniaStandIn
         [XmlAttribute] public string Readers = ""; // space-separated user ids with read rights
     }
 
+    public class Opportunity
+    {
+        [XmlAttribute] public string ContainerId;   // workspace or folder id
+        [XmlAttribute] public string Id;            // its Salesforce opportunity
+    }
+
     public class Blob
     {
         [XmlAttribute] public string Id;
@@ -45,6 +51,7 @@ namespace LorviniaStandIn
         public List<UserRec> Users = new List<UserRec>();
         public List<Context> Contexts = new List<Context>();
         public List<Acl> Acls = new List<Acl>();
+        public List<Opportunity> Opportunities = new List<Opportunity>();
         public List<ContextFolder> Folders = new List<ContextFolder>();
         public List<EmailArtifact> Emails = new List<EmailArtifact>();
         public List<ManagedDocArtifact> Docs = new List<ManagedDocArtifact>();
