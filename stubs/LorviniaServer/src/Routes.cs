@@ -180,7 +180,7 @@ namespace LorviniaStandIn
             switch (k)
             {
                 case "body": return Has(v, e?.Subject, e?.From, e?.To, e?.Cc, d?.Title, d?.Name, d?.Filename, d?.Description, ContentText(a.Id));
-                case "from": return e != null && Has(v, e.From, e.Sender);
+                case "from": return e != null && Has(v, e.From, e.Sender, StoredFrom(e.Id));
                 case "to": return e != null && Has(v, e.To);
                 case "cc": return e != null && Has(v, e.Cc);
                 case "subject": return Has(v, e?.Subject, d?.Title);
@@ -212,6 +212,12 @@ namespace LorviniaStandIn
         {
             var b = S.D.Contents.FirstOrDefault(x => x.Id == id);
             return b?.Data == null || b.Data.Length > 1 << 20 ? null : Encoding.UTF8.GetString(b.Data);
+        }
+        // The From header of the stored message, as a server indexing the mail reads it.
+        string StoredFrom(string id)
+        {
+            var b = S.D.Contents.FirstOrDefault(x => x.Id == id);
+            try { return b?.Data == null ? null : MimeKit.HeaderList.Load(new System.IO.MemoryStream(b.Data))["From"]; } catch (FormatException) { return null; }
         }
         static bool Date(string s, out DateTime d)
         {
