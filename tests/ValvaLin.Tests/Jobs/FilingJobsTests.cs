@@ -45,7 +45,7 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     /// <summary>Answers the workspace picker with this node through OK (null: Cancel), or another button.</summary>
-    static void Pick(AddInSession s, string node, bool fileDelete = false, string button = null) {
+    internal static void Pick(AddInSession s, string node, bool fileDelete = false, string button = null) {
       var picker = Open<ContextSelector>(s);
       var target = node == null ? null : s.Node(node);
       s.Ui(() => {
