@@ -1,5 +1,6 @@
 // Stands in for the Lorvinia server: the dispatch table, verb + path template -> handler (templates as in 002's service classes).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -103,6 +104,7 @@ namespace LorviniaStandIn
                 Check(q.User.IsAdmin || q.User.HasRole("ContextCreator") || q.User.HasRole("AdhocCreator"));
                 var c = q.Read<Context>(); c.Id = Store.NewId("CX"); c.Pid = null; c.ContainerType = "CONTEXT"; Stamp(c, true);
                 if (string.IsNullOrEmpty(c.Code)) c.Code = "WS-" + (S.D.Contexts.Count + 1).ToString("000");
+                if (string.IsNullOrEmpty(c.ExternalTag)) c.ExternalTag = NextTag(q);
                 if (S.D.Contexts.Any(x => x.Code == c.Code)) throw new HttpError(400, "Workspace code " + c.Code + " exists already", 1001);
                 S.D.Contexts.Add(c);
                 S.D.Acls.Add(new Acl { Id = c.Id, Owner = q.User.User.Id, Public = c.ContextType != "PERSONAL_AREA" && c.ContextType != "GARBAGE_AREA" });
@@ -324,6 +326,7 @@ namespace LorviniaStandIn
                 return Saved(Resp.Xml(d));
             });
             Rest("GET", "documentTypes", q => Resp.Xml(ToList<DocumentTypeList, DocumentType>(S.D.DocumentTypes)));
+            Rest("GET", "contextTypes", q => Resp.Xml(ToList<ContextTypeList, ContextType>(S.D.ContextTypes)));
             // Categories of one kind of object (ARTIFACT-EMAIL, ARTIFACT-MANAGEDDOC); a category naming no kind applies to all.
             Rest("GET", "categories", q => Resp.Xml(ToList<CategoryList, Category>(S.D.Categories.Where(c => string.IsNullOrEmpty(q["compositeObjectType"]) || c.CompositeObjectTypes == null || c.CompositeObjectTypes.Any(t => t.Name == q["compositeObjectType"])))));
             Rest("GET", "languages", q => Resp.Xml(ToList<LanguageList, Language>(S.D.Languages)));
@@ -408,7 +411,12 @@ namespace LorviniaStandIn
             Rest("POST", "audit/containers/{id}/export", q => { NeedContainer(q, q["id"]); Audit(q, q["id"], "EXPORT", q["exportType"] + " " + q["outputFormat"]); return Saved(Resp.Ok()); });
 
             // ---- other lookups ----
-            Rest("GET", "salesforce/contextfolders/{id}/opportunityid", q => { var c = NeedContainer(q, q["id"]); return Resp.Text(Need(c.ExternalTag ?? S.ContextOf(c.Id).ExternalTag, "Opportunity")); });
+            // The Salesforce opportunity linked to a folder or, failing that, to its workspace (the data's Opportunities; few containers have one).
+            Rest("GET", "salesforce/contextfolders/{id}/opportunityid", q =>
+            {
+                var c = NeedContainer(q, q["id"]);
+                return Resp.Text(Need(S.D.Opportunities.FirstOrDefault(o => o.ContainerId == c.Id) ?? S.D.Opportunities.FirstOrDefault(o => o.ContainerId == S.ContextOf(c.Id).Id), "Opportunity").Id);
+            });
             Rest("POST", "dms/containermappings/bydmsid", q =>
             {
                 var m = q.Read<DMSMappingDTO>();
@@ -499,7 +507,9 @@ namespace LorviniaStandIn
             On("GET", "LORVINIARest/urlstream/kmr/artifacts/{id}/filename/{f}", q =>
             {
                 BrowserAuth(q);
-                var b = Need(S.D.Contents.FirstOrDefault(x => x.Id == Art<Artifact>(q, q["id"]).Id), "Content");
+                // The link names an artifact, or an email's attached document (links to attachments).
+                var id = S.Artifact(q["id"]) != null ? Art<Artifact>(q, q["id"]).Id : AttachedDoc(q, q["id"]).Item2.AttachedDocId;
+                var b = Need(S.D.Contents.FirstOrDefault(x => x.Id == id), "Content");
                 var r = Resp.Bytes(b.Data, b.ContentType); r.Headers["Content-Disposition"] = "attachment; filename=\"" + q["f"] + "\"";
                 Audit(q, q["id"], "DOWNLOAD", "link");
                 return Saved(r);
@@ -550,6 +560,7 @@ namespace LorviniaStandIn
             var parent = NeedContainer(q, f.Pid);
             Check(Rights(q, parent.Id).Create);
             f.Id = Store.NewId("CF"); f.ContainerType = "CONTEXT_FOLDER"; f.ContextContainerId = S.ContextOf(parent.Id).Id; Stamp(f, true);
+            if (string.IsNullOrEmpty(f.ExternalTag)) f.ExternalTag = NextTag(q);
             S.D.Folders.Add(f); f.FolderPath = S.FolderPath(f);
             Audit(q, f.Id, "CREATE");
             return f;
@@ -569,20 +580,30 @@ namespace LorviniaStandIn
             return d;
         }
 
-        // A real server keeps the content of each attachment of an uploaded email; an .eml's parts are
-        // matched to the email's attached documents by file name.
+        // A real server keeps the content of each attachment of an uploaded email, with the type and
+        // length of its MIME part. An .eml's attachments and attached emails (with or without a
+        // Content-Disposition), those inside attached emails too, are matched to the email's attached
+        // documents by file name (an attached email without one by its subject), as the add-in writes
+        // names: without ?:/*"<>|.
         void AttachmentContents(EmailArtifact e, byte[] data)
         {
             if (e.AttachedDocs == null || e.AttachedDocs.Length == 0) return;
             MimeKit.MimeMessage m;
             try { m = MimeKit.MimeMessage.Load(new MemoryStream(data)); } catch (FormatException) { return; }
-            foreach (var part in m.Attachments.OfType<MimeKit.MimePart>())
-                foreach (var ad in e.AttachedDocs.Where(x => x.Filename == part.FileName && x.AttachedDocId != null))
+            Func<string, string> name = s => System.Text.RegularExpressions.Regex.Replace(s ?? "", @"[?:\/*""<>|]", "");
+            foreach (var part in Attachments(m))
+                foreach (var ad in e.AttachedDocs.Where(x => name(x.Filename) == name(part.ContentDisposition?.FileName ?? part.ContentType.Name ?? (part as MimeKit.MessagePart)?.Message.Subject) && x.AttachedDocId != null))
                 {
-                    var bytes = new MemoryStream(); part.Content.DecodeTo(bytes);
+                    var bytes = new MemoryStream();
+                    if (part is MimeKit.MessagePart mp) mp.Message.WriteTo(bytes); else ((MimeKit.MimePart)part).Content.DecodeTo(bytes);
+                    ad.ContentType = part.ContentType.MimeType; ad.Size = bytes.Length;
                     S.D.Contents.RemoveAll(x => x.Id == ad.AttachedDocId);
-                    S.D.Contents.Add(new Blob { Id = ad.AttachedDocId, Data = bytes.ToArray(), FileName = ad.Filename, ContentType = part.ContentType.MimeType });
+                    S.D.Contents.Add(new Blob { Id = ad.AttachedDocId, Data = bytes.ToArray(), FileName = ad.Filename, ContentType = ad.ContentType });
                 }
+        }
+        static IEnumerable<MimeKit.MimeEntity> Attachments(MimeKit.MimeMessage m)
+        {
+            return m.BodyParts.Where(p => p.IsAttachment || p is MimeKit.MessagePart).SelectMany(a => new[] { a }.Concat(a is MimeKit.MessagePart mp ? Attachments(mp.Message) : new MimeKit.MimeEntity[0]));
         }
 
         Tuple<EmailArtifact, AttachedDoc> AttachedDoc(Req q, string id)

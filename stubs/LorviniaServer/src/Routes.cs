@@ -27,6 +27,12 @@ namespace LorviniaStandIn
         Container NeedContainer(Req q, string id) { var c = Need(S.Container(id), "Container " + id); Check(Rights(q, id).Read); return Fill(c); }
         Context NeedContext(Req q, string id) { var c = Need(S.ContextOf(id), "Context " + id); Check(Rights(q, c.Id).Read); return c; }
         Container Fill(Container c) { c.FolderPath = S.FolderPath(c); return c; }
+        // A new container's external tag: the creator's organisation code and the next seven-digit number, as the seed data's.
+        string NextTag(Req q)
+        {
+            var n = S.D.Contexts.Cast<Container>().Concat(S.D.Folders).Select(c => System.Text.RegularExpressions.Regex.Match(c.ExternalTag ?? "", @"\d+$").Value).Where(x => x.Length > 0).Select(long.Parse).DefaultIfEmpty(0).Max();
+            return q.User.User.OrgId + (n + 1).ToString("0000000");
+        }
 
         T Art<T>(Req q, string id, bool write = false) where T : Artifact
         {
@@ -174,7 +180,7 @@ namespace LorviniaStandIn
             switch (k)
             {
                 case "body": return Has(v, e?.Subject, e?.From, e?.To, e?.Cc, d?.Title, d?.Name, d?.Filename, d?.Description, ContentText(a.Id));
-                case "from": return e != null && Has(v, e.From, e.Sender);
+                case "from": return e != null && Has(v, e.From, e.Sender, StoredFrom(e.Id));
                 case "to": return e != null && Has(v, e.To);
                 case "cc": return e != null && Has(v, e.Cc);
                 case "subject": return Has(v, e?.Subject, d?.Title);
@@ -206,6 +212,12 @@ namespace LorviniaStandIn
         {
             var b = S.D.Contents.FirstOrDefault(x => x.Id == id);
             return b?.Data == null || b.Data.Length > 1 << 20 ? null : Encoding.UTF8.GetString(b.Data);
+        }
+        // The From header of the stored message, as a server indexing the mail reads it.
+        string StoredFrom(string id)
+        {
+            var b = S.D.Contents.FirstOrDefault(x => x.Id == id);
+            try { return b?.Data == null ? null : MimeKit.HeaderList.Load(new System.IO.MemoryStream(b.Data))["From"]; } catch (FormatException) { return null; }
         }
         static bool Date(string s, out DateTime d)
         {
