@@ -1540,14 +1540,17 @@ namespace ValvaLin.UserControls
 
         /// <summary>
         /// This runs on a thread-pool thread started by moveToFolderToolStripMenuItem_Click. The
-        /// Refresh call and the message box execute on that thread.
+        /// Refresh call and the message box go back to the UI thread.
         /// </summary>
         private void moveAllItems(ManagedDocArtifactListDecorator managedDocArtifactListDecorator, TreeNode destnTreeNode)
         {
             managedDocArtifactListDecorator.Move(_gridController.LastSelectedTreeNode, destnTreeNode);
-            _gridController.Refresh("MANAGED_DOC");
-            MessageBox.Show("All items have been moved successfully.", ValvaLin.Properties.Resources.VelviZoName,
-                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            this.MaybeInvoke(() =>
+            {
+                _gridController.Refresh("MANAGED_DOC");
+                MessageBox.Show("All items have been moved successfully.", ValvaLin.Properties.Resources.VelviZoName,
+                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            });
         }
 
         private void copyToFolderToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1575,8 +1578,8 @@ namespace ValvaLin.UserControls
         private void copyAllItems(ManagedDocArtifactListDecorator managedDocArtifactListDecorator, TreeNode destnTreeNode)
         {
             managedDocArtifactListDecorator.Copy(GridController.LastSelectedTreeNode, destnTreeNode);
-            MessageBox.Show("All items have been copied successfully.", ValvaLin.Properties.Resources.VelviZoName,
-                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            this.MaybeInvoke(() => MessageBox.Show("All items have been copied successfully.", ValvaLin.Properties.Resources.VelviZoName,
+                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk));
         }
 
 
