@@ -18,6 +18,7 @@ namespace ValvaLin.UserControls
                 if (_activateObserver != null) _activateObserver.Dispose();
                 if (_gridDisplayObserver != null) _gridDisplayObserver.Dispose();
                 if (_statusObserver != null) _statusObserver.Dispose();
+                if (_allItemsDataObserver != null) _allItemsDataObserver.Dispose();
 
                 components.Dispose();
             }
