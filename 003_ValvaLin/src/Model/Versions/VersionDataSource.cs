@@ -67,7 +67,8 @@ namespace ValvaLin.Model.Versions
             }
             finally
             {
-                ResumeBindingNotifications();
+                // Resumed on the UI context, as resuming raises the grid's reset.
+                _synchronizationContext.Send(d => ResumeBindingNotifications(), null);
             }
         }
 
