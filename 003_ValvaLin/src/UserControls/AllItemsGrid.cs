@@ -797,14 +797,13 @@ namespace ValvaLin.UserControls
         }
 
         /// <summary>
-        /// The wait cursor is set on the calling thread before the spinner is shown through
-        /// MaybeInvoke.
+        /// The wait cursor is set and the spinner shown on the grid's thread, through MaybeInvoke.
         /// </summary>
         public void ShowSpinner()
         {
-            Cursor.Current = Cursors.WaitCursor;
             documentGridSpinner.MaybeInvoke(() =>
             {
+                Cursor.Current = Cursors.WaitCursor;
                 CenterControlInParent(documentGridSpinner);
                 documentGridSpinner.Visible = true;
                 documentGridSpinner.Active = true;

@@ -934,7 +934,7 @@ namespace ValvaLin.UserControls
                 case LoadStatus.Loading:
                     break;
                 case LoadStatus.Finished:
-                    SetItemsLabel(string.Format("{0} {1} {2}", message.Message, ultraGrid1.Rows.VisibleRowCount, ultraGrid1.Rows.VisibleRowCount == 1 ? "Attachment" : "Attachments"));    
+                    ultraGrid1.MaybeInvoke(() => SetItemsLabel(string.Format("{0} {1} {2}", message.Message, ultraGrid1.Rows.VisibleRowCount, ultraGrid1.Rows.VisibleRowCount == 1 ? "Attachment" : "Attachments")));
                     _firstRowSet = false;
                     break;
                 default:
