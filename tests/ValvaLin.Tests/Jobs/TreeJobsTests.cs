@@ -224,9 +224,11 @@ namespace ValvaLin.Tests.Jobs {
           RightClick(s, Shown(s, "Favourites"));
           Choose(s, "Find && Add Favourite ...");
           var picker = Dialog<LiteContextPicker>(s);
+          var rows = Find<DataGridView>(s, picker, "foldersGridView");
+          // The picker lists every workspace as it opens; searching before that page came let it overwrite the result.
+          Assert.True(s.WaitFor(() => rows.Rows.Count > 1));
           Type(s, picker, "searchTextBox", "Harb");
           Press(s, picker, "searchButton");
-          var rows = Find<DataGridView>(s, picker, "foldersGridView");
           Assert.True(s.WaitFor(() => rows.Rows.Count == 1));
           s.Ui(() => rows.Rows[0].Selected = true);
           Press(s, picker, "OkButton");
