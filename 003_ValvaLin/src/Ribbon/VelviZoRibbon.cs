@@ -102,7 +102,7 @@ namespace ValvaLin.Ribbon
             var view = new CommentsView();
             view.OnCommentUpdate += view.SetComments;
             var grids = Grids();
-            Action<Model.Grid.AllItem> show = item => view.SetComments(item?.KmType == Model.Grid.AllItem.KMType.EMAIL ? null : item?.ManagedDocArtifact);
+            Action<Model.Grid.AllItem> show = item => view.SetComments(item?.ManagedDocArtifact);
             foreach (var grid in grids)
             {
                 grid.OnSelectedArtifact += show;
