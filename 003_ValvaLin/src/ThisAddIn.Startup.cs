@@ -130,13 +130,26 @@ namespace ValvaLin
         }
 
         /// <summary>
-        /// File on send: the workspace picker asks where the outgoing mail goes, or "Do Not File";
-        /// a mail filed to a workspace carries its subject tag out.
+        /// File on send: the workspace picker asks where the outgoing mail goes, or "Do Not File",
+        /// or Cancel, which cancels the send unaudited; a mail filed to a workspace carries its subject tag out.
         /// </summary>
         private void Application_ItemSend(object item, ref bool cancel)
         {
             var mail = item as Outlook.MailItem;
             if (mail == null || isOffline) return;
+            // A mail started from the add-in (New Mail for a workspace, Send As, a reply from the
+            // grid) already carries its destination and is filed there without asking.
+            string carried = mail.GetMAPIProperty(Constants.MAPI_LORVINIA_CONTAINER_IDS);
+            TreeNode destination = null;
+            if (carried == "")
+            {
+                // The picker gets the mail, as Filing's do, for its subject and suggestions.
+                var artifact = new EmailArtifact { Subject = mail.Subject, ConversationId = mail.ConversationIndex, EmailRecipients = Helper.GetEmailRecipientsFromEmail(mail).ToArray() };
+                bool doNotFile = false;
+                destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, artifact, ref Filing.FileDelete, ref doNotFile);
+                Filing.SendAndDoNotFile = doNotFile;
+                if (destination == null && !doNotFile) { cancel = true; return; }
+            }
             // A reply, forward or Send As started from the add-in is audited as it goes.
             string action = mail.GetMAPIProperty(Constants.MAPI_LORVINIA_ACTION_TYPE);
             if (action == Constants.LORVINIA_ACTION_REPLY || action == Constants.LORVINIA_ACTION_REPLYALL || action == Constants.LORVINIA_ACTION_FORWARD)
@@ -145,9 +158,6 @@ namespace ValvaLin
                 AuditHelper.AddLogsForEmailDetails(mail);
             else
                 AuditHelper.AddLogsForSendAs(mail);
-            // A mail started from the add-in (New Mail for a workspace, Send As, a reply from the
-            // grid) already carries its destination and is filed there without asking.
-            string carried = mail.GetMAPIProperty(Constants.MAPI_LORVINIA_CONTAINER_IDS);
             if (carried != "")
             {
                 SubjectTagging.AddSubjectTag(mail);
@@ -155,11 +165,6 @@ namespace ValvaLin
                     BackFiler.Instance.AddDelayedFilingJob(mail.EntryID, new Container { Id = containerId });
                 return;
             }
-            // The picker gets the mail, as Filing's do, for its subject and suggestions.
-            var artifact = new EmailArtifact { Subject = mail.Subject, ConversationId = mail.ConversationIndex, EmailRecipients = Helper.GetEmailRecipientsFromEmail(mail).ToArray() };
-            bool doNotFile = false;
-            TreeNode destination = ContextSelector.SelectTNode(false, MainOutlookHwnd, artifact, ref Filing.FileDelete, ref doNotFile);
-            Filing.SendAndDoNotFile = doNotFile;
             if (destination == null) return;
             Filing.FileMail(mail, destination);
             SubjectTagging.AddSubjectTag(mail);

@@ -87,11 +87,28 @@ namespace OutlookHost {
       return new[] { n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(Flatten));
     }
 
-    /// <summary>Fills the mail list from the current folder.</summary>
+    Items shown;
+
+    /// <summary>Fills the mail list from the current folder; as in Outlook, the list then follows
+    /// the mails that enter or leave that folder.</summary>
     public void ShowFolder() {
-      MailList.BeginUpdate();
+      if (shown != null) { shown.ItemAdd -= FolderChanged; shown.ItemRemove -= FolderChanged; }
+      shown = explorer.CurrentFolder.Items;
+      shown.ItemAdd += FolderChanged; shown.ItemRemove += FolderChanged;
       MailList.Items.Clear();
-      foreach (dynamic item in explorer.CurrentFolder.Items)
+      FollowFolder();
+    }
+
+    void FolderChanged(object item) { if (IsHandleCreated) BeginInvoke((System.Action)FollowFolder); }
+    void FolderChanged() { FolderChanged(null); }
+
+    /// <summary>Drops the rows of mails gone from the folder and adds rows for mails new to it.</summary>
+    void FollowFolder() {
+      var items = explorer.CurrentFolder.Items.Cast<object>().ToList();
+      var rows = MailList.Items.Cast<ListViewItem>().ToList();
+      MailList.BeginUpdate();
+      foreach (var row in rows.Where(r => !items.Contains(r.Tag))) row.Remove();
+      foreach (dynamic item in items.Where(i => !rows.Any(r => i.Equals(r.Tag))))
         MailList.Items.Add(new ListViewItem(new string[] { (string)item.SenderName, (string)item.Subject, ((DateTime)item.ReceivedTime).ToString("g") }) { Tag = item });
       MailList.EndUpdate();
     }

@@ -17,6 +17,10 @@ namespace OutlookHost {
         if (to.Modified) item.To = to.Text;    // Outlook keeps the resolved recipients unless the line was edited
         item.Subject = subject.Text;
         item.Body = body.Text;
+        if (!(bool)item.Recipients.ResolveAll()) {
+          MessageBox.Show("Outlook does not recognize one or more names.", "Microsoft Outlook", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+          return;
+        }
         item.Send();
         if ((bool)item.Sent) Close();
       };

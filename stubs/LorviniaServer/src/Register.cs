@@ -32,6 +32,8 @@ namespace LorviniaStandIn
             Rest("GET", "users/logonid/{id}", q => Resp.Xml(Need(S.UserByLogon(q["id"]), "User").User));
             Rest("GET", "users/sessiontoken/{tok}", q => { string id; _tokens.TryGetValue(q["tok"], out id); return Resp.Xml(Need(S.UserById(id ?? ""), "Session").User); });
             Rest("GET", "users", q => Resp.Xml(ToList<UserList, User>(S.D.Users.Select(u => u.User))));
+            // Searches match the term anywhere, ignoring case; registered before users/{id}, which would take "search" as an id.
+            Rest("GET", "users/search", q => Resp.Xml(ToList<UserList, User>(S.D.Users.Select(u => u.User).Where(u => Matches(q, u.LogonId) || Matches(q, u.DisplayName)))));
             Rest("GET", "users/{id}", q => Resp.Xml(Need(S.UserById(q["id"]), "User").User));
             Rest("GET", "users/{id}/emailaddresses", q =>
             {
@@ -39,7 +41,9 @@ namespace LorviniaStandIn
                 return Resp.Xml(ToList<UserEmailAddressList, UserEmailAddress>(u.Emails.Select((e, i) => new UserEmailAddress { UserId = u.User.Id, SmtpAddress = e, Primary = i == 0, primarySpecified = true })));
             });
             Rest("GET", "userGroups/{id}", q => Resp.Xml(ToList<GroupList, Group>(Target(q, q["id"]).Roles.Split(',').Select(r => r.Trim()).Where(r => r.Length > 0).Select(RoleGroup))));
-            Rest("GET", "groups", q => Resp.Xml(ToList<GroupList, Group>(S.D.Users.SelectMany(u => u.Roles.Split(',')).Select(r => r.Trim()).Where(r => r.Length > 0).Distinct().Select(RoleGroup))));
+            Func<IEnumerable<Group>> groups = () => S.D.Users.SelectMany(u => u.Roles.Split(',')).Select(r => r.Trim()).Where(r => r.Length > 0).Distinct().Select(RoleGroup);
+            Rest("GET", "groups", q => Resp.Xml(ToList<GroupList, Group>(groups())));
+            Rest("GET", "groups/search", q => Resp.Xml(ToList<GroupList, Group>(groups().Where(g => Matches(q, g.Name)))));
             Rest("GET", "groups/{id}/users", q => Resp.Xml(ToList<UserList, User>(S.D.Users.Where(u => u.Roles.Split(',').Any(r => RoleGroup(r.Trim()).Id == q["id"])).Select(u => u.User))));
 
             // ---- favourites and recents ----
@@ -545,6 +549,7 @@ namespace LorviniaStandIn
             Audit(q, acl.Id, "PERMISSIONS", p.PermittedTo);
         }
 
+        static bool Matches(Req q, string text) { return text != null && text.IndexOf(q["searchTerm"] ?? "", StringComparison.OrdinalIgnoreCase) >= 0; }
         static Group RoleGroup(string role) { return new Group { Id = "KNOW-GR-" + role.ToUpperInvariant(), Name = role, Description = "Role " + role }; }
 
         static bool Similar(EmailArtifact a, EmailArtifact b)

@@ -7,6 +7,9 @@ using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Outlook {
+  public delegate void ItemsEvents_ItemAddEventHandler(object Item);
+  public delegate void ItemsEvents_ItemRemoveEventHandler();
+
   public class MAPIFolder : StandInObject {
     static MAPIFolder() { RegisterComCallback(); }
     Folders folders; Items items; Views views; UserDefinedProperties udp; MAPIFolder parent;
@@ -81,8 +84,12 @@ namespace Microsoft.Office.Interop.Outlook {
     public virtual MAPIFolder Parent { get { return owner; } }
     /// <summary>A new unsaved mail in this folder; Save, Send or Move store it.</summary>
     public virtual dynamic Add(object Type = null) { var i = Create<MailItem>(); i.Parent = owner; return i; }
-    internal virtual void Put(object i) { lock (list) if (!list.Contains(i)) list.Add(i); }
-    internal virtual void Take(object i) { lock (list) list.Remove(i); }
+    internal virtual void Put(object i) { bool added; lock (list) if (added = !list.Contains(i)) list.Add(i); if (added) itemAdd?.Invoke(i); }
+    internal virtual void Take(object i) { bool removed; lock (list) removed = list.Remove(i); if (removed) itemRemove?.Invoke(); }
+    ItemsEvents_ItemAddEventHandler itemAdd; ItemsEvents_ItemRemoveEventHandler itemRemove;
+    /// <summary>Raised, on the thread that stored or took the item, as Outlook's are.</summary>
+    public virtual event ItemsEvents_ItemAddEventHandler ItemAdd { add { itemAdd += value; } remove { itemAdd -= value; } }
+    public virtual event ItemsEvents_ItemRemoveEventHandler ItemRemove { add { itemRemove += value; } remove { itemRemove -= value; } }
     internal virtual OutlookItem FindByEntryID(string id) { lock (list) return list.OfType<OutlookItem>().FirstOrDefault(i => i.EntryID == id); }
     public virtual IEnumerator GetEnumerator() { lock (list) return list.ToList().GetEnumerator(); }
   }

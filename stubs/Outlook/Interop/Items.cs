@@ -139,11 +139,20 @@ namespace Microsoft.Office.Interop.Outlook {
     public virtual Recipient Add(string Name) { return Add(Name, Name, 1); }
     public virtual Recipient Add(string name, string address, int type) { var r = Recipient.New(name, address, type, false); list.Add(r); return r; }
     public virtual void Remove(int Index) { list.RemoveAt(Index - 1); }
-    public virtual bool ResolveAll() { return true; }
+    public virtual bool ResolveAll() { return list.ToList().All(r => r.Resolve()); }
     internal virtual string Names(int type) { return string.Join("; ", list.Where(r => r.Type == type).Select(r => string.IsNullOrEmpty(r.Name) ? r.Address : r.Name)); }
+    /// <summary>A typed line: each part keeps the recipient shown under that name, or is read as "Name &lt;address&gt;"
+    /// or an address; any other part stays an unresolved recipient.</summary>
     internal virtual void SetNames(int type, string value) {
+      var shown = list.Where(r => r.Type == type).ToList();
       list.RemoveAll(r => r.Type == type);
-      foreach (var a in (value ?? "").Split(';', ',').Select(x => x.Trim()).Where(x => x.Length > 0)) Add(a, a, type);
+      foreach (var a in (value ?? "").Split(';', ',').Select(x => x.Trim()).Where(x => x.Length > 0)) {
+        var kept = shown.FirstOrDefault(r => r.Name == a || r.Address == a);
+        var box = Recipient.Mailbox(a);
+        if (kept != null) list.Add(kept);
+        else if (box != null) Add(string.IsNullOrEmpty(box.Name) ? box.Address : box.Name, box.Address, type);
+        else Add(a, a, type);
+      }
     }
     public virtual IEnumerator GetEnumerator() { return list.ToList().GetEnumerator(); }
   }
@@ -156,8 +165,12 @@ namespace Microsoft.Office.Interop.Outlook {
     public virtual string Name { get; set; } = "";
     public virtual string Address { get; set; } = "";
     public virtual int Type { get; set; }
-    public virtual bool Resolved { get { return true; } }
-    public virtual bool Resolve() { return true; }
+    /// <summary>Resolved when the address is one mail address.</summary>
+    public virtual bool Resolved { get { return Mailbox(Address)?.Address == Address; } }
+    public virtual bool Resolve() { return Resolved; }
+    internal static MimeKit.MailboxAddress Mailbox(string text) {
+      return MimeKit.MailboxAddress.TryParse(text ?? "", out var box) && box.Address.IndexOf('@') > 0 ? box : null;
+    }
     public virtual AddressEntry AddressEntry { get; set; }
     public virtual PropertyAccessor PropertyAccessor { get { return AddressEntry.PropertyAccessor; } }
   }

@@ -257,6 +257,24 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     [Fact]
+    public void CancelInTheSendPickerLeavesTheMailUnsentAndUnfiled() {
+      using (var s = Start()) {
+        ValvaLin.Properties.Settings.Default.CanSendAndDoNotFile = false;
+        try {
+          var mail = s.Ui(() => {
+            var m = (Outlook.MailItem)s.Outlook.CreateItem(Outlook.OlItemType.olMailItem);
+            m.To = "carol@client.test"; m.Subject = "Lease draft"; m.Body = "Not yet.";
+            return m;
+          });
+          s.Window.BeginInvoke((Action)(() => mail.Send()));
+          Pick(s, null);
+          Assert.False(s.Ui(() => mail.Sent));
+          Assert.DoesNotContain(s.Server.S.D.Emails, e => e.Subject.StartsWith("Lease draft"));
+        } finally { ValvaLin.Properties.Settings.Default.CanSendAndDoNotFile = true; }
+      }
+    }
+
+    [Fact]
     public void IncomingMailTaggedWithAWorkspaceIsFiledThere() {
       using (var s = Start()) {
         s.Ui(() => {

@@ -232,7 +232,7 @@ namespace ValvaLin.Tests.Jobs {
       }
     }
 
-    /// <summary>Sends a mail carrying these add-in properties, and cancels the file-on-send picker if it opens.</summary>
+    /// <summary>Sends a mail carrying these add-in properties, and answers "Do Not File" in the file-on-send picker if it opens.</summary>
     static void Send(AddInSession s, params string[] properties) {
       var mail = s.Ui(() => {
         MailItem m = s.Outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderOutbox).Items.Add();
@@ -242,7 +242,7 @@ namespace ValvaLin.Tests.Jobs {
       });
       s.Window.BeginInvoke((System.Action)(() => mail.Send()));
       Assert.True(s.WaitFor(() => {
-        foreach (var picker in System.Windows.Forms.Application.OpenForms.OfType<ContextSelector>().ToList()) picker.DialogResult = DialogResult.Cancel;
+        foreach (var picker in System.Windows.Forms.Application.OpenForms.OfType<ContextSelector>().ToList()) picker.DialogResult = DialogResult.Ignore;
         return mail.Sent;
       }));
     }

@@ -340,6 +340,28 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     [Fact]
+    public void PermissionsFindsUsersAndGroupsOnTheServerAndAddsOne() {
+      using (var s = new AddInSession()) {
+        RightClick(s, Shown(s, "[ACM-001] Acme v Widget", "Public Workspaces"));
+        Choose(s, "Permissions ...");
+        var permissions = Dialog<Permissions>(s);
+        var owners = Find<ComboBox>(s, permissions, "ownerComboBox");
+        Func<string> found = () => s.Ui(() => string.Join(", ", owners.Items.Cast<object>().Select(owners.GetItemText)));
+        Action<string, string> find = (term, expected) => {
+          Type(s, permissions, "findTextBox", term);
+          Press(s, permissions, "findButton");
+          Assert.True(s.WaitFor(() => found() == expected), "found: " + found());
+        };
+        find("admin", "Admin");
+        find("BAK", "Bob Baker");
+        Press(s, permissions, "addButton");
+        Press(s, permissions, "saveButton");
+        Assert.True(s.WaitFor(() => !permissions.Visible));
+        Assert.Contains("KNOW-US-BOB", ThisAddIn.LorviniaSession.PermissionsService.GetAllPermissionsOnLorviniaObject("KNOW-CX-ACME").Select(p => p.PermittedTo));
+      }
+    }
+
+    [Fact]
     public void WithoutRolesOrRightsTheMenuHidesCreatingInvitingAndMovingIsRefused() {
       using (var s = new AddInSession("bob", "bob-pw")) {
         Assert.DoesNotContain("Create Workspace ...", RightClick(s, Shown(s, "Favourites")));
