@@ -69,6 +69,7 @@ namespace OutlookHost {
         FolderTree.Nodes.Add(FolderNode(folder));
       FolderTree.ExpandAll();
       FolderTree.AfterSelect += (s, e) => { explorer.CurrentFolder = (MAPIFolder)e.Node.Tag; ShowFolder(); };
+      FormClosed += (s, e) => { if (shown != null) { shown.ItemAdd -= FolderChanged; shown.ItemRemove -= FolderChanged; } };
       MailList.SelectedIndexChanged += (s, e) => explorer.SetSelection(MailList.SelectedItems.Cast<ListViewItem>().Select(i => i.Tag));
       MailList.DoubleClick += (s, e) => { foreach (ListViewItem i in MailList.SelectedItems) ((dynamic)i.Tag).Display(); };
       // Outlook offers dragged mails as RenPrivateMessages; the drop target reads the selection.
@@ -99,11 +100,12 @@ namespace OutlookHost {
       FollowFolder();
     }
 
-    void FolderChanged(object item) { if (IsHandleCreated) BeginInvoke((System.Action)FollowFolder); }
+    void FolderChanged(object item) { if (IsHandleCreated && !IsDisposed) BeginInvoke((System.Action)FollowFolder); }
     void FolderChanged() { FolderChanged(null); }
 
     /// <summary>Drops the rows of mails gone from the folder and adds rows for mails new to it.</summary>
     void FollowFolder() {
+      if (IsDisposed) return;   // closed after the change was posted
       var items = explorer.CurrentFolder.Items.Cast<object>().ToList();
       var rows = MailList.Items.Cast<ListViewItem>().ToList();
       MailList.BeginUpdate();
