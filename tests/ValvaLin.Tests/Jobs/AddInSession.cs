@@ -39,17 +39,25 @@ namespace ValvaLin.Tests.Jobs {
       lock (typeof(UiThread)) {
         if (invoker == null) {
           var started = new ManualResetEvent(false);
+          System.Exception failure = null;
+          // The test host ends a thread silently on an unhandled exception, which would leave every
+          // later session waiting: a failed start is handed to the test, and, as the host example
+          // does, an error in a window's event is reported and the loop goes on.
           var thread = new Thread(() => {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            invoker = new Control();
-            invoker.CreateControl();
-            SynchronizationContext.SetSynchronizationContext(new InvokerContext());
+            try {
+              WindowsFormsSynchronizationContext.AutoInstall = false;
+              System.Windows.Forms.Application.ThreadException += (s, e) => Console.Error.WriteLine("Error on the UI thread: " + e.Exception);
+              invoker = new Control();
+              invoker.CreateControl();
+              SynchronizationContext.SetSynchronizationContext(new InvokerContext());
+            } catch (System.Exception ex) { failure = ex; invoker = null; }
             started.Set();
-            System.Windows.Forms.Application.Run();
+            if (failure == null) System.Windows.Forms.Application.Run();
           }) { IsBackground = true };
           thread.SetApartmentState(ApartmentState.STA);
           thread.Start();
           started.WaitOne();
+          if (failure != null) throw new InvalidOperationException("the UI thread did not start", failure);
         }
       }
       invoker.Invoke(action);
