@@ -342,7 +342,8 @@ namespace ValvaLin.Tests.Jobs {
     [Fact]
     public void PermissionsFindsUsersAndGroupsOnTheServerAndAddsOne() {
       using (var s = new AddInSession()) {
-        RightClick(s, Shown(s, "[ACM-001] Acme v Widget", "Public Workspaces"));
+        // Alice's own workspace lists only her, so adding Bob is seen on the server.
+        RightClick(s, Shown(s, "[ALI-PERS] Alice Personal", "Private Workspaces"));
         Choose(s, "Permissions ...");
         var permissions = Dialog<Permissions>(s);
         var owners = Find<ComboBox>(s, permissions, "ownerComboBox");
@@ -357,7 +358,7 @@ namespace ValvaLin.Tests.Jobs {
         Press(s, permissions, "addButton");
         Press(s, permissions, "saveButton");
         Assert.True(s.WaitFor(() => !permissions.Visible));
-        Assert.Contains("KNOW-US-BOB", ThisAddIn.LorviniaSession.PermissionsService.GetAllPermissionsOnLorviniaObject("KNOW-CX-ACME").Select(p => p.PermittedTo));
+        Assert.Equal(new[] { "KNOW-US-ALICE", "KNOW-US-BOB" }, ThisAddIn.LorviniaSession.PermissionsService.GetAllPermissionsOnLorviniaObject("KNOW-CX-ALICEPERS").Select(p => p.PermittedTo).OrderBy(p => p));
       }
     }
 
