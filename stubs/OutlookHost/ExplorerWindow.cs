@@ -69,7 +69,7 @@ namespace OutlookHost {
         FolderTree.Nodes.Add(FolderNode(folder));
       FolderTree.ExpandAll();
       FolderTree.AfterSelect += (s, e) => { explorer.CurrentFolder = (MAPIFolder)e.Node.Tag; ShowFolder(); };
-      FormClosed += (s, e) => { if (shown != null) { shown.ItemAdd -= FolderChanged; shown.ItemRemove -= FolderChanged; } };
+      FormClosed += (s, e) => StopFollowing();
       MailList.SelectedIndexChanged += (s, e) => explorer.SetSelection(MailList.SelectedItems.Cast<ListViewItem>().Select(i => i.Tag));
       MailList.DoubleClick += (s, e) => { foreach (ListViewItem i in MailList.SelectedItems) ((dynamic)i.Tag).Display(); };
       // Outlook offers dragged mails as RenPrivateMessages; the drop target reads the selection.
@@ -93,13 +93,14 @@ namespace OutlookHost {
     /// <summary>Fills the mail list from the current folder; as in Outlook, the list then follows
     /// the mails that enter or leave that folder.</summary>
     public void ShowFolder() {
-      if (shown != null) { shown.ItemAdd -= FolderChanged; shown.ItemRemove -= FolderChanged; }
+      StopFollowing();
       shown = explorer.CurrentFolder.Items;
       shown.ItemAdd += FolderChanged; shown.ItemRemove += FolderChanged;
       MailList.Items.Clear();
       FollowFolder();
     }
 
+    void StopFollowing() { if (shown != null) { shown.ItemAdd -= FolderChanged; shown.ItemRemove -= FolderChanged; } }
     void FolderChanged(object item) { if (IsHandleCreated && !IsDisposed) BeginInvoke((System.Action)FollowFolder); }
     void FolderChanged() { FolderChanged(null); }
 
