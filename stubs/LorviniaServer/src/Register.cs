@@ -41,9 +41,9 @@ namespace LorviniaStandIn
                 return Resp.Xml(ToList<UserEmailAddressList, UserEmailAddress>(u.Emails.Select((e, i) => new UserEmailAddress { UserId = u.User.Id, SmtpAddress = e, Primary = i == 0, primarySpecified = true })));
             });
             Rest("GET", "userGroups/{id}", q => Resp.Xml(ToList<GroupList, Group>(Target(q, q["id"]).Roles.Split(',').Select(r => r.Trim()).Where(r => r.Length > 0).Select(RoleGroup))));
-            Func<IEnumerable<Group>> groups = () => S.D.Users.SelectMany(u => u.Roles.Split(',')).Select(r => r.Trim()).Where(r => r.Length > 0).Distinct().Select(RoleGroup);
-            Rest("GET", "groups", q => Resp.Xml(ToList<GroupList, Group>(groups())));
-            Rest("GET", "groups/search", q => Resp.Xml(ToList<GroupList, Group>(groups().Where(g => Matches(q, g.Name)))));
+            Rest("GET", "groups", q => Resp.Xml(ToList<GroupList, Group>(Groups())));
+            Rest("GET", "groups/search", q => Resp.Xml(ToList<GroupList, Group>(Groups().Where(g => Matches(q, g.Name)))));
+            Rest("GET", "groups/{id}", q => Resp.Xml(Need(Groups().FirstOrDefault(g => g.Id == q["id"]), "Group")));
             Rest("GET", "groups/{id}/users", q => Resp.Xml(ToList<UserList, User>(S.D.Users.Where(u => u.Roles.Split(',').Any(r => RoleGroup(r.Trim()).Id == q["id"])).Select(u => u.User))));
 
             // ---- favourites and recents ----
@@ -435,7 +435,7 @@ namespace LorviniaStandIn
             Perm("GET", "kmcsobjects/{id}", q =>
             {
                 Check(Rights(q, q["id"]).Read);
-                return Resp.Xml(ToList<PermissionList, Permission>(S.D.Users.Select(u => S.Rights(u, q["id"])).Where(p => p.Read)));
+                return Resp.Xml(ToList<PermissionList, Permission>(Everyone(q["id"])));
             });
 
             Perm("PUT", "set", q => { Grant(q, q.Read<Permission>(), true); return Saved(Resp.Ok()); });
@@ -447,7 +447,7 @@ namespace LorviniaStandIn
                 // The list is the whole of who may read: a user left out loses a public workspace too.
                 acl.Members = acl.Readers = ""; acl.Public = false;
                 foreach (var p in q.Read<PermissionList>()) { p.Id = acl.Id; Grant(q, p, true); }
-                return Saved(Resp.Xml(ToList<PermissionList, Permission>(S.D.Users.Select(u => S.Rights(u, acl.Id)).Where(p => p.Read))));
+                return Saved(Resp.Xml(ToList<PermissionList, Permission>(Everyone(acl.Id))));
             });
 
             // ---- binary content ----
@@ -536,21 +536,32 @@ namespace LorviniaStandIn
             throw new HttpError(401, "Log on to open this link");
         }
 
-        // Grants or withdraws one user's rights on a workspace: update rights make a member, read rights a reader.
+        // Grants or withdraws one user's or group's rights on a workspace: update rights make a member, read rights a reader.
+        // The owner's rights come from Owner, so the owner's own row adds nothing and leaves a private workspace private.
         void Grant(Req q, Permission p, bool add)
         {
             var acl = Need(S.AclOf(Need(S.ContextOf(p.Id ?? ""), "Context").Id), "Permissions");
             Check(Rights(q, acl.Id).Delete);
-            Need(S.UserById(p.PermittedTo ?? ""), "User");
+            Need((object)S.UserById(p.PermittedTo ?? "") ?? Groups().FirstOrDefault(g => g.Id == p.PermittedTo), "User or group");
             Func<string, string> drop = l => string.Join(" ", (l ?? "").Split(' ').Where(x => x.Length > 0 && x != p.PermittedTo));
             acl.Members = drop(acl.Members); acl.Readers = drop(acl.Readers);
+            if (p.PermittedTo == acl.Owner) add = false;
             if (add && (p.Update || p.CreateArtifacts || p.UpdateArtifacts || p.Delete)) acl.Members = (acl.Members + " " + p.PermittedTo).Trim();
             else if (add && (p.Read || p.ReadArtifacts)) acl.Readers = (acl.Readers + " " + p.PermittedTo).Trim();
             Audit(q, acl.Id, "PERMISSIONS", p.PermittedTo);
         }
 
         static bool Matches(Req q, string text) { return text != null && text.IndexOf(q["searchTerm"] ?? "", StringComparison.OrdinalIgnoreCase) >= 0; }
-        static Group RoleGroup(string role) { return new Group { Id = "KNOW-GR-" + role.ToUpperInvariant(), Name = role, Description = "Role " + role }; }
+        static Group RoleGroup(string role) { return new Group { Id = UserRec.GroupId(role), Name = role, Description = "Role " + role }; }
+        IEnumerable<Group> Groups() { return S.D.Users.SelectMany(u => u.Roles.Split(',')).Select(r => r.Trim()).Where(r => r.Length > 0).Distinct().Select(RoleGroup); }
+
+        // Who may read an object: each user, and each group its workspace lists.
+        IEnumerable<Permission> Everyone(string id)
+        {
+            var acl = S.AclOf(S.ContextOf(id)?.Id ?? "");
+            var groups = acl == null ? new string[0] : (acl.Members + " " + acl.Readers).Split(' ').Where(x => x.Length > 0 && S.UserById(x) == null).Distinct();
+            return S.D.Users.Select(u => S.Rights(u, id)).Where(p => p.Read).Concat(groups.Select(g => S.Rights(g, acl)));
+        }
 
         static bool Similar(EmailArtifact a, EmailArtifact b)
         {

@@ -19,6 +19,9 @@ namespace LorviniaStandIn
         public List<string> RecentItems = new List<string>();  // artifact ids, newest first
         public bool HasRole(string r) { return Roles.Split(',').Any(x => x.Trim().Equals(r, StringComparison.OrdinalIgnoreCase)); }
         public bool IsAdmin { get { return HasRole("Admin") || HasRole("SysAdmin"); } }
+        // The user's own id and the ids of the groups its roles stand for: whom a workspace's Members and Readers may name.
+        public IEnumerable<string> Principals { get { return new[] { User.Id }.Concat(Roles.Split(',').Select(r => r.Trim()).Where(r => r.Length > 0).Select(GroupId)); } }
+        public static string GroupId(string role) { return "KNOW-GR-" + role.ToUpperInvariant(); }
     }
 
     public class Acl
@@ -26,8 +29,9 @@ namespace LorviniaStandIn
         [XmlAttribute] public string Id;        // context id
         [XmlAttribute] public string Owner;     // user id
         [XmlAttribute] public bool Public;      // readable and fileable by every user
-        [XmlAttribute] public string Members = ""; // space-separated user ids with full rights
-        [XmlAttribute] public string Readers = ""; // space-separated user ids with read rights
+        [XmlAttribute] public string Members = ""; // space-separated user and group ids with full rights
+        [XmlAttribute] public string Readers = ""; // space-separated user and group ids with read rights
+        public static bool Lists(string ids, string id) { return (" " + ids + " ").Contains(" " + id + " "); }
     }
 
     public class Opportunity
@@ -156,10 +160,20 @@ namespace LorviniaStandIn
                 if (a != null && ctx == null) owner = u.User.Id;
             }
             var acl = ctx == null ? null : AclOf(ctx.Id);
-            bool full = u.IsAdmin || owner == u.User.Id || (acl != null && (acl.Owner == u.User.Id || (" " + acl.Members + " ").Contains(" " + u.User.Id + " ")));
-            bool pub = acl != null && (acl.Public || (" " + acl.Readers + " ").Contains(" " + u.User.Id + " "));
+            bool full = u.IsAdmin || owner == u.User.Id || (acl != null && (acl.Owner == u.User.Id || u.Principals.Any(id => Acl.Lists(acl.Members, id))));
+            bool pub = acl != null && (acl.Public || u.Principals.Any(id => Acl.Lists(acl.Readers, id)));
+            return Grants(p, full, pub, acl != null && acl.Public);
+        }
+        // A group's rights on a workspace: those its place in the workspace's lists gives.
+        public Permission Rights(string groupId, Acl acl)
+        {
+            var full = Acl.Lists(acl.Members, groupId);
+            return Grants(new Permission { Id = acl.Id, PermittedTo = groupId }, full, acl.Public || Acl.Lists(acl.Readers, groupId), acl.Public);
+        }
+        static Permission Grants(Permission p, bool full, bool pub, bool open)
+        {
             p.Read = p.ReadArtifacts = full || pub;
-            p.CreateArtifacts = p.UpdateArtifacts = p.Create = full || (acl != null && acl.Public);
+            p.CreateArtifacts = p.UpdateArtifacts = p.Create = full || open;
             p.Update = p.Delete = p.DeleteArtifacts = full;
             return p;
         }

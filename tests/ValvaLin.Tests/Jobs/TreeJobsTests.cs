@@ -354,11 +354,20 @@ namespace ValvaLin.Tests.Jobs {
           Assert.True(s.WaitFor(() => found() == expected), "found: " + found());
         };
         find("admin", "Admin");
+        Press(s, permissions, "addButton");
         find("BAK", "Bob Baker");
         Press(s, permissions, "addButton");
         Press(s, permissions, "saveButton");
         Assert.True(s.WaitFor(() => !permissions.Visible));
-        Assert.Equal(new[] { "KNOW-US-ALICE", "KNOW-US-BOB" }, ThisAddIn.LorviniaSession.PermissionsService.GetAllPermissionsOnLorviniaObject("KNOW-CX-ALICEPERS").Select(p => p.PermittedTo).OrderBy(p => p));
+        Assert.Equal(new[] { "KNOW-GR-ADMIN", "KNOW-US-ALICE", "KNOW-US-BOB" }, ThisAddIn.LorviniaSession.PermissionsService.GetAllPermissionsOnLorviniaObject("KNOW-CX-ALICEPERS").Select(p => p.PermittedTo).OrderBy(p => p));
+        // Read again, the group is named as the server names it.
+        RightClick(s, Shown(s, "[ALI-PERS] Alice Personal"));
+        Choose(s, "Permissions ...");
+        permissions = Dialog<Permissions>(s);
+        var reread = Find<DataGridView>(s, permissions, "permissionsGridView");
+        Assert.True(s.WaitFor(() => s.Ui(() => reread.Rows.Count) == 3));
+        Assert.Equal("Alice Archer, Bob Baker, Admin", s.Ui(() => string.Join(", ", reread.Rows.Cast<DataGridViewRow>().Select(r => ((ValvaLin.Model.PermissionEx)r.DataBoundItem).Name))));
+        Press(s, permissions, "cancelButton");
       }
     }
 
