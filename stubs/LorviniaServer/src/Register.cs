@@ -555,12 +555,12 @@ namespace LorviniaStandIn
         static Group RoleGroup(string role) { return new Group { Id = UserRec.GroupId(role), Name = role, Description = "Role " + role }; }
         IEnumerable<Group> Groups() { return S.D.Users.SelectMany(u => u.Roles.Split(',')).Select(r => r.Trim()).Where(r => r.Length > 0).Distinct().Select(RoleGroup); }
 
-        // Who may read an object: each user, and each group its workspace lists.
+        // Who may read an object: each user by its own rights (so a save keeps rights given through a group on the group), and each group its workspace lists.
         IEnumerable<Permission> Everyone(string id)
         {
             var acl = S.AclOf(S.ContextOf(id)?.Id ?? "");
             var groups = acl == null ? new string[0] : (acl.Members + " " + acl.Readers).Split(' ').Where(x => x.Length > 0 && S.UserById(x) == null).Distinct();
-            return S.D.Users.Select(u => S.Rights(u, id)).Where(p => p.Read).Concat(groups.Select(g => S.Rights(g, acl)));
+            return S.D.Users.Select(u => S.Rights(u, id, true)).Where(p => p.Read).Concat(groups.Select(g => S.Rights(g, acl)));
         }
 
         static bool Similar(EmailArtifact a, EmailArtifact b)

@@ -143,7 +143,8 @@ namespace LorviniaStandIn
         }
 
         // ---- permissions, from owners, members, public flags and roles ----
-        public Permission Rights(UserRec u, string objectId)
+        // With ownRights, only what the user is given by name counts, not what its groups are given.
+        public Permission Rights(UserRec u, string objectId, bool ownRights = false)
         {
             var p = new Permission { Id = objectId, PermittedTo = u.User.Id };
             var ctx = ContextOf(objectId);
@@ -160,8 +161,9 @@ namespace LorviniaStandIn
                 if (a != null && ctx == null) owner = u.User.Id;
             }
             var acl = ctx == null ? null : AclOf(ctx.Id);
-            bool full = u.IsAdmin || owner == u.User.Id || (acl != null && (acl.Owner == u.User.Id || u.Principals.Any(id => Acl.Lists(acl.Members, id))));
-            bool pub = acl != null && (acl.Public || u.Principals.Any(id => Acl.Lists(acl.Readers, id)));
+            var principals = ownRights ? new[] { u.User.Id } : u.Principals;
+            bool full = u.IsAdmin || owner == u.User.Id || (acl != null && (acl.Owner == u.User.Id || principals.Any(id => Acl.Lists(acl.Members, id))));
+            bool pub = acl != null && (acl.Public || principals.Any(id => Acl.Lists(acl.Readers, id)));
             return Grants(p, full, pub, acl != null && acl.Public);
         }
         // A group's rights on a workspace: those its place in the workspace's lists gives.
