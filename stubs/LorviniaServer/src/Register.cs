@@ -40,11 +40,11 @@ namespace LorviniaStandIn
                 var u = Target(q, q["id"]);
                 return Resp.Xml(ToList<UserEmailAddressList, UserEmailAddress>(u.Emails.Select((e, i) => new UserEmailAddress { UserId = u.User.Id, SmtpAddress = e, Primary = i == 0, primarySpecified = true })));
             });
-            Rest("GET", "userGroups/{id}", q => Resp.Xml(ToList<GroupList, Group>(Target(q, q["id"]).Roles.Split(',').Select(r => r.Trim()).Where(r => r.Length > 0).Select(RoleGroup))));
+            Rest("GET", "userGroups/{id}", q => Resp.Xml(ToList<GroupList, Group>(Target(q, q["id"]).RoleNames.Select(RoleGroup))));
             Rest("GET", "groups", q => Resp.Xml(ToList<GroupList, Group>(Groups())));
             Rest("GET", "groups/search", q => Resp.Xml(ToList<GroupList, Group>(Groups().Where(g => Matches(q, g.Name)))));
             Rest("GET", "groups/{id}", q => Resp.Xml(Need(Groups().FirstOrDefault(g => g.Id == q["id"]), "Group")));
-            Rest("GET", "groups/{id}/users", q => Resp.Xml(ToList<UserList, User>(S.D.Users.Where(u => u.Roles.Split(',').Any(r => RoleGroup(r.Trim()).Id == q["id"])).Select(u => u.User))));
+            Rest("GET", "groups/{id}/users", q => Resp.Xml(ToList<UserList, User>(S.D.Users.Where(u => u.Principals.Contains(q["id"])).Select(u => u.User))));
 
             // ---- favourites and recents ----
             Rest("GET", "contexts/favourites", q => Resp.Xml(ToList<ContextList, Context>(q.User.Favourites.Select(S.ContextOf).Where(c => c != null && S.CanRead(q.User, c.Id)))));
@@ -553,7 +553,7 @@ namespace LorviniaStandIn
 
         static bool Matches(Req q, string text) { return text != null && text.IndexOf(q["searchTerm"] ?? "", StringComparison.OrdinalIgnoreCase) >= 0; }
         static Group RoleGroup(string role) { return new Group { Id = UserRec.GroupId(role), Name = role, Description = "Role " + role }; }
-        IEnumerable<Group> Groups() { return S.D.Users.SelectMany(u => u.Roles.Split(',')).Select(r => r.Trim()).Where(r => r.Length > 0).Distinct().Select(RoleGroup); }
+        IEnumerable<Group> Groups() { return S.D.Users.SelectMany(u => u.RoleNames).Distinct().Select(RoleGroup); }
 
         // Who may read an object: each user by its own rights (so a save keeps rights given through a group on the group), and each group its workspace lists.
         IEnumerable<Permission> Everyone(string id)

@@ -20,7 +20,8 @@ namespace LorviniaStandIn
         public bool HasRole(string r) { return Roles.Split(',').Any(x => x.Trim().Equals(r, StringComparison.OrdinalIgnoreCase)); }
         public bool IsAdmin { get { return HasRole("Admin") || HasRole("SysAdmin"); } }
         // The user's own id and the ids of the groups its roles stand for: whom a workspace's Members and Readers may name.
-        public IEnumerable<string> Principals { get { return new[] { User.Id }.Concat(Roles.Split(',').Select(r => r.Trim()).Where(r => r.Length > 0).Select(GroupId)); } }
+        public IEnumerable<string> Principals { get { return new[] { User.Id }.Concat(RoleNames.Select(GroupId)); } }
+        public IEnumerable<string> RoleNames { get { return Roles.Split(',').Select(r => r.Trim()).Where(r => r.Length > 0); } }
         public static string GroupId(string role) { return "KNOW-GR-" + role.ToUpperInvariant(); }
     }
 
