@@ -445,7 +445,7 @@ namespace LorviniaStandIn
                 var acl = Need(S.AclOf(NeedContext(q, q["id"]).Id), "Permissions");
                 Check(Rights(q, acl.Id).Delete);
                 // The list is the whole of who may read: a user left out loses a public workspace too.
-                acl.Members = acl.Readers = ""; acl.Public = false;
+                acl.Members = acl.Readers = ""; acl.Rows.Clear(); acl.Public = false;
                 foreach (var p in q.Read<PermissionList>()) { p.Id = acl.Id; Grant(q, p, true); }
                 return Saved(Resp.Xml(ToList<PermissionList, Permission>(Everyone(acl.Id))));
             });
@@ -536,7 +536,7 @@ namespace LorviniaStandIn
             throw new HttpError(401, "Log on to open this link");
         }
 
-        // Grants or withdraws one user's or group's rights on a workspace: update rights make a member, read rights a reader.
+        // Grants or withdraws one user's or group's rights on a workspace: a row keeps the rights as sent.
         // The owner's rights come from Owner, so the owner's own row adds nothing and leaves a private workspace private.
         void Grant(Req q, Permission p, bool add)
         {
@@ -544,10 +544,8 @@ namespace LorviniaStandIn
             Check(Rights(q, acl.Id).Delete);
             Need((object)S.UserById(p.PermittedTo ?? "") ?? Groups().FirstOrDefault(g => g.Id == p.PermittedTo), "User or group");
             Func<string, string> drop = l => string.Join(" ", (l ?? "").Split(' ').Where(x => x.Length > 0 && x != p.PermittedTo));
-            acl.Members = drop(acl.Members); acl.Readers = drop(acl.Readers);
-            if (p.PermittedTo == acl.Owner) add = false;
-            if (add && (p.Update || p.CreateArtifacts || p.UpdateArtifacts || p.Delete)) acl.Members = (acl.Members + " " + p.PermittedTo).Trim();
-            else if (add && (p.Read || p.ReadArtifacts)) acl.Readers = (acl.Readers + " " + p.PermittedTo).Trim();
+            acl.Members = drop(acl.Members); acl.Readers = drop(acl.Readers); acl.Rows.RemoveAll(r => r.PermittedTo == p.PermittedTo);
+            if (add && p.PermittedTo != acl.Owner && Store.Any(p)) { p.Id = acl.Id; acl.Rows.Add(p); }
             Audit(q, acl.Id, "PERMISSIONS", p.PermittedTo);
         }
 
@@ -559,8 +557,8 @@ namespace LorviniaStandIn
         IEnumerable<Permission> Everyone(string id)
         {
             var acl = S.AclOf(S.ContextOf(id)?.Id ?? "");
-            var groups = acl == null ? new string[0] : (acl.Members + " " + acl.Readers).Split(' ').Where(x => x.Length > 0 && S.UserById(x) == null).Distinct();
-            return S.D.Users.Select(u => S.Rights(u, id, true)).Where(p => p.Read).Concat(groups.Select(g => S.Rights(g, acl)));
+            var groups = acl == null ? new string[0] : acl.Named.Where(x => S.UserById(x) == null);
+            return S.D.Users.Select(u => S.Rights(u, id, true)).Where(Store.Any).Concat(groups.Select(g => S.Rights(g, acl)));
         }
 
         static bool Similar(EmailArtifact a, EmailArtifact b)

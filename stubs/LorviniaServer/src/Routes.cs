@@ -97,7 +97,7 @@ namespace LorviniaStandIn
         {
             return Contexts(q, type).Where(c => string.IsNullOrEmpty(term) || Has(term, c.Name, c.Code, c.Description, c.SubName, c.SubCode));
         }
-        bool Personal(Context c) { var a = S.AclOf(c.Id); return a != null && !a.Public && string.IsNullOrWhiteSpace(a.Members) && string.IsNullOrWhiteSpace(a.Readers); }
+        bool Personal(Context c) { var a = S.AclOf(c.Id); return a != null && !a.Public && !a.Named.Any(); }
 
         // ---- tree nodes ----
         // The user's label is the root (pid "R"); the other labels hang under it, where the add-in

@@ -19,7 +19,7 @@ namespace LorviniaStandIn
         public List<string> RecentItems = new List<string>();  // artifact ids, newest first
         public bool HasRole(string r) { return Roles.Split(',').Any(x => x.Trim().Equals(r, StringComparison.OrdinalIgnoreCase)); }
         public bool IsAdmin { get { return HasRole("Admin") || HasRole("SysAdmin"); } }
-        // The user's own id and the ids of the groups its roles stand for: whom a workspace's Members and Readers may name.
+        // The user's own id and the ids of the groups its roles stand for: whom a workspace's lists and rows may name.
         public IEnumerable<string> Principals { get { return new[] { User.Id }.Concat(RoleNames.Select(GroupId)); } }
         public IEnumerable<string> RoleNames { get { return Roles.Split(',').Select(r => r.Trim()).Where(r => r.Length > 0); } }
         public static string GroupId(string role) { return "KNOW-GR-" + role.ToUpperInvariant(); }
@@ -30,9 +30,12 @@ namespace LorviniaStandIn
         [XmlAttribute] public string Id;        // context id
         [XmlAttribute] public string Owner;     // user id
         [XmlAttribute] public bool Public;      // readable and fileable by every user
-        [XmlAttribute] public string Members = ""; // space-separated user and group ids with full rights
+        [XmlAttribute] public string Members = ""; // space-separated user and group ids with full rights (the seed data's form)
         [XmlAttribute] public string Readers = ""; // space-separated user and group ids with read rights
+        [XmlElement("Row")] public List<Permission> Rows = new List<Permission>(); // a user's or group's rights as Permissions saved them
         public static bool Lists(string ids, string id) { return (" " + ids + " ").Contains(" " + id + " "); }
+        // Every user and group the workspace names.
+        public IEnumerable<string> Named { get { return (Members + " " + Readers).Split(' ').Where(x => x.Length > 0).Concat(Rows.Select(r => r.PermittedTo)).Distinct(); } }
     }
 
     public class Opportunity
@@ -143,8 +146,8 @@ namespace LorviniaStandIn
             return string.Join("\\", names);
         }
 
-        // ---- permissions, from owners, members, public flags and roles ----
-        // With ownRights, only what the user is given by name counts, not what its groups are given.
+        // ---- permissions, from owners, members, public flags, saved rows and roles ----
+        // With ownRights, only what the user is given by name counts, not what its groups (the admin role among them) give.
         public Permission Rights(UserRec u, string objectId, bool ownRights = false)
         {
             var p = new Permission { Id = objectId, PermittedTo = u.User.Id };
@@ -163,23 +166,29 @@ namespace LorviniaStandIn
             }
             var acl = ctx == null ? null : AclOf(ctx.Id);
             var principals = ownRights ? new[] { u.User.Id } : u.Principals;
-            bool full = u.IsAdmin || owner == u.User.Id || (acl != null && (acl.Owner == u.User.Id || principals.Any(id => Acl.Lists(acl.Members, id))));
+            bool full = (u.IsAdmin && !ownRights) || owner == u.User.Id || (acl != null && (acl.Owner == u.User.Id || principals.Any(id => Acl.Lists(acl.Members, id))));
             bool pub = acl != null && (acl.Public || principals.Any(id => Acl.Lists(acl.Readers, id)));
-            return Grants(p, full, pub, acl != null && acl.Public);
+            return Grants(p, full, pub, acl != null && acl.Public, acl?.Rows.Where(r => principals.Contains(r.PermittedTo)));
         }
-        // A group's rights on a workspace: those its place in the workspace's lists gives.
+        // A group's rights on a workspace: those its place in the workspace's lists and its row give.
         public Permission Rights(string groupId, Acl acl)
         {
             var full = Acl.Lists(acl.Members, groupId);
-            return Grants(new Permission { Id = acl.Id, PermittedTo = groupId }, full, acl.Public || Acl.Lists(acl.Readers, groupId), acl.Public);
+            return Grants(new Permission { Id = acl.Id, PermittedTo = groupId }, full, acl.Public || Acl.Lists(acl.Readers, groupId), acl.Public, acl.Rows.Where(r => r.PermittedTo == groupId));
         }
-        static Permission Grants(Permission p, bool full, bool pub, bool open)
+        static Permission Grants(Permission p, bool full, bool pub, bool open, IEnumerable<Permission> rows)
         {
             p.Read = p.ReadArtifacts = full || pub;
             p.CreateArtifacts = p.UpdateArtifacts = p.Create = full || open;
             p.Update = p.Delete = p.DeleteArtifacts = full;
+            foreach (var r in rows ?? Enumerable.Empty<Permission>())
+            {
+                p.Read |= r.Read; p.ReadArtifacts |= r.ReadArtifacts; p.Create |= r.Create; p.Update |= r.Update; p.Delete |= r.Delete;
+                p.CreateArtifacts |= r.CreateArtifacts; p.UpdateArtifacts |= r.UpdateArtifacts; p.DeleteArtifacts |= r.DeleteArtifacts;
+            }
             return p;
         }
+        public static bool Any(Permission p) { return p.Read || p.ReadArtifacts || p.Create || p.Update || p.Delete || p.CreateArtifacts || p.UpdateArtifacts || p.DeleteArtifacts; }
         public bool CanRead(UserRec u, string id) { var p = Rights(u, id); return p != null && p.Read; }
     }
 }

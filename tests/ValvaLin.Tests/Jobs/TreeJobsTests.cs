@@ -357,6 +357,11 @@ namespace ValvaLin.Tests.Jobs {
         Press(s, permissions, "addButton");
         find("BAK", "Bob Baker");
         Press(s, permissions, "addButton");
+        // A row keeps the ticks it is saved with: Bob is added with Read and Read Items, and given Add Items.
+        Func<DataGridView, string> bobsTicks = g => s.Ui(() => string.Join(", ", g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value as string == "Bob Baker").Cells.Cast<DataGridViewCell>().Where(c => c.Value as bool? == true).Select(c => c.OwningColumn.HeaderText)));
+        var grid = Find<DataGridView>(s, permissions, "permissionsGridView");
+        s.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value as string == "Bob Baker").Cells["createArtifactsColumn"].Value = true);
+        Assert.Equal("Read, Read Items, Add Items", bobsTicks(grid));
         Press(s, permissions, "saveButton");
         Assert.True(s.WaitFor(() => !permissions.Visible));
         Assert.Equal(new[] { "KNOW-GR-ADMIN", "KNOW-US-ALICE", "KNOW-US-BOB" }, ThisAddIn.LorviniaSession.PermissionsService.GetAllPermissionsOnLorviniaObject("KNOW-CX-ALICEPERS").Select(p => p.PermittedTo).OrderBy(p => p));
@@ -367,6 +372,7 @@ namespace ValvaLin.Tests.Jobs {
         var reread = Find<DataGridView>(s, permissions, "permissionsGridView");
         Assert.True(s.WaitFor(() => s.Ui(() => reread.Rows.Count) == 3));
         Assert.Equal("Alice Archer, Bob Baker, Admin", s.Ui(() => string.Join(", ", reread.Rows.Cast<DataGridViewRow>().Select(r => ((ValvaLin.Model.PermissionEx)r.DataBoundItem).Name))));
+        Assert.Equal("Read, Read Items, Add Items", bobsTicks(reread));
         Press(s, permissions, "cancelButton");
       }
     }
