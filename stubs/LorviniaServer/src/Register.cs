@@ -553,7 +553,7 @@ namespace LorviniaStandIn
         static Group RoleGroup(string role) { return new Group { Id = UserRec.GroupId(role), Name = role, Description = "Role " + role }; }
         IEnumerable<Group> Groups() { return S.D.Users.SelectMany(u => u.RoleNames).Distinct().Select(RoleGroup); }
 
-        // Who may read an object: each user by its own rights (so a save keeps rights given through a group on the group), and each group its workspace lists.
+        // Who holds rights on an object: each user by its own rights (so a save keeps rights given through a group on the group), and each group its workspace lists.
         IEnumerable<Permission> Everyone(string id)
         {
             var acl = S.AclOf(S.ContextOf(id)?.Id ?? "");

@@ -31,7 +31,7 @@ namespace LorviniaStandIn
         [XmlAttribute] public string Owner;     // user id
         [XmlAttribute] public bool Public;      // readable and fileable by every user
         [XmlAttribute] public string Members = ""; // space-separated user and group ids with full rights (the seed data's form)
-        [XmlAttribute] public string Readers = ""; // space-separated user and group ids with read rights
+        [XmlAttribute] public string Readers = ""; // space-separated user and group ids with read rights (an earlier data file's form)
         [XmlElement("Row")] public List<Permission> Rows = new List<Permission>(); // a user's or group's rights as Permissions saved them
         public static bool Lists(string ids, string id) { return (" " + ids + " ").Contains(" " + id + " "); }
         // Every user and group the workspace names.

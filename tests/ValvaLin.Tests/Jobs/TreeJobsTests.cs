@@ -69,6 +69,8 @@ namespace ValvaLin.Tests.Jobs {
     }
     static T Find<T>(AddInSession s, Control c, string name) where T : Control { return s.Ui(() => (T)c.Controls.Find(name, true)[0]); }
     static void Type(AddInSession s, Control c, string name, string text) { s.Ui(() => c.Controls.Find(name, true)[0].Text = text); }
+    // The permissions grid's row for one name (call on the UI thread).
+    static DataGridViewRow Row(DataGridView grid, string name) { return grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value as string == name); }
     static void Press(AddInSession s, Control c, string button) { var b = Find<Button>(s, c, button); s.Window.BeginInvoke(new System.Action(b.PerformClick)); }
 
     /// <summary>Answers the message box that comes up and returns its text.</summary>
@@ -318,7 +320,7 @@ namespace ValvaLin.Tests.Jobs {
         var permissions = Dialog<Permissions>(s);
         var grid = Find<DataGridView>(s, permissions, "permissionsGridView");
         Assert.True(s.WaitFor(() => grid.Rows.Count == 2));
-        s.Ui(() => { grid.ClearSelection(); grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value as string == "Bob Baker").Selected = true; });
+        s.Ui(() => { grid.ClearSelection(); Row(grid, "Bob Baker").Selected = true; });
         Press(s, permissions, "removeButton");
         Press(s, permissions, "saveButton");
         Assert.True(s.WaitFor(() => !permissions.Visible));
@@ -358,9 +360,9 @@ namespace ValvaLin.Tests.Jobs {
         find("BAK", "Bob Baker");
         Press(s, permissions, "addButton");
         // A row keeps the ticks it is saved with: Bob is added with Read and Read Items, and given Add Items.
-        Func<DataGridView, string> bobsTicks = g => s.Ui(() => string.Join(", ", g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value as string == "Bob Baker").Cells.Cast<DataGridViewCell>().Where(c => c.Value as bool? == true).Select(c => c.OwningColumn.HeaderText)));
+        Func<DataGridView, string> bobsTicks = g => s.Ui(() => string.Join(", ", Row(g, "Bob Baker").Cells.Cast<DataGridViewCell>().Where(c => c.Value as bool? == true).Select(c => c.OwningColumn.HeaderText)));
         var grid = Find<DataGridView>(s, permissions, "permissionsGridView");
-        s.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value as string == "Bob Baker").Cells["createArtifactsColumn"].Value = true);
+        s.Ui(() => Row(grid, "Bob Baker").Cells["createArtifactsColumn"].Value = true);
         Assert.Equal("Read, Read Items, Add Items", bobsTicks(grid));
         Press(s, permissions, "saveButton");
         Assert.True(s.WaitFor(() => !permissions.Visible));
