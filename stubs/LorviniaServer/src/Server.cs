@@ -61,7 +61,8 @@ namespace LorviniaStandIn
         class Route { public string Verb; public Regex Rx; public string[] Names; public Func<Req, Resp> Run; public bool Open; }
         readonly List<Route> _routes = new List<Route>();
         readonly Dictionary<string, string> _tokens = new Dictionary<string, string>();
-        readonly object _lock = new object();
+        /// <summary>Taken by each request while it runs; a test that reads or changes S while the add-in runs takes it too.</summary>
+        public readonly object RequestLock = new object();
         HttpListener _listener;
         Thread _loop;
         public Store S;
@@ -166,7 +167,7 @@ namespace LorviniaStandIn
                 pathFound = true;
                 if (route.Verb != req.Verb) continue;
                 for (int i = 0; i < route.Names.Length; i++) req.P[route.Names[i]] = m.Groups[i + 1].Value;
-                lock (_lock)
+                lock (RequestLock)
                 {
                     if (!route.Open) Authenticate(req);
                     return route.Run(req);

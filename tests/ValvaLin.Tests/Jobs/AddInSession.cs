@@ -110,6 +110,9 @@ namespace ValvaLin.Tests.Jobs {
     public T Ui<T>(Func<T> f) { return (T)Window.Invoke(f); }
     public void Ui(System.Action a) { Window.Invoke(a); }
 
+    /// <summary>Reads the server replacement's data under the lock its requests take, as the add-in's requests may still be writing it.</summary>
+    public T Read<T>(Func<Data, T> read) { lock (Server.RequestLock) return read(Server.S.D); }
+
     /// <summary>Waits, with the UI thread free, until the condition holds on it.</summary>
     public bool WaitFor(Func<bool> condition, int milliseconds = 20000) {
       var end = DateTime.UtcNow.AddMilliseconds(milliseconds);

@@ -34,10 +34,12 @@ namespace ValvaLin.Tests.Jobs {
         Containers = new Container[] { new Container { Id = "KNOW-CF-ACMEOPP" } },
         AttachedDocs = new[] { Doc("KNOW-AD-T002", "witnesses.txt", "text/plain"), Doc("KNOW-AD-T003", "costs.csv", "text/csv") }
       };
-      s.Server.S.D.Emails.Add(e);
-      s.Server.S.D.Contents.Add(new LorviniaStandIn.Blob { Id = e.Id, FileName = e.Id + ".eml", ContentType = "message/rfc822", Data = System.Text.Encoding.UTF8.GetBytes("From: bob@lorvinia.test\r\nTo: team@lorvinia.test\r\nSubject: Witness list\r\n\r\nAttached.\r\n") });
-      foreach (var d in e.AttachedDocs)
-        s.Server.S.D.Contents.Add(new LorviniaStandIn.Blob { Id = d.AttachedDocId, FileName = d.Filename, ContentType = d.ContentType, Data = System.Text.Encoding.UTF8.GetBytes("content of " + d.Filename) });
+      lock (s.Server.RequestLock) {
+        s.Server.S.D.Emails.Add(e);
+        s.Server.S.D.Contents.Add(new LorviniaStandIn.Blob { Id = e.Id, FileName = e.Id + ".eml", ContentType = "message/rfc822", Data = System.Text.Encoding.UTF8.GetBytes("From: bob@lorvinia.test\r\nTo: team@lorvinia.test\r\nSubject: Witness list\r\n\r\nAttached.\r\n") });
+        foreach (var d in e.AttachedDocs)
+          s.Server.S.D.Contents.Add(new LorviniaStandIn.Blob { Id = d.AttachedDocId, FileName = d.Filename, ContentType = d.ContentType, Data = System.Text.Encoding.UTF8.GetBytes("content of " + d.Filename) });
+      }
     }
 
     static AttachedDoc Doc(string id, string name, string type) {
@@ -196,7 +198,7 @@ namespace ValvaLin.Tests.Jobs {
           Directory.GetFiles(root, "*", SearchOption.AllDirectories).Select(f => f.Substring(root.Length + 1)).OrderBy(f => f).ToArray());
         var msg = File.ReadAllBytes(Path.Combine(root, "Correspondence", "Opponent", "Acme v Widget - disclosure timetable.msg"));
         Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, msg.Take(4).ToArray());
-        Assert.True(s.WaitFor(() => s.Server.S.D.Audit.Any(a => a.AuditType == "EXPORT" && a.LorviniaObjectId == acme.ContainerId && a.Comments == "FILES TITLE")));
+        Assert.True(s.WaitFor(() => s.Read(data => data.Audit.Any(a => a.AuditType == "EXPORT" && a.LorviniaObjectId == acme.ContainerId && a.Comments == "FILES TITLE"))));
       }
     }
 
@@ -222,7 +224,7 @@ namespace ValvaLin.Tests.Jobs {
     public void SyncWithOneDriveCopiesThePrivateWorkspaces() {
       using (var s = new AddInSession()) {
         var dir = OneDrive(s);
-        var lease = s.Server.S.D.Docs.First(d => d.Id == "KNOW-MD-0003");
+        var lease = s.Read(data => data.Docs.First(d => d.Id == "KNOW-MD-0003"));
         lease.Containers = lease.Containers.Concat(new[] { new Container { Id = "KNOW-CF-ALICENOTES" } }).ToArray();
         Assert.True(s.WaitFor(() => FindTreeNode(s.AddIn.treeView1.Nodes, "Private Workspaces") != null));
         var label = s.Ui(() => FindTreeNode(s.AddIn.treeView1.Nodes, "Private Workspaces"));

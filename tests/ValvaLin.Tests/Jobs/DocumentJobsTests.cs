@@ -17,14 +17,14 @@ namespace ValvaLin.Tests.Jobs {
     [Fact]
     public void CheckInUploadsTheEditedDownloadOfTheWorkingCopy() {
       using (var s = new AddInSession()) {
-        var doc = s.Server.S.D.Docs.Single(d => d.Id == "KNOW-MD-0002");
+        var doc = s.Read(data => data.Docs.Single(d => d.Id == "KNOW-MD-0002"));
         doc.LockedBy = s.Server.S.D.Users.First(u => u.User.LogonId == "alice").User;   // Check-in is the lock holder's
         var grid = Items<AllItemsGrid>("Show", s, "Pleadings", AllItem.KMType.MANAGED_DOC, doc.Id);
         var decorator = new ManagedDocArtifactDecorator(grid.SelectedManagedDocArtifact, ThisAddIn.LorviniaSession);
         decorator.DownloadArtifact();
         File.WriteAllText(decorator.DownloadPathRealFileName, "checked-in particulars");
         Items<object>("Do", s, grid, "overwriteChangesWithLocalCopyToolStripMenuItem_Click", new[] { Box(DialogResult.Yes), Box(DialogResult.OK) });
-        Assert.Equal("checked-in particulars", Encoding.UTF8.GetString(s.Server.S.D.Contents.Single(b => b.Id == doc.Id).Data));
+        Assert.Equal("checked-in particulars", Encoding.UTF8.GetString(s.Read(data => data.Contents.Single(b => b.Id == doc.Id)).Data));
       }
     }
 
@@ -38,7 +38,7 @@ namespace ValvaLin.Tests.Jobs {
         } catch (System.ComponentModel.Win32Exception) {
           // Mono's shell execute refuses to hand the downloaded file to a program here.
         } finally { ValvaLin.Properties.Settings.Default.AutoLockOnOpen = false; }
-        Assert.Equal("KNOW-US-ALICE", s.Server.S.D.Docs.Single(d => d.Id == "KNOW-MD-0002").LockedBy?.Id);
+        Assert.Equal("KNOW-US-ALICE", s.Read(data => data.Docs.Single(d => d.Id == "KNOW-MD-0002")).LockedBy?.Id);
       }
     }
 

@@ -84,10 +84,10 @@ namespace ValvaLin.Tests.Jobs {
 
     static EmailArtifact[] Emails(AddInSession s, string container) {
       // The emails filed in this session, not the seeded ones.
-      return s.Server.S.D.Emails.Where(e => e.Id.Length > "KNOW-EM-0001".Length && e.Containers != null && e.Containers.Any(c => c.Id == container)).ToArray();
+      return s.Read(data => data.Emails.Where(e => e.Id.Length > "KNOW-EM-0001".Length && e.Containers != null && e.Containers.Any(c => c.Id == container)).ToArray());
     }
 
-    static bool HasContent(AddInSession s, Artifact a) { return s.Server.S.D.Contents.Any(b => b.Id == a.Id && b.Data.Length > 0); }
+    static bool HasContent(AddInSession s, Artifact a) { return s.Read(data => data.Contents.Any(b => b.Id == a.Id && b.Data.Length > 0)); }
 
     /// <summary>Drops data on the tree node of this name in the docked workspace tree.</summary>
     static void Drop(AddInSession s, string node, IDataObject data) { s.Window.BeginInvoke(DropOn(s, node, data, 0)); }
@@ -145,7 +145,7 @@ namespace ValvaLin.Tests.Jobs {
         Pick(s, null);
         Assert.Equal("KNOW-CF-ACMEOPP", first?.ContainerId);
         Assert.True(s.WaitFor(() => Application.OpenForms.OfType<ContextSelector>().Count() == 0));
-        Assert.Equal(2, s.Server.S.D.Emails.Count);
+        Assert.Equal(2, s.Read(data => data.Emails.Count));
       }
     }
 
@@ -223,9 +223,9 @@ namespace ValvaLin.Tests.Jobs {
         s.Ui(() => typeof(Filing).GetMethod("AsyncProcessing", Hidden).Invoke(null, new object[] { Path.Combine(s.Folder, "Matter"), "KNOW-CF-ACMEPLEAD" }));
         Assert.Equal(new[] { "PC letter", "PC memo" }, Subjects(s, "KNOW-CF-ACMEPLEAD"));
         Assert.All(Emails(s, "KNOW-CF-ACMEPLEAD"), e => Assert.True(HasContent(s, e)));
-        var exhibits = s.Server.S.D.Folders.Single(f => f.Name == "Exhibits");
+        var exhibits = s.Read(data => data.Folders.Single(f => f.Name == "Exhibits"));
         Assert.Equal("KNOW-CF-ACMEPLEAD", exhibits.Pid);
-        var plan = s.Server.S.D.Docs.Single(d => d.Name == "plan.txt");
+        var plan = s.Read(data => data.Docs.Single(d => d.Name == "plan.txt"));
         Assert.Equal(exhibits.Id, plan.Containers.Single().Id);
         Assert.True(HasContent(s, plan));
       }
@@ -242,7 +242,7 @@ namespace ValvaLin.Tests.Jobs {
         var filed = draft("Draft order");
         s.Window.BeginInvoke((Action)(() => filed.Send()));
         Pick(s, "Pleadings");
-        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-ACMEPLEAD").Any(e => e.Subject.StartsWith("Draft order") && HasContent(s, e))), string.Join(";", s.Server.S.D.Emails.Select(e => e.Subject)));
+        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-ACMEPLEAD").Any(e => e.Subject.StartsWith("Draft order") && HasContent(s, e))), string.Join(";", s.Read(data => data.Emails.Select(e => e.Subject).ToList())));
         Assert.True(s.Ui(() => filed.Sent));
         Assert.Matches(@"^Draft order \[.+\]$", s.Ui(() => filed.Subject));
 
@@ -252,7 +252,7 @@ namespace ValvaLin.Tests.Jobs {
         Assert.True(s.WaitFor(() => unfiled.Sent));
         Assert.True(Filing.SendAndDoNotFile);
         Assert.Equal("Lunch", s.Ui(() => unfiled.Subject));
-        Assert.DoesNotContain(s.Server.S.D.Emails, e => e.Subject == "Lunch");
+        Assert.DoesNotContain(s.Read(data => data.Emails.ToList()), e => e.Subject == "Lunch");
       }
     }
 
@@ -269,7 +269,7 @@ namespace ValvaLin.Tests.Jobs {
           s.Window.BeginInvoke((Action)(() => mail.Send()));
           Pick(s, null);
           Assert.False(s.Ui(() => mail.Sent));
-          Assert.DoesNotContain(s.Server.S.D.Emails, e => e.Subject.StartsWith("Lease draft"));
+          Assert.DoesNotContain(s.Read(data => data.Emails.ToList()), e => e.Subject.StartsWith("Lease draft"));
         } finally { ValvaLin.Properties.Settings.Default.CanSendAndDoNotFile = true; }
       }
     }
@@ -284,7 +284,7 @@ namespace ValvaLin.Tests.Jobs {
           }
         });
         Assert.True(s.WaitFor(() => Emails(s, "KNOW-CX-HARB").Any()));
-        Assert.Equal(new[] { "Heads of terms [LV0000002]" }, s.Server.S.D.Emails.Where(e => e.Subject.StartsWith("Heads of terms")).Select(e => e.Subject));
+        Assert.Equal(new[] { "Heads of terms [LV0000002]" }, s.Read(data => data.Emails.Where(e => e.Subject.StartsWith("Heads of terms")).Select(e => e.Subject).ToList()));
       }
     }
 
@@ -297,10 +297,10 @@ namespace ValvaLin.Tests.Jobs {
         s.Ui(() => ((Button)form.Controls.Find("uploadButton", true)[0]).PerformClick());
         Assert.Equal("All files were uploaded.", Message(s));
         s.Ui(() => form.Close());
-        var scans = s.Server.S.D.Folders.Single(f => f.Name == "Scans");
+        var scans = s.Read(data => data.Folders.Single(f => f.Name == "Scans"));
         Assert.Equal("KNOW-CF-ACMEPLEAD", scans.Pid);
-        Assert.Equal("KNOW-CF-ACMEPLEAD", s.Server.S.D.Docs.Single(d => d.Name == "report.txt").Containers.Single().Id);
-        Assert.True(HasContent(s, s.Server.S.D.Docs.Single(d => d.Name == "scan1.txt" && d.Containers.Single().Id == scans.Id)));
+        Assert.Equal("KNOW-CF-ACMEPLEAD", s.Read(data => data.Docs.Single(d => d.Name == "report.txt").Containers.Single().Id));
+        Assert.True(HasContent(s, s.Read(data => data.Docs.Single(d => d.Name == "scan1.txt" && d.Containers.Single().Id == scans.Id))));
       }
     }
 
@@ -322,16 +322,16 @@ namespace ValvaLin.Tests.Jobs {
         var title = Open<DocumentTitle>(s);
         s.Ui(() => { title.Title = "Lease (signed)"; ((Button)title.Controls.Find("okButton", true)[0]).PerformClick(); });
         Assert.StartsWith("Document Uploaded", Message(s));
-        Func<Artifact, string> content = a => System.Text.Encoding.UTF8.GetString(s.Server.S.D.Contents.Single(b => b.Id == a.Id).Data);
-        var doc = s.Server.S.D.Docs.Single(d => d.Title == "Lease (signed)");
+        Func<Artifact, string> content = a => System.Text.Encoding.UTF8.GetString(s.Read(data => data.Contents.Single(b => b.Id == a.Id)).Data);
+        var doc = s.Read(data => data.Docs.Single(d => d.Title == "Lease (signed)"));
         Assert.Equal("KNOW-CF-HARBDRAFTS", doc.Containers.Single().Id);
         Assert.StartsWith("Lease terms v2", content(doc));
 
-        var existing = s.Server.S.D.Docs.First(d => d.IsWorkingCopy && d.Containers.Any(c => c.Id == "KNOW-CF-ACMEPLEAD"));
+        var existing = s.Read(data => data.Docs.First(d => d.IsWorkingCopy && d.Containers.Any(c => c.Id == "KNOW-CF-ACMEPLEAD")));
         // The attachment pane hands on its rows' AttachedDocEx.
         var row = new ValvaLin.Model.AttachedDocEx(attached, "Signed lease", DateTime.Now, null, null);
         s.Ui(() => new ValvaLin.Model.Decorator.AttachedDocDecorator(row, ThisAddIn.LorviniaSession, drafts).SaveIntoVersionSeries(existing));
-        Assert.StartsWith("Lease terms v2", content(s.Server.S.D.Docs.Single(d => d.SeriesId == existing.SeriesId && d.IsWorkingCopy)));
+        Assert.StartsWith("Lease terms v2", content(s.Read(data => data.Docs.Single(d => d.SeriesId == existing.SeriesId && d.IsWorkingCopy))));
       }
     }
   }

@@ -190,7 +190,7 @@ namespace ValvaLin.Tests.Jobs {
           // Sent, it is filed where it was started, with no picker.
           s.Ui(() => { mail.To = "carol@client.example"; mail.Subject = "Budget note"; });
           s.Window.BeginInvoke((Action)(() => mail.Send()));
-          Assert.True(s.WaitFor(() => s.Server.S.D.Emails.Any(e => e.Subject.StartsWith("Budget note") && e.Containers != null && e.Containers.Any(c => c.Id == node.ContainerId))));
+          Assert.True(s.WaitFor(() => s.Read(data => data.Emails.Any(e => e.Subject.StartsWith("Budget note") && e.Containers != null && e.Containers.Any(c => c.Id == node.ContainerId)))));
           Assert.Empty(s.Ui(() => System.Windows.Forms.Application.OpenForms.OfType<ContextSelector>().ToArray()));
 
           s.Ui(() => Launcher.NewMailWithText("Budget figures", "<p>Attached.</p>"));

@@ -91,13 +91,13 @@ namespace ValvaLin.Tests.Jobs {
       using (var s = new AddInSession()) {
         var grid = Show(s, "[HRB-002] Harbour Lease", AllItem.KMType.EMAIL, "KNOW-EM-0002");
         Do(s, grid, "toolStripMenuItem7_Click", Text("Heads of terms agreed."));
-        Assert.Contains(s.Server.S.D.Comments, c => c.LorviniaObjectId == "KNOW-EM-0002" && c.Body == "Heads of terms agreed." && c.Author.Id == "KNOW-US-ALICE");
+        Assert.Contains(s.Read(data => data.Comments.ToList()), c => c.LorviniaObjectId == "KNOW-EM-0002" && c.Body == "Heads of terms agreed." && c.Author.Id == "KNOW-US-ALICE");
         Show(s, "Pleadings", AllItem.KMType.MANAGED_DOC, "KNOW-MD-0002");
         var view = s.Ui(() => VelviZoRibbon.ShowComments());
         var bobs = s.Ui(() => view.Controls.Find("deleteLinkLabel", true).Single());
         Assert.True(s.Ui(() => bobs.Visible), "an admin may delete another's comment");
         s.Ui(() => Invoke(bobs.Parent, "deleteLinkLabel_LinkClicked", null, null));
-        Assert.DoesNotContain(s.Server.S.D.Comments, c => c.Id == "KNOW-CM-0001");
+        Assert.DoesNotContain(s.Read(data => data.Comments.ToList()), c => c.Id == "KNOW-CM-0001");
         Assert.Empty(s.Ui(() => view.Controls.Find("deleteLinkLabel", true)));
         s.Ui(() => view.FindForm().Close());
       }
@@ -111,7 +111,7 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Null(Doc(s, "KNOW-MD-0003").LockedBy);
         var grid = Show(s, "Pleadings", AllItem.KMType.MANAGED_DOC, "KNOW-MD-0002");
         Do(s, grid, "minorVersionToolStripMenuItem_Click");
-        var series = s.Server.S.D.Docs.Where(d => d.SeriesId == "KNOW-SE-0001").ToList();
+        var series = s.Read(data => data.Docs.Where(d => d.SeriesId == "KNOW-SE-0001").ToList());
         Assert.Equal(new[] { "1.0", "2.0", "2.1" }, series.Select(d => d.VersionLabel).OrderBy(v => v));
         Assert.True(series.Single(d => d.VersionLabel == "2.1").IsWorkingCopy);
         Assert.True(s.WaitFor(() => UG(grid).Rows.Count == 3), "the grid does not show the new version");
@@ -122,7 +122,7 @@ namespace ValvaLin.Tests.Jobs {
         File.WriteAllText(file, "amended particulars");
         new DownloadLocationRepositry().PutDownloadLocationInRepositry(working, file);
         Do(s, grid, "uploadNewDocumentToolStripMenuItem_Click", Box(DialogResult.Yes), Box(DialogResult.OK));
-        Assert.Equal("amended particulars", System.Text.Encoding.UTF8.GetString(s.Server.S.D.Contents.Single(b => b.Id == working).Data));
+        Assert.Equal("amended particulars", System.Text.Encoding.UTF8.GetString(s.Read(data => data.Contents.Single(b => b.Id == working)).Data));
         var versions = s.Ui(() => new DocumentVersions(Doc(s, "KNOW-MD-0001")));
         Assert.True(s.WaitFor(() => versions.VersionRows.Rows.Count == 3 && versions.History.Rows.Count == 1), "versions or history not listed");
         s.Ui(() => versions.Dispose());
@@ -149,7 +149,7 @@ namespace ValvaLin.Tests.Jobs {
         Do(s, grid, "aquireLockToolStripMenuItem_Click", Box(DialogResult.OK));   // 4004, not an admin: refused
         Assert.Equal("KNOW-US-ALICE", Doc(s, "KNOW-MD-0003").LockedBy.Id);
         Do(s, grid, "requestLockReleaseToolStripMenuItem_Click", Box(DialogResult.OK));
-        Assert.Contains(s.Server.S.D.LockRequests, r => r.ManagedDocId == "KNOW-MD-0003" && r.RequestorId == "KNOW-US-BOB" && r.LockOwnerId == "KNOW-US-ALICE");
+        Assert.Contains(s.Read(data => data.LockRequests.ToList()), r => r.ManagedDocId == "KNOW-MD-0003" && r.RequestorId == "KNOW-US-BOB" && r.LockOwnerId == "KNOW-US-ALICE");
       }
     }
 
@@ -237,10 +237,10 @@ namespace ValvaLin.Tests.Jobs {
       return shown;
     }
 
-    static ManagedDocArtifact Doc(AddInSession s, string id) { return s.Server.S.D.Docs.Single(d => d.Id == id); }
-    static string[] Containers(AddInSession s, string id) { return LorviniaStandIn.Store.ContainerIds(s.Server.S.Artifact(id)).ToArray(); }
+    static ManagedDocArtifact Doc(AddInSession s, string id) { return s.Read(data => data.Docs.Single(d => d.Id == id)); }
+    static string[] Containers(AddInSession s, string id) { return s.Read(_ => LorviniaStandIn.Store.ContainerIds(s.Server.S.Artifact(id)).ToArray()); }
     static bool Audited(AddInSession s, string id, string type) {
-      lock (s.Server.S.D.Audit) return s.Server.S.D.Audit.ToList().Any(m => m.LorviniaObjectId == id && m.AuditType == type);
+      return s.Read(data => data.Audit.Any(m => m.LorviniaObjectId == id && m.AuditType == type));
     }
   }
 }

@@ -42,7 +42,7 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal(s.Server.S.D.ContextTypes.Select(t => t.Name), s.Ui(() => types.Items.Cast<string>().ToList()));
         s.Ui(() => { Find(form, "nameTextBox").Text = "Orchard Sale"; Find(form, "codeTextBox").Text = "ORC-004"; types.SelectedIndex = 2; });
         s.Window.BeginInvoke((Action)(((Button)s.Ui(() => Find(form, "okButton"))).PerformClick));
-        Assert.True(s.WaitFor(() => s.Server.S.D.Contexts.Any(c => c.Code == "ORC-004" && c.ContextType == s.Server.S.D.ContextTypes[2].Name)));
+        Assert.True(s.WaitFor(() => s.Read(data => data.Contexts.Any(c => c.Code == "ORC-004" && c.ContextType == data.ContextTypes[2].Name))));
       }
     }
 
@@ -60,7 +60,7 @@ namespace ValvaLin.Tests.Jobs {
         FilingJobsTests.Pick(s, "Offers");
         Assert.True(s.WaitFor(() => sent.Sent));
         Receive(s, "Carol Client <carol@example.org>", "RE: " + s.Ui(() => sent.Subject));
-        Assert.True(s.WaitFor(() => s.Server.S.D.Emails.Any(e => e.Subject.StartsWith("RE: Offer [") && e.Containers.Any(c => c.Id == folder.Id))),
+        Assert.True(s.WaitFor(() => s.Read(data => data.Emails.Any(e => e.Subject.StartsWith("RE: Offer [") && e.Containers.Any(c => c.Id == folder.Id)))),
           "not filed: " + s.Ui(() => sent.Subject));
       }
     }
@@ -71,7 +71,7 @@ namespace ValvaLin.Tests.Jobs {
         var ids = new[] { "Price agreed", "Survey notes" }.Select(subject => {
           var id = Receive(s, "Carol Client <carol@example.org>", subject);
           s.Ui(() => Filing.UploadMail(id, "KNOW-CF-HARBDRAFTS"));
-          return s.Server.S.D.Emails.Single(e => e.Subject == subject).Id;
+          return s.Read(data => data.Emails.Single(e => e.Subject == subject).Id);
         }).OrderBy(i => i).ToArray();
         var pane = s.AddIn.FormRegions.OfType<NewVelvizoRegion>().Single().RightPaneView;
         var budget = s.Node("[BUD-003] Budget 2027");   // holds no mail
