@@ -53,7 +53,7 @@ namespace Garnero.Services.ContextStore  {
     }
 
     protected internal override string ReadFileFormat() {
-      if (this._fileFormat.ToLower().Contains("msg")) {
+      if (this._fileFormat != null && this._fileFormat.ToLower().Contains("msg")) {
         return "msg";
       }
 
