@@ -76,7 +76,7 @@ namespace Garnero.Services.ContextStore {
     public LorviniaSession(LorviniaServer server) {
 
       ServicePointManager.Expect100Continue = true;
-      ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+      ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
       ServicePointManager.DefaultConnectionLimit = 9999;
       this.server = server;
       this.mainService = new MainService(this);
@@ -160,6 +160,8 @@ namespace Garnero.Services.ContextStore {
 
       this.receiver = new LorviniaBasicLoginReceiver(new Action(AuthenticationSuceeded), errorCallback);
       LorviniaADLoginSender sender = new LorviniaADLoginSender();
+      WindowsIdentity id = WindowsIdentity.GetCurrent();
+      this.username = id != null ? id.Name.Split(new[] { "\\" }, StringSplitOptions.None)[1] : null;
 
       this.loginSuccessCallback = successCallback;
       this.loginErrorCallback = errorCallback;
