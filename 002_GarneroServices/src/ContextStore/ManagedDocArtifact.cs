@@ -400,6 +400,8 @@ namespace Garnero.Services.ContextStore
             }
             set {
                 this.confidentialityLevelField = value;
+                IsDirty = true;
+                RaisePropertyChanged("ConfidentialityLevel");
             }
         }
         
