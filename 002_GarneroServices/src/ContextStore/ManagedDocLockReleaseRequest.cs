@@ -95,6 +95,16 @@ namespace Garnero.Services.ContextStore {
                 RaisePropertyChanged("RequestDate");
             }
         }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoIgnore]
+        public bool RequestDateSpecified {
+            get {
+                return this.requestDateSpecified;
+            }
+            set {
+                this.requestDateSpecified = value;
+            }
+        }
         protected void RaisePropertyChanged(string propertyName) {
             base.RaisePropertyChanged(propertyName);
         }
