@@ -340,6 +340,17 @@ namespace Garnero.Services.ContextStore {
             }
         }
         
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoBuf.ProtoIgnore]
+        public bool ContainerCcnSpecified {
+            get {
+                return this.containerCcnSpecified;
+            }
+            set {
+                this.containerCcnSpecified = value;
+            }
+        }
+        
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, ElementName="containerFolderPath")]
         public string ContainerFolderPath {
             get {
