@@ -176,10 +176,14 @@ namespace Garnero.Services.ContextStore {
         public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         /// <summary>
-        /// Notifications go through LorviniaObjectBase.RaisePropertyChanged.
+        /// Notifications go through LorviniaObjectBase.RaisePropertyChanged and this class's PropertyChanged event.
         /// </summary>
         protected void RaisePropertyChanged(string propertyName) {
             base.RaisePropertyChanged(propertyName);
+            global::System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
+            if (handler != null) {
+                handler(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
         }
     }
 }
