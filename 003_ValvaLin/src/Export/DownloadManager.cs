@@ -50,7 +50,12 @@ namespace ValvaLin.Export
         /// </summary>
         public void RetryErrored()
         {
-            foreach (var withError in ErrorsCollection)
+            var errored = new List<DownloadItemError>();
+            DownloadItemError taken;
+            while (_errors.TryTake(out taken))
+                errored.Add(taken);
+
+            foreach (var withError in errored)
             {
                 if (_linksOnly)
                     DownloadItemAsLinks(withError.Item);
