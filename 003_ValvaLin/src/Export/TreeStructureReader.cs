@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Garnero.Services.ContextStore;
 
@@ -39,9 +40,9 @@ namespace ValvaLin.Export
       var nodes = new TreeNodeList();
       foreach (var n in treeNodes)
       {
-        // Keeps the parent's node and any node whose folder path contains the start folder path
-        // anywhere.
-        if (n.ContextContainerId == _container.Pid || n.ContainerFolderPath.IndexOf(_container.FolderPath) != -1)
+        // Keeps the parent's node and any node whose folder path is the start folder path
+        // or lies below it.
+        if (n.ContextContainerId == _container.Pid || IsWithinFolder(n.ContainerFolderPath, _container.FolderPath))
         {
           nodes.Add(n);
         }
@@ -56,6 +57,16 @@ namespace ValvaLin.Export
       }
       else
         _treeNodes = nodes;
+    }
+
+    private static bool IsWithinFolder(string path, string root)
+    {
+      if (!path.StartsWith(root, StringComparison.Ordinal))
+        return false;
+      if (path.Length == root.Length || root.EndsWith("/") || root.EndsWith("\\"))
+        return true;
+      var next = path[root.Length];
+      return next == '/' || next == '\\';
     }
   }
 }
