@@ -19,7 +19,7 @@ namespace ValvaLin.Extensions
             // decoding takes place.
             using (StreamReader stream = new StreamReader(@file))
             {
-                ThisAddIn.LorviniaSession.StreamService.SetArtifactBinaryContent(artifactId, hash, stream.BaseStream);
+                streamSvc.SetArtifactBinaryContent(artifactId, hash, stream.BaseStream);
                 stream.Close();
             }
         }
@@ -35,7 +35,7 @@ namespace ValvaLin.Extensions
             var handle = zlpFileInfo.CreateHandle(ZetaLongPaths.Native.CreationDisposition.OpenExisting, ZetaLongPaths.Native.FileAccess.GenericRead, ZetaLongPaths.Native.FileShare.Read);
             using (FileStream stream = new FileStream(handle, FileAccess.Read))
             {
-                ThisAddIn.LorviniaSession.StreamService.SetArtifactBinaryContent(artifactId, hash, stream);
+                streamSvc.SetArtifactBinaryContent(artifactId, hash, stream);
                 stream.Close();
             }
 
