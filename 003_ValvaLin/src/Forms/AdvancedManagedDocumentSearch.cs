@@ -294,6 +294,7 @@ namespace ValvaLin.Forms
 		private void FillInFieldsWithSearchDefinition(SearchDefinition searchDefinition)
 		{
 			string str = searchDefinition.ToString();
+			System.Globalization.CultureInfo cultureInfo = new System.Globalization.CultureInfo(2057);
 			// Each criterion is read back from the text BuildSearch writes, where every criterion
 			// is wrapped as (key:value). The lazy match takes each parenthesised group in turn and
 			// stops at the first closing parenthesis, so the key names in both methods must stay
@@ -364,10 +365,9 @@ namespace ValvaLin.Forms
 						foreach (Infragistics.Win.ValueListItem categoryItem in this.catagoriesComboEditor.Items)
 						{
 							Garnero.Services.ContextStore.Category category = categoryItem.ListObject as Garnero.Services.ContextStore.Category;
-							if (category.Name == value)
+							if (value.Split(',').Contains(category.Name))
 							{
-								this.catagoriesComboEditor.SelectedItem = categoryItem;
-								break;
+								categoryItem.CheckState = System.Windows.Forms.CheckState.Checked;
 							}
 						}
 						break;
@@ -388,8 +388,8 @@ namespace ValvaLin.Forms
 							{
 								".."
 							}, StringSplitOptions.RemoveEmptyEntries);
-							DateTime modifiedFrom = DateTime.Parse(modifiedRange[0]);
-							DateTime modifiedTo = DateTime.Parse(modifiedRange[1]);
+							DateTime modifiedFrom = DateTime.Parse(modifiedRange[0], cultureInfo);
+							DateTime modifiedTo = DateTime.Parse(modifiedRange[1], cultureInfo);
 							if (this.uDateTimeEditor1.IsDateValid && this.uDateTimeEditor2.IsDateValid)
 							{
 								this.uDateTimeEditor1.DateTime = modifiedFrom;
@@ -398,7 +398,15 @@ namespace ValvaLin.Forms
 						}
 						else
 						{
-							this.uDateTimeEditor1.DateTime = DateTime.Parse(value);
+							Infragistics.Win.ValueListItem modifiedItem = this.ModifiedDateUltraComboEditor.Items.Cast<Infragistics.Win.ValueListItem>().FirstOrDefault(i => object.Equals(i.Tag, value));
+							if (modifiedItem != null)
+							{
+								this.ModifiedDateUltraComboEditor.SelectedItem = modifiedItem;
+							}
+							else
+							{
+								this.uDateTimeEditor1.DateTime = DateTime.Parse(value, cultureInfo);
+							}
 						}
 						break;
 					case "cdate":
@@ -408,14 +416,22 @@ namespace ValvaLin.Forms
 							{
 								".."
 							}, StringSplitOptions.RemoveEmptyEntries);
-							DateTime createdFrom = DateTime.Parse(createdRange[0]);
-							DateTime createdTo = DateTime.Parse(createdRange[1]);
+							DateTime createdFrom = DateTime.Parse(createdRange[0], cultureInfo);
+							DateTime createdTo = DateTime.Parse(createdRange[1], cultureInfo);
 							this.cdateFromDateTime.DateTime = createdFrom;
 							this.cdateToDateTime.DateTime = createdTo;
 						}
 						else
 						{
-							this.cdateFromDateTime.DateTime = DateTime.Parse(value);
+							Infragistics.Win.ValueListItem createdItem = this.CreatedDateUltraComboEditor.Items.Cast<Infragistics.Win.ValueListItem>().FirstOrDefault(i => object.Equals(i.Tag, value));
+							if (createdItem != null)
+							{
+								this.CreatedDateUltraComboEditor.SelectedItem = createdItem;
+							}
+							else
+							{
+								this.cdateFromDateTime.DateTime = DateTime.Parse(value, cultureInfo);
+							}
 						}
 						break;
 					case "onlyworkingcopies":
@@ -464,6 +480,7 @@ namespace ValvaLin.Forms
 							{
 								TreeNodeList contextsForSubGroupAsTreeNodes = ThisAddIn.LorviniaSession.MainService.GetContextsForSubGroupAsTreeNodes("", "", subCode, null);
 								this._currentSubgroups.Add(contextsForSubGroupAsTreeNodes[0]);
+								this.flowLayoutPanel1.Controls.Add(this.CreateSubGroupLabelfromTreeNode(contextsForSubGroupAsTreeNodes[0]));
 							}
 							break;
 						}
@@ -575,11 +592,11 @@ namespace ValvaLin.Forms
 				stringBuilder.Append(string.Format("(comments:{0})", this.documentCommentsTextBox.Text));
 			}
 			// The editor's value comes from its checked items, so its text is empty when nothing
-			// is checked. The DataValue of each checked item is joined with commas.
+			// is checked. The name of each checked category is joined with commas.
 			if (!string.IsNullOrEmpty(this.catagoriesComboEditor.Text))
 			{
 				List<string> list = (from item in this.catagoriesComboEditor.CheckedItems
-				select (string)item.DataValue).ToList<string>();
+				select ((Garnero.Services.ContextStore.Category)item.ListObject).Name).ToList<string>();
 				stringBuilder.Append(string.Format("(categories:{0})", string.Join(",", list)));
 			}
 			if (!string.IsNullOrEmpty(this.documentFulltextTextBox.Text))
