@@ -162,13 +162,14 @@ namespace ValvaLin.Forms.AdvancedSearch
         private void FillInFieldsWithSearchDefinition(SearchDefinition searchDefinition)
         {
             var s = searchDefinition.ToString();
+            var cultureInfo = new System.Globalization.CultureInfo(2057);
             // Each term is expected as "(key:value)", the same form BuildSearch writes.
             MatchCollection matches = Regex.Matches(s, @"\((.*?)\)");
 
             foreach (Match match in matches)
             {
                 var value = match.Groups[1].ToString();
-                var typesplit = value.Split(':');
+                var typesplit = value.Split(new[] { ':' }, 2);
                 var type = typesplit[0];
                 var val = typesplit[1];
 
@@ -201,15 +202,29 @@ namespace ValvaLin.Forms.AdvancedSearch
                         if (val.Contains(".."))
                         {
                             var dates = val.Split(new []{".."},StringSplitOptions.RemoveEmptyEntries);
-                            var start = DateTime.Parse(dates[0]);
-                            var end = DateTime.Parse(dates[1]);
+                            var start = DateTime.Parse(dates[0], cultureInfo);
+                            var end = DateTime.Parse(dates[1], cultureInfo);
                             receivedFromDateTime.DateTime = start;
                             receivedToDateTime.DateTime = end;
 
                         }
                         else
                         {
-                            receivedFromDateTime.DateTime = DateTime.Parse(val);
+                            DateTime single;
+                            if (DateTime.TryParse(val, cultureInfo, System.Globalization.DateTimeStyles.None, out single))
+                            {
+                                receivedFromDateTime.DateTime = single;
+                            }
+                            else
+                            {
+                                foreach (Infragistics.Win.ValueListItem item in CreatedDateUltraComboEditor.Items)
+                                {
+                                    if (item.Tag != null && item.Tag.ToString() == val)
+                                    {
+                                        CreatedDateUltraComboEditor.SelectedItem = item;
+                                    }
+                                }
+                            }
                         }
                         break;
                     case "container_id":
@@ -248,6 +263,7 @@ namespace ValvaLin.Forms.AdvancedSearch
                         
                             var tn = ThisAddIn.LorviniaSession.MainService.GetContextsForSubGroupAsTreeNodes("", "", subGroupId);
                             _currentSubgroups.Add(tn[0]);
+                            flowLayoutPanel1.Controls.Add(CreateSubGroupLabelfromTreeNode(tn[0]));
                        
 
                         }
