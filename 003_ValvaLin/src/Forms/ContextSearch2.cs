@@ -192,6 +192,11 @@ namespace ValvaLin.Forms
                 break;
               }
             }
+            if (isScreenValid)
+            {
+              this.StartPosition = FormStartPosition.Manual;
+              this.Location = formPosition;
+            }
           }
         }
       }
