@@ -553,8 +553,8 @@ namespace ValvaLin.Forms
 		{
 			// fileDetete is static, so it outlives this form, and the SelectTNode overloads read
 			// it after ShowDialog returns. It is cleared here and set again after Close, from the
-			// checkbox. Only this handler writes it; every other way of closing leaves the value
-			// it already held.
+			// checkbox. This handler and the keyboard shortcuts write it; every other way of
+			// closing leaves the value it already held.
 			ContextSelector.fileDetete = false;
 			base.DialogResult = DialogResult.OK;
 			this.okButton.Enabled = false;
@@ -676,13 +676,14 @@ namespace ValvaLin.Forms
 		private void ContextSelector_KeyDown(object sender, KeyEventArgs e)
 		{
 			// Shift+P and Shift+D close with OK straight away. They skip okButton_Click, so
-			// fileDetete and UnWireEvents are not touched.
+			// UnWireEvents is not called; fileDetete is taken from the checkbox.
 			if (e.KeyData == (Keys.P | Keys.Shift))
 			{
 				TreeNode personal = this.contextLookUpControl1.GetPersonal();
 				if (personal != null)
 				{
 					this.SelectedTNode = personal;
+					ContextSelector.fileDetete = this.chbFileDelete.Checked;
 					base.DialogResult = DialogResult.OK;
 					base.Close();
 				}
@@ -693,6 +694,7 @@ namespace ValvaLin.Forms
 				if (deleted != null)
 				{
 					this.SelectedTNode = deleted;
+					ContextSelector.fileDetete = this.chbFileDelete.Checked;
 					base.DialogResult = DialogResult.OK;
 					base.Close();
 				}
@@ -704,6 +706,7 @@ namespace ValvaLin.Forms
 				this.SelectedTNode = (this.suggestedTreeView.Nodes[0].Tag as TreeNode);
 				if (this.SelectedTNode != null)
 				{
+					ContextSelector.fileDetete = this.chbFileDelete.Checked;
 					base.DialogResult = DialogResult.OK;
 					base.Close();
 				}
@@ -713,6 +716,7 @@ namespace ValvaLin.Forms
 				this.SelectedTNode = (this.suggestedTreeView.Nodes[1].Tag as TreeNode);
 				if (this.SelectedTNode != null)
 				{
+					ContextSelector.fileDetete = this.chbFileDelete.Checked;
 					base.DialogResult = DialogResult.OK;
 					base.Close();
 				}
@@ -722,6 +726,7 @@ namespace ValvaLin.Forms
 				this.SelectedTNode = (this.suggestedTreeView.Nodes[2].Tag as TreeNode);
 				if (this.SelectedTNode != null)
 				{
+					ContextSelector.fileDetete = this.chbFileDelete.Checked;
 					base.DialogResult = DialogResult.OK;
 					base.Close();
 				}
