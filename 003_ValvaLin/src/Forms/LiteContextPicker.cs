@@ -31,6 +31,7 @@ namespace ValvaLin.Forms
         private int _pageSize;
         private bool _paginationEnabled;
         private int _totalPages;
+        private string _searchTerm;
 
         public LiteContextPicker(ILorviniaSession lorviniaSession)
         {
@@ -636,17 +637,22 @@ namespace ValvaLin.Forms
         {
             // Records the mode so that later uncached pages repeat the search text.
             _browsingAllFolders = false;
-            GetSearchForFoldersCount(searchTextBox.Text);
+            _searchTerm = searchTextBox.Text;
+            GetSearchForFoldersCount(_searchTerm);
         }
 
         /// <summary>
-        /// The new size is used for row ranges from the next request. Page totals are recomputed
-        /// only when a count arrives.
+        /// Once folders have been fetched, a new size runs the search again so that page totals
+        /// and cached pages match the new size.
         /// </summary>
         private void resultsPerPageComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             var selectedValue = resultsPerPageComboBox.SelectedItem.ToString();
             _pageSize = Convert.ToInt32(selectedValue);
+            if (_foldersCache != null)
+            {
+                SearchFolders();
+            }
         }
 
         #region Set Folders View
@@ -684,6 +690,11 @@ namespace ValvaLin.Forms
             {
                 lorviniaSession.MainService.GetContextsCountAsync("", GetContextsCountAsyncSuccess,
                     GetContextsCountAsyncError);
+            }
+            else
+            {
+                folderSearchSpinner.HideSpinner();
+                Busy(false);
             }
         }
 
@@ -731,6 +742,11 @@ namespace ValvaLin.Forms
                     GetSearchForContextsCountAsyncSuccess,
                     GetSearchForContextsCountAsyncError);
             }
+            else
+            {
+                folderSearchSpinner.HideSpinner();
+                Busy(false);
+            }
         }
 
         private void GetSearchForContextsCountAsyncSuccess(string contextsCount)
@@ -767,7 +783,7 @@ namespace ValvaLin.Forms
                     if (pageNumber == 1)
                     {
                         lorviniaSession.MainService.SearchForContextsAsync("", "1", Convert.ToString(_pageSize),
-                            searchTextBox.Text, GetPageOfSearchedForFoldersSuccess, GetPageOfSearchedForFoldersError);
+                            _searchTerm, contextList => OnPageReceived(pageNumber, contextList, GetPageOfSearchedForFoldersSuccess), GetPageOfSearchedForFoldersError);
                     }
                     else
                     {
@@ -776,7 +792,7 @@ namespace ValvaLin.Forms
                         var fromRow = Convert.ToString(((pageNumber * _pageSize) + 1) - _pageSize);
                         var toRow = Convert.ToString(pageNumber * _pageSize);
                         lorviniaSession.MainService.SearchForContextsAsync("", fromRow, toRow,
-                            searchTextBox.Text, GetPageOfSearchedForFoldersSuccess, GetPageOfSearchedForFoldersError);
+                            _searchTerm, contextList => OnPageReceived(pageNumber, contextList, GetPageOfSearchedForFoldersSuccess), GetPageOfSearchedForFoldersError);
                     }
                 }
             }
@@ -800,14 +816,14 @@ namespace ValvaLin.Forms
                     if (pageNumber == 1)
                     {
                         lorviniaSession.MainService.GetContextsAsync("", "1", Convert.ToString(_pageSize), null,
-                            GetPageOfFoldersSuccess, GetPageOfFoldersError);
+                            contextList => OnPageReceived(pageNumber, contextList, GetPageOfFoldersSuccess), GetPageOfFoldersError);
                     }
                     else
                     {
                         var fromRow = Convert.ToString(((pageNumber * _pageSize) + 1) - _pageSize);
                         var toRow = Convert.ToString(pageNumber * _pageSize);
                         lorviniaSession.MainService.GetContextsAsync("", fromRow, toRow, null,
-                            GetPageOfFoldersSuccess, GetPageOfFoldersError);
+                            contextList => OnPageReceived(pageNumber, contextList, GetPageOfFoldersSuccess), GetPageOfFoldersError);
                     }
                 }
             }
@@ -851,6 +867,23 @@ namespace ValvaLin.Forms
                     }
                 });
             }
+        }
+
+        private void OnPageReceived(int pageNumber, ContextList contextList, Action<ContextList> showPage)
+        {
+            this.MaybeInvoke(() =>
+            {
+                // A page the user has already left is not shown; it is fetched again when revisited.
+                if (pageNumber == _currentPage)
+                {
+                    showPage(contextList);
+                }
+                else
+                {
+                    folderSearchSpinner.HideSpinner();
+                    Busy(false);
+                }
+            });
         }
 
         private void GetPageOfFoldersError(RestException e)
