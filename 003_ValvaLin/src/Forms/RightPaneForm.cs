@@ -380,6 +380,7 @@ namespace ValvaLin.Forms
         {
             try
             {
+                var previousTreeNode = _currentTreeNode;
                 _currentTreeNode = treeNode;
                 // A null treeNode throws here. The throw is caught below, logged at Info level and
                 // not passed on to the caller.
@@ -395,7 +396,7 @@ namespace ValvaLin.Forms
                 }
                 else if (CheckReadItemsPermission())
                 {
-                    if (_currentTreeNode != null && _currentTreeNode.ContainerId == treeNode.ContainerId &&
+                    if (previousTreeNode != null && previousTreeNode.ContainerId == treeNode.ContainerId &&
                         !forceRefresh) return;
 
                     _gridController.SetContainer(_currentTreeNode);
