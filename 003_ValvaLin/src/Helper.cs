@@ -1527,10 +1527,9 @@ namespace ValvaLin
 
             var baseVisualForceUrl = VelviZoConfig.SalesforceVisualForceURL;
             var username = VelviZoConfig.SalesforceUsername;
-            var password = VelviZoConfig.SalesforcePassword;
             var loginUrl = VelviZoConfig.SalesforceLoginURL;
 
-            var url = Uri.EscapeUriString(String.Format("{0}/?un={1}&pw={2}&startURL=/visualforce/session?url={3}/{4}", loginUrl, username, password, baseVisualForceUrl, opportunityId));
+            var url = Uri.EscapeUriString(String.Format("{0}/?un={1}&startURL=/visualforce/session?url={2}/{3}", loginUrl, username, baseVisualForceUrl, opportunityId));
             OpenUrlInDefaultBrowser(url);
         }
 

@@ -439,7 +439,7 @@ namespace ValvaLin.Tests.Jobs {
           RightClick(s, Shown(s, "[ACM-001] Acme v Widget", "Public Workspaces"));
           Choose(s, "Update Details ...");
           Assert.True(s.WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0));
-          Assert.Equal("https://login.test/?un=sf&pw=pw&startURL=/visualforce/session?url=https://vf.test/LV0000001", File.ReadAllText(opened).Trim());
+          Assert.Equal("https://login.test/?un=sf&startURL=/visualforce/session?url=https://vf.test/LV0000001", File.ReadAllText(opened).Trim());
         } finally {
           settings.IsSalesforceIntegrationEnabled = false;
           Registry.CurrentUser.DeleteSubKeyTree(choice, false);
