@@ -303,7 +303,7 @@ namespace ValvaLin.Model.Decorator
 
         public void AttachManagedDocArtifactListToEmail(MailItem mailItem, bool asLink)
         {
-            StringCollection fileCollection = asLink ? CreateUrlStringCollection() : DownloadManagedDocArtifactsAndBuildStringCollection();
+            StringCollection fileCollection = asLink ? CreateKmrLinksAndBuildStringCollection() : DownloadManagedDocArtifactsAndBuildStringCollection();
             foreach (string fileName in fileCollection)
             {
                 if (!string.IsNullOrWhiteSpace(fileName))
