@@ -174,6 +174,9 @@ namespace ValvaLin.Model.Grid
                         var utcDateTime = DateTime.SpecifyKind(_backingAllitems[e.Row.Index].ModifiedRecived, DateTimeKind.Utc);
                         e.Data = utcDateTime.ToLocalTime();
                         break;
+                    case "SizeLong":
+                        e.Data = _backingAllitems[e.Row.Index].Size;
+                        break;
                     case "KmType":
                         e.Data = _backingAllitems[e.Row.Index].KmType;
                         break;
