@@ -53,20 +53,19 @@ namespace ValvaLin.Model.Grid
                     // does.
                     if (lsm.Status == LoadStatus.Finished || (Globals.ThisAddIn.isOffline && lsm.Status == LoadStatus.BatchLoaded))
                     {
-                        // The snapshot is replaced before SetCount, so every row index the grid
-                        // asks for falls inside the new array.
-                        _filteredAttachments = _emailDataSource.AttachedDocExs.ToArray();
+                        // The snapshot is replaced on the UI thread together with SetCount, so every
+                        // row index the grid asks for falls inside the current array.
+                        var attachments = _emailDataSource.AttachedDocExs.ToArray();
                         // Send blocks until the UI thread has applied the count, so "Loaded" is
                         // published only after the grid has its rows.
-                        _synchronizationContext.Send(d => Rows.SetCount(_filteredAttachments.Count()), null);
-                        StatusUpdate(new LoadStatusMessage {Message = "Loaded", Status = LoadStatus.Finished, TotalItemCount = _filteredAttachments.Count()});
+                        _synchronizationContext.Send(d => { _filteredAttachments = attachments; Rows.SetCount(attachments.Count()); }, null);
+                        StatusUpdate(new LoadStatusMessage {Message = "Loaded", Status = LoadStatus.Finished, TotalItemCount = attachments.Count()});
                     }
                     else if (lsm.Status == LoadStatus.Reset || lsm.Status == LoadStatus.Start)
                     {
                         // Reset and Start empty the grid first, so no cell request reads
                         // attachments from the previous load.
-                        _filteredAttachments = new AttachedDocEx[0];
-                        _synchronizationContext.Send(d => Rows.SetCount(0), null);
+                        _synchronizationContext.Send(d => { _filteredAttachments = new AttachedDocEx[0]; Rows.SetCount(0); }, null);
                         StatusUpdate(new LoadStatusMessage {Status = lsm.Status});
                     }
                 });
@@ -129,13 +128,14 @@ namespace ValvaLin.Model.Grid
                     e.Data = _filteredAttachments[e.Row.Index].Format;
                     break;
                 case "AttachedDocId":
-                    e.Data = _filteredAttachments[e.Row.Index].Format;
+                    e.Data = _filteredAttachments[e.Row.Index].AttachedDocId;
                     break;
                 case "Size":
                     e.Data = _filteredAttachments[e.Row.Index].Size.FormatBytes();
                     break;
                 case "EmailRecipients":
-                    e.Data = string.Join(", ", _filteredAttachments[e.Row.Index].EmailRecipients.Select(t => t.SmtpAddress));
+                    var recipients = _filteredAttachments[e.Row.Index].EmailRecipients;
+                    e.Data = recipients == null ? string.Empty : string.Join(", ", recipients.Select(t => t.SmtpAddress));
                     break;
                 case "IsInternal":
                     var etf = _filteredAttachments[e.Row.Index].EmailDomains;
