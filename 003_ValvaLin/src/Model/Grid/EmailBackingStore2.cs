@@ -54,6 +54,7 @@ namespace ValvaLin.Model.Grid
         {
             _backingEmails.ClearItems();
             EmailArtifactSubject.OnNext( new EmailArtifact[] { });
+            AttachedDocExSubject.OnNext( new AttachedDocEx[] { });
         }
 
         #region IDisposable
