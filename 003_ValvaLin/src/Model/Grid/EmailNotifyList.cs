@@ -172,7 +172,7 @@ namespace ValvaLin.Model.Grid
 
         public void NotifyChanges(NotifyCollectionChangedAction type)
         {
-            CollectionChanged(type);
+            CollectionChanged?.Invoke(type);
         }
 
     }
