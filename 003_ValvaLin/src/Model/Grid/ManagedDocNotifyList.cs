@@ -126,7 +126,7 @@ namespace ValvaLin.Model.Grid
 
         public void NotifyChanges(NotifyCollectionChangedAction type)
         {
-            CollectionChanged(type);
+            CollectionChanged?.Invoke(type);
         }
 
     }
