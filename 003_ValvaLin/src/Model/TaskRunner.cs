@@ -62,7 +62,9 @@ namespace ValvaLin.Model
                                                     {
                                                         newAction();
                                                     },
-                                                newTokenSource.Token);
+                                                newTokenSource.Token,
+                                                TaskContinuationOptions.LazyCancellation,
+                                                TaskScheduler.Current);
                     // Cancelling tells the running command to stop early; the continuation still
                     // waits for it to end.
                     peek.Item2.Cancel();
