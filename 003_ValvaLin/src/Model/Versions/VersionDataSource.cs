@@ -77,60 +77,60 @@ namespace ValvaLin.Model.Versions
             switch (e.Column.Key)
             {
                 case "Icon":
-                    e.Data = ShellIcon.GetSmallIcon(_backingStore.BackingManagedDocArtifacts[e.Row.Index].Extension)
+                    e.Data = ShellIcon.GetSmallIcon(_backingManagedDocArtifacts[e.Row.Index].Extension)
                         .ToBitmap();
                     break;
                 case "Title":
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].Title;
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].Title;
                     break;
                 case "Name":
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].Name;
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].Name;
                     break;
                 case "CreatedBy":
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].CreatedBy.DisplayName;
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].CreatedBy.DisplayName;
                     break;
                 case "CDate":
                     // Stored dates are taken as UTC and shown in local time. SpecifyKind relabels
                     // the Kind without shifting the value.
-                    var c = DateTime.SpecifyKind(_backingStore.BackingManagedDocArtifacts[e.Row.Index].CDate, DateTimeKind.Utc);
+                    var c = DateTime.SpecifyKind(_backingManagedDocArtifacts[e.Row.Index].CDate, DateTimeKind.Utc);
                     e.Data = c.ToLocalTime();
                     break;
                 case "LastModifiedBy":
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].LastModifiedBy.DisplayName;
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].LastModifiedBy.DisplayName;
                     break;
                 case "UDate":
-                    var u = DateTime.SpecifyKind(_backingStore.BackingManagedDocArtifacts[e.Row.Index].UDate, DateTimeKind.Utc);
+                    var u = DateTime.SpecifyKind(_backingManagedDocArtifacts[e.Row.Index].UDate, DateTimeKind.Utc);
                     e.Data = u.ToLocalTime();
                     break;
                 case "DocumentId":
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].DocumentId;
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].DocumentId;
                     break;
                 case "IsWorkingCopy":
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].IsWorkingCopy;
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].IsWorkingCopy;
                     break;
                 case "Id":
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].Id;
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].Id;
                     break;
                 case "SeriesId":
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].SeriesId;
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].SeriesId;
                     break;
                 case "VersionLabel":
                     // Working copies show a fixed label in place of their version label.
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].IsWorkingCopy
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].IsWorkingCopy
                                  ? "Working Copy"
-                                 : _backingStore.BackingManagedDocArtifacts[e.Row.Index].VersionLabel;
+                                 : _backingManagedDocArtifacts[e.Row.Index].VersionLabel;
                     break;
                 case "NumOfPreviousVersions":
-                    e.Data = _backingStore.BackingManagedDocArtifacts[e.Row.Index].NumOfPreviousVersions;
+                    e.Data = _backingManagedDocArtifacts[e.Row.Index].NumOfPreviousVersions;
                     break;
                 case "Comments":
                     if (
-                        _backingStore.BackingManagedDocArtifacts[e.Row.Index].Comments != null)
+                        _backingManagedDocArtifacts[e.Row.Index].Comments != null)
                     {
                         // Newest comment first. Each line reads "body [author, local time]" and
                         // ends with a newline. If Comments is null the cell stays empty.
                         var orderedComments =
-                            _backingStore.BackingManagedDocArtifacts[e.Row.Index].Comments.OrderByDescending(
+                            _backingManagedDocArtifacts[e.Row.Index].Comments.OrderByDescending(
                                 x => x.CDate);
 
                         var commentText = orderedComments.Select(comment => string.Format("{1} [{0}, {2}]", comment.Author.DisplayName, comment.Body, DateTime.SpecifyKind(comment.CDate, DateTimeKind.Utc).ToLocalTime())).Aggregate("", (current, commentBlock) => current + string.Format("{0}\n", commentBlock));
@@ -138,7 +138,7 @@ namespace ValvaLin.Model.Versions
                     }
                     break;
                 case "ManagedDocArtifact":
-                    e.Data =_backingStore.BackingManagedDocArtifacts[e.Row.Index];
+                    e.Data =_backingManagedDocArtifacts[e.Row.Index];
                     break;
             }
         }
