@@ -130,6 +130,7 @@ namespace ValvaLin.One_Drive
                         {
                             try
                             {
+                                fileStream.SetLength(0);
                                 ThisAddIn.LorviniaSession.StreamService.GetArtifactBinaryContentNew
                                     (artifact.Id, fileStream, "DMS", null);
                                 break;
@@ -286,7 +287,7 @@ namespace ValvaLin.One_Drive
                     // Splitting on invalid characters and rejoining drops them; the subject "Re:
                     // Q1/Q2" becomes "Re Q1Q2.eml".
                     var fileNameCleaned = string.Concat(fileName.Split(fileNameCharsetted));
-                    _emailUploadTasks.Add(HandleArtifactUpload(containerItem, fileNameCleaned));
+                    lock (_emailUploadTasks) _emailUploadTasks.Add(HandleArtifactUpload(containerItem, fileNameCleaned));
                 }
             }
             catch (Exception ex) {
@@ -307,7 +308,7 @@ namespace ValvaLin.One_Drive
                     var fileName = containerItem.Filename;
                     var fileNameCharsetted = Path.GetInvalidFileNameChars();
                     var fileNameCleaned = string.Concat(fileName.Split(fileNameCharsetted));
-                    _emailUploadTasks.Add(HandleArtifactUpload(containerItem, fileNameCleaned));
+                    lock (_emailUploadTasks) _emailUploadTasks.Add(HandleArtifactUpload(containerItem, fileNameCleaned));
                 }
             }
             catch (Exception ex)
