@@ -202,7 +202,10 @@ namespace ValvaLin.One_Drive
                         string fileName = string.Join("",
                             filename.Split(Path.GetInvalidFileNameChars()));
 
-                        _emailUploadTasks.Add(HandleArtifactUpload(artifact, fileName));
+                        lock (_emailUploadTasks)
+                        {
+                            _emailUploadTasks.Add(HandleArtifactUpload(artifact, fileName));
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -229,7 +232,10 @@ namespace ValvaLin.One_Drive
                         string fileName = string.Join("",
                             filename.Split(Path.GetInvalidFileNameChars()));
 
-                        _emailUploadTasks.Add(HandleArtifactUpload(artifact, fileName));
+                        lock (_emailUploadTasks)
+                        {
+                            _emailUploadTasks.Add(HandleArtifactUpload(artifact, fileName));
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -274,6 +280,8 @@ namespace ValvaLin.One_Drive
                                    {
                                        try
                                        {
+                                           fileStream.Position = 0;
+                                           fileStream.SetLength(0);
                                            ThisAddIn.LorviniaSession.StreamService.GetArtifactBinaryContentNew(artifact.Id, fileStream, "DMS");
                                            maxRetry = 4;
                                        }
