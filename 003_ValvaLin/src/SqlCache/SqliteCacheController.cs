@@ -106,8 +106,12 @@ namespace ValvaLin.SqlCache
 
             ProtobufSetup();
 
-            _connection = new SQLiteConnection(connectionStringBuilder.ToString());
-            _connection.Open();
+            if (_connection == null || _connection.State != ConnectionState.Open)
+            {
+                _connection?.Dispose();
+                _connection = new SQLiteConnection(connectionStringBuilder.ToString());
+                _connection.Open();
+            }
 
             Create();
         }
