@@ -402,6 +402,7 @@ namespace ValvaLin.UserControls
             this.Name = "ActiveSearchPanel";
             this.Load += new System.EventHandler(this.ActiveSearchPanel_Load);
             this.BackColor = Color.White;
+            ((System.ComponentModel.ISupportInitialize)(this.searchBoxUltraTextEditor)).EndInit();
             this.ResumeLayout(false);
         }
 
