@@ -150,7 +150,7 @@ namespace ValvaLin.UserControls
             e.Layout.Override.BorderStyleCell = UIElementBorderStyle.None;
             e.Layout.Override.CellAppearance.BorderAlpha = Alpha.UseAlphaLevel;
             e.Layout.Override.BorderStyleRow = UIElementBorderStyle.Solid;
-            e.Layout.Override.SelectTypeRow = SelectType.SingleAutoDrag;
+            e.Layout.Override.SelectTypeRow = SelectType.ExtendedAutoDrag;
             e.Layout.LoadStyle = LoadStyle.LoadOnDemand;
             e.Layout.MaxColScrollRegions = 1;
             e.Layout.MaxRowScrollRegions = 1;
@@ -489,8 +489,8 @@ namespace ValvaLin.UserControls
 
             attachmentContextMenuStrip.Show(ultraGrid1, mousePoint);
             
-            // These items are disabled after the menu is shown. Nothing in this method sets them
-            // enabled again, except Save As, which is recomputed above.
+            // These items are disabled after the menu is shown. When online they are enabled
+            // again, and Save As keeps the value recomputed above.
             if (Globals.ThisAddIn.isOffline)
             {
                 openAttachmentToolStripMenuItem.Enabled = false;
@@ -501,6 +501,15 @@ namespace ValvaLin.UserControls
                 toolStripMenuItem1.Enabled = false;
                 sendAsToolStripMenuItem.Enabled = false;
                 SaveAsManagedDocumentMenuItem.Enabled = false;
+            }
+            else
+            {
+                openAttachmentToolStripMenuItem.Enabled = true;
+                printToolStripMenuItem.Enabled = true;
+                SaveAsManagedDocumentMenuItem.Enabled = true;
+                insertIntoExsitingMangedDocumentToolStripMenuItem.Enabled = true;
+                toolStripMenuItem1.Enabled = true;
+                sendAsToolStripMenuItem.Enabled = true;
             }
         }
 
