@@ -237,7 +237,7 @@ namespace ValvaLin
           var splitFromAt = kmEmail.SmtpAddress.Split('@');
           if (splitFromAt.Length > 1)
           {
-            var domainPart = splitFromAt[1];
+            var domainPart = splitFromAt[1].ToLower();
             if (StrfolderUpperCase.ToLower().ToString().Contains(domainPart))
             {
               isSameUser = true;
