@@ -11,6 +11,7 @@ namespace OutlookExtender
         const int WM_SIZE = 0x0005;
         const int WM_WINDOWPOSCHANGED = 0x0047;
         const int WM_WINDOWPOSCHANGING = 0x0046;
+        const uint SWP_NOSIZE = 0x0001;
 
         [StructLayout(LayoutKind.Sequential)]
         private struct WindowPos
@@ -34,6 +35,7 @@ namespace OutlookExtender
                             // Copies the proposed size out of lParam. Only the copy is edited, so
                             // it has to be written back before the default handler runs.
                             WindowPos wp = (WindowPos)m.GetLParam(typeof(WindowPos));
+                            if((wp.flags & SWP_NOSIZE) != 0) { base.WndProc(ref m); break; }
                             // Takes the panel's height off the proposed tree height and moves the
                             // panel into the freed strip. For example, with a 600-pixel tree and a
                             // 150-pixel panel, the tree gets 450 and the panel sits at y=450.
