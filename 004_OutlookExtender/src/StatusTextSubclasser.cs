@@ -48,7 +48,7 @@ namespace OutlookExtender
                                 if((statusText != null))
                                 {
                                     // replace the param with our text
-                                    textPtr = Marshal.StringToHGlobalAuto(statusText);
+                                    textPtr = (m.Msg == SB_SETTEXTA) ? Marshal.StringToHGlobalAnsi(statusText) : Marshal.StringToHGlobalAuto(statusText);
                                     m.LParam = textPtr;
                                 }
                                 base.WndProc(ref m);
