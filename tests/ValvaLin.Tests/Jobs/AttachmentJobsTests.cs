@@ -199,6 +199,16 @@ namespace ValvaLin.Tests.Jobs {
         var msg = File.ReadAllBytes(Path.Combine(root, "Correspondence", "Opponent", "Acme v Widget - disclosure timetable.msg"));
         Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, msg.Take(4).ToArray());
         Assert.True(s.WaitFor(() => s.Read(data => data.Audit.Any(a => a.AuditType == "EXPORT" && a.LorviniaObjectId == acme.ContainerId && a.Comments == "FILES TITLE"))));
+
+        // A folder exported alone leaves out a sibling folder whose name begins with its own.
+        var counsel = ThisAddIn.LorviniaSession.MainService.CreateContextFolder(new ContextFolder { Name = "Opponent counsel", Pid = "KNOW-CF-ACMECORR" });
+        lock (s.Server.RequestLock) {
+          var particulars = s.Server.S.D.Docs.First(d => d.IsWorkingCopy && d.Containers.Any(c => c.Id == "KNOW-CF-ACMEPLEAD"));
+          particulars.Containers = particulars.Containers.Concat(new[] { new Container { Id = counsel.Id } }).ToArray();
+        }
+        target = Path.Combine(s.Folder, "export-opponent");
+        Task.Run(() => exporter.Export("KNOW-CF-ACMEOPP", target)).Wait(60000);
+        Assert.Equal(new[] { Path.Combine(exporter.RootFolder, "Acme v Widget - disclosure timetable.msg") }, Directory.GetFiles(target, "*", SearchOption.AllDirectories).Select(f => f.Substring(target.Length + 1)).ToArray());
       }
     }
 

@@ -110,7 +110,7 @@ namespace ValvaLin.Tests.Jobs {
 
     [Fact]
     public void FileEmailsTagsUploadsAndShowsThemInTheContextAndFileAndDeleteDeletes() {
-      using (var s = Start(Mail("Disclosure list", "m1"), Mail("Witness statements", "m2", "carol@client.test"), Meeting("Directions hearing", "m3"), Mail("Lease plan", "m4"))) {
+      using (var s = Start(Mail("Disclosure list", "m1"), Mail("Witness statements", "m2", "carol@client.test"), Meeting("Directions hearing", "m3"), Mail("Lease plan", "m4"), Mail("Re: Acme v Widget - disclosure timetable", "m5"))) {
         var region = s.AddIn.FormRegions.OfType<NewVelvizoRegion>().Single();
         var pleadings = s.Node("Pleadings");
         s.Ui(() => ((Engine)s.AddIn.Engine).SetContainer(pleadings, false));
@@ -130,6 +130,16 @@ namespace ValvaLin.Tests.Jobs {
         Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-HARBDRAFTS").Any(e => e.Subject == "Lease plan")));
         Assert.Null(Item<Outlook.MailItem>(s, Outlook.OlDefaultFolders.olFolderInbox, "Lease plan"));
         Assert.NotNull(Item<Outlook.MailItem>(s, Outlook.OlDefaultFolders.olFolderDeletedItems, "Lease plan"));
+
+        // The next picker, closed with Shift+1 on its first suggestion and the box unticked, files without deleting.
+        Select(s, "Re: Acme v Widget - disclosure timetable");
+        Click(s, "File Emails");
+        var picker = Open<ContextSelector>(s);
+        var suggested = s.Ui(() => (TreeView)typeof(ContextSelector).GetField("suggestedTreeView", Hidden).GetValue(picker));
+        Assert.True(s.WaitFor(() => suggested.Nodes.Count > 0 && suggested.Nodes[0].Tag != null), "no suggestion");
+        s.Ui(() => typeof(ContextSelector).GetMethod("ContextSelector_KeyDown", Hidden).Invoke(picker, new object[] { picker, new KeyEventArgs(Keys.D1 | Keys.Shift) }));
+        Assert.True(s.WaitFor(() => Emails(s, "KNOW-CF-ACMEOPP").Any(e => e.Subject == "Re: Acme v Widget - disclosure timetable")));
+        Assert.NotNull(Item<Outlook.MailItem>(s, Outlook.OlDefaultFolders.olFolderInbox, "Re: Acme v Widget - disclosure timetable"));
       }
     }
 

@@ -146,6 +146,16 @@ namespace ValvaLin.Tests.Jobs {
           }
         }
         Assert.Contains("(context_subcode:PROP)", grid.LastSearchDefinition.ToString());
+
+        // A saved search with a preset received range and a collection refills a new form, the collection with its label.
+        var saved = ThisAddIn.LorviniaSession.MainService.CreateSavedSearch(new Garnero.Services.ContextStore.SavedSearch { Name = "Property yesterday", Type = "EMAIL", Definition = "(received:Yesterday)(context_subcode:PROP)" });
+        s.Ui(() => ThisAddIn.ContextTreeModel.LoadAllNodesSavedSearch(saved.Id));
+        var node = s.Node("Property yesterday");
+        s.Ui(() => ((Engine)s.AddIn.Engine).SetContainer(node, false));
+        s.Ui(() => Find<Button>(pane, "advanceSearch").PerformClick());
+        var refilled = s.Ui(() => Application.OpenForms.OfType<AdvancedEmailSearch>().Single());
+        Assert.Equal("Yesterday", s.Ui(() => Find<UltraComboEditor>(refilled, "CreatedDateUltraComboEditor").SelectedItem.Tag));
+        Assert.True(s.Ui(() => refilled.Controls.Find("PROP", true).Any()), "the collection has no label");
       }
     }
 
@@ -215,6 +225,16 @@ namespace ValvaLin.Tests.Jobs {
         Assert.True(s.WaitFor(() => Find<UltraComboEditor>(refilled, "documentTypeComboBox").Text == "Pleading" && Find<UltraComboEditor>(refilled, "documentPrimaryLanguageCombobox").Text == "English"), "type and language not refilled");
         Assert.Equal("Alice", s.Ui(() => Find<TextBox>(refilled, "documentAuthorTextBox").Text));
         Assert.Equal("Particulars", s.Ui(() => Find<TextBox>(refilled, "documentTitleTextBox").Text));
+
+        // Several categories and a preset date are refilled too.
+        saved = ThisAddIn.LorviniaSession.MainService.CreateSavedSearch(new Garnero.Services.ContextStore.SavedSearch { Name = "Recent drafts", Type = "MANAGED_DOC", Definition = "(categories:Urgent,Draft)(cdate:in the Last 30 Days)" });
+        s.Ui(() => ThisAddIn.ContextTreeModel.LoadAllNodesSavedSearch(saved.Id));
+        node = s.Node("Recent drafts");
+        s.Ui(() => ((Engine)s.AddIn.Engine).SetContainer(node, false));
+        s.Ui(() => Find<Button>(pane, "advanceSearch").PerformClick());
+        refilled = s.Ui(() => Application.OpenForms.OfType<AdvancedManagedDocumentSearch>().Single());
+        Assert.Equal(new[] { "Draft", "Urgent" }, s.Ui(() => Find<UltraComboEditor>(refilled, "catagoriesComboEditor").CheckedItems.Select(i => i.DisplayText).OrderBy(i => i).ToArray()));
+        Assert.Equal("in the Last 30 Days", s.Ui(() => Find<UltraComboEditor>(refilled, "CreatedDateUltraComboEditor").SelectedItem.Tag));
       }
     }
 
