@@ -21,7 +21,7 @@ using Xunit;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace ValvaLin.Tests.Jobs {
-  /// <summary>Jobs 33-38: attachments, the attachment cart, export, share externally, sync with OneDrive.</summary>
+  /// <summary>Attachments, the attachment cart, export, share externally, sync with OneDrive.</summary>
   [Collection("AddIn")]
   public class AttachmentJobsTests {
     // ---- helpers ----

@@ -11,7 +11,7 @@ using ValvaLin.UserControls;
 using Xunit;
 
 namespace ValvaLin.Tests.Jobs {
-  /// <summary>Jobs 26 and 32 on a working copy: opening it under AutoLockOnOpen, and Check-in of its edited download.</summary>
+  /// <summary>On a working copy: opening it under AutoLockOnOpen, and Check-in of its edited download.</summary>
   [Collection("AddIn")]
   public class DocumentJobsTests {
     [Fact]

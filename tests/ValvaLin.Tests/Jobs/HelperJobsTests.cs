@@ -13,7 +13,7 @@ using Xunit;
 using Settings = ValvaLin.Properties.Settings;
 
 namespace ValvaLin.Tests.Jobs {
-  /// <summary>Jobs 39-42 (categories, folder views, unfiled-mail warning and delete, new mail, desktop
+  /// <summary>Helpers (categories, folder views, unfiled-mail warning and delete, new mail, desktop
   /// agent, cache rebuild, send audits) and 001/004 as the add-in's start puts them in the host.</summary>
   [Collection("AddIn")]
   public class HelperJobsTests {

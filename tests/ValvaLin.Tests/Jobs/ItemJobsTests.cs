@@ -17,7 +17,7 @@ using Application = Microsoft.Office.Interop.Outlook.Application;
 using TreeNode = Garnero.Services.ContextStore.TreeNode;
 
 namespace ValvaLin.Tests.Jobs {
-  /// <summary>Jobs 26-32: acting on emails and documents from the right pane's item grids.</summary>
+  /// <summary>Acting on emails and documents from the right pane's item grids.</summary>
   [Collection("AddIn")]
   public class ItemJobsTests {
     // ---- jobs ----

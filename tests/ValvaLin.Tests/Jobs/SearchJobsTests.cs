@@ -19,7 +19,7 @@ using Xunit;
 using TreeNode = Garnero.Services.ContextStore.TreeNode;
 
 namespace ValvaLin.Tests.Jobs {
-  /// Searching from the right pane (JOBS.md 22-25): quick search with year paging, the advanced
+  /// Searching from the right pane: quick search with year paging, the advanced
   /// e-mail and document searches, saving a search and running it again from the tree.
   [Collection("AddIn")]
   public class SearchJobsTests {

@@ -11,7 +11,7 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace ValvaLin.Tests.Jobs {
   /// What the server replacement works out from its data for the add-in's jobs: the workspace
-  /// types, the external tags of new folders (job 19's round trip) and the senders of stored mail.
+  /// types, the external tags of new folders (their round trip) and the senders of stored mail.
   [Collection("AddIn")]
   public class ServerJobsTests {
     static Control Find(Control c, string name) { return c.Controls.Find(name, true)[0]; }

@@ -18,7 +18,7 @@ using Xunit;
 using ViewNode = System.Windows.Forms.TreeNode;
 
 namespace ValvaLin.Tests.Jobs {
-  /// <summary>The workspace tree's jobs (JOBS.md 1-12), driven through its right-click menu and the dialogs it opens.</summary>
+  /// <summary>The workspace tree's jobs, driven through its right-click menu and the dialogs it opens.</summary>
   [Collection("AddIn")]
   public class TreeJobsTests {
     static IMainService Ms { get { return ThisAddIn.LorviniaSession.MainService; } }

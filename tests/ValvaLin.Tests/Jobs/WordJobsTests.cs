@@ -10,7 +10,7 @@ using UglyToad.PdfPig;
 using Xunit;
 
 namespace ValvaLin.Tests.Jobs {
-  /// <summary>Jobs 28 and 32: the document grid's Save As PDF and Compare, which hand the document to Word.</summary>
+  /// <summary>The document grid's Save As PDF and Compare, which hand the document to Word.</summary>
   [Collection("AddIn")]
   public class WordJobsTests {
     [Fact]
