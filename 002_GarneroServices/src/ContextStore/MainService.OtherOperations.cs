@@ -5,7 +5,7 @@ using Garnero.Services.Rest;
 using Garnero.Services.Rest.Receivers;
 
 namespace Garnero.Services.ContextStore {
-    // The IMainService members that MainService.cs and MainService.2.cs do not hold, in their pattern:
+    // The IMainService members that MainService.cs and MainService.Queries.cs do not hold, in their pattern:
     // fixed user segment {0}, id arguments in the path, other arguments as optional query parameters.
     internal partial class MainService {
         public ManagedDocArtifact CopyAttachedDocToManagedDoc(string artifactId, string filename, string contentHash, string targetContainerId, ImpersonationSettings impersonationSettings = null) {
