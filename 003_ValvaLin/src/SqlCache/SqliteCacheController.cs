@@ -194,21 +194,18 @@ namespace ValvaLin.SqlCache
                 foreach (var container in containerList)
                 {
                     var saveContainerCommand = _connection.CreateCommand();
-                    saveContainerCommand = _connection.CreateCommand();
                     saveContainerCommand.CommandText =
                           "DELETE FROM containers WHERE container_id in (@id)";
                     saveContainerCommand.Parameters.AddWithValue("@id", container);
                     saveContainerCommand.ExecuteNonQuery();
 
                     var saveDocumentCommand = _connection.CreateCommand();
-                    saveDocumentCommand = _connection.CreateCommand();
 
                     saveDocumentCommand.CommandText =
                         "DELETE FROM container_emails WHERE container_id in (@id)";
                     saveDocumentCommand.Parameters.AddWithValue("@id", container);
                     saveDocumentCommand.ExecuteNonQuery();
                     var saveDocumentArtifactCommand = _connection.CreateCommand();
-                    saveDocumentArtifactCommand = _connection.CreateCommand();
 
                     saveDocumentArtifactCommand.CommandText =
                         "DELETE FROM email_artifacts WHERE container_id in (@id)";
@@ -341,7 +338,6 @@ namespace ValvaLin.SqlCache
             {
                 Start();
                 var saveCommand = _connection.CreateCommand();
-                saveCommand = _connection.CreateCommand();
                 saveCommand.CommandText =
                       "DELETE FROM userData_temp WHERE user_id = @id ";
                 saveCommand.Parameters.AddWithValue("@id", "LoogedOnUser");
@@ -372,7 +368,6 @@ namespace ValvaLin.SqlCache
             {
                
                 var saveCommand = _connection.CreateCommand();
-                saveCommand = _connection.CreateCommand();
                 saveCommand.CommandText =
                       "DELETE FROM userData_temp WHERE user_id = @id ";
                 saveCommand.Parameters.AddWithValue("@id", "IncludePublicWorkspace");
@@ -404,7 +399,6 @@ namespace ValvaLin.SqlCache
                 {
                     Start();
                     var saveCommand = _connection.CreateCommand();
-                    saveCommand = _connection.CreateCommand();
                     saveCommand.CommandText =
                           "DELETE FROM userData_temp WHERE user_id = @id ";
                     saveCommand.Parameters.AddWithValue("@id", "TreeView");
