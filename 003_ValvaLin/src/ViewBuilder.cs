@@ -223,10 +223,10 @@ namespace ValvaLin
       {
         // The field is reset on each call, so it always holds the result of the latest check.
         isSameUser = false;
-        string StrfolderUpperCase = "";
+        string folderPathText = "";
         try
         {
-          StrfolderUpperCase = folderPath;
+          folderPathText = folderPath;
         }
         catch (Exception) { }
 
@@ -238,14 +238,14 @@ namespace ValvaLin
           if (splitFromAt.Length > 1)
           {
             var domainPart = splitFromAt[1].ToLower();
-            if (StrfolderUpperCase.ToLower().ToString().Contains(domainPart))
+            if (folderPathText.ToLower().Contains(domainPart))
             {
               isSameUser = true;
               break;
             }
             else { isSameUser = false; continue; }
           }
-          if (StrfolderUpperCase.ToLower().ToString().Contains(kmEmail.SmtpAddress.ToLower()))
+          if (folderPathText.ToLower().Contains(kmEmail.SmtpAddress.ToLower()))
           {
             isSameUser = true;
             break;
