@@ -1,4 +1,4 @@
-// Stands in for the Lorvinia server: the dispatch table, verb + path template -> handler (templates as in 002's service classes).
+// Stands in for the Lorvinia server: the dispatch table, verb + path template -> handler (templates as in Garnero.Services' service classes).
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -14,7 +14,7 @@ using Settings = ValvaLin.Properties.Settings;
 
 namespace ValvaLin.Tests.Jobs {
   /// <summary>Helpers (categories, folder views, unfiled-mail warning and delete, new mail, desktop
-  /// agent, cache rebuild, send audits) and 001/004 as the add-in's start puts them in the host.</summary>
+  /// agent, cache rebuild, send audits) and Garnero.Client.Common.Controls and OutlookExtender as the add-in's start puts them in the host.</summary>
   [Collection("AddIn")]
   public class HelperJobsTests {
     const string Prop = "http://schemas.microsoft.com/mapi/string/{00020329-0000-0000-C000-000000000046}/";

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace ValvaLin.Tests.Services
 {
-    // Drives 002's LorviniaServer/LorviniaSession/MainService against a loopback HttpListener.
+    // Drives Garnero.Services' LorviniaServer/LorviniaSession/MainService against a loopback HttpListener.
     public class LorviniaClientTests : IDisposable
     {
         const string Main = "/LORVINIARest/main/user/KNOW-US-00000000000000000000000000000000/";

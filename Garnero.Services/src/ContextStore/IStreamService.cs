@@ -69,7 +69,7 @@ namespace Garnero.Services.ContextStore
         RestMethodCall GetHtmlRenditionOfEmailAsync(string artifactId, Action<string> successCallback, Action<RestException> errorCallback = null, ImpersonationSettings impersonationSettings = null);
         /// <summary>
         /// Upload. contentHash goes with the stream, and fileNamePart, contentType and
-        /// overrideHashValidation are optional and sent as given (named so by 003's callers).
+        /// overrideHashValidation are optional and sent as given (named so by ValvaLin's callers).
         /// </summary>
         void SetArtifactBinaryContent(string artifactId, string contentHash, System.IO.Stream uploadStream, ImpersonationSettings impersonationSettings = null, string fileNamePart = null, string contentType = null, string overrideHashValidation = null);
         RestMethodCall SetArtifactBinaryContentAsync(string artifactId, string contentHash, System.IO.Stream uploadStream, Action successCallback, Action<RestException> errorCallback = null, ImpersonationSettings impersonationSettings = null, string fileNamePart = null, string contentType = null, string overrideHashValidation = null);
