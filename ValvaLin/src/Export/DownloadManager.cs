@@ -101,7 +101,7 @@ namespace ValvaLin.Export
                 fileInfoDestination.WriteAllText(d.Id);
 
                 //Successful download
-                bool flag = _complete.TryAdd(d);
+                _complete.TryAdd(d);
             }
             catch (Exception ex)
             {

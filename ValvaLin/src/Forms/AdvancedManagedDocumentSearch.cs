@@ -302,15 +302,15 @@ namespace ValvaLin.Forms
 			System.Text.RegularExpressions.MatchCollection matchCollection = System.Text.RegularExpressions.Regex.Matches(str, "\\((.*?)\\)");
 			foreach (System.Text.RegularExpressions.Match match in matchCollection)
 			{
-				string text = match.Groups[1].ToString();
+				string criterion = match.Groups[1].ToString();
 				// Only the first colon separates key from value, so a value may itself hold
 				// colons; "(title:a:b)" gives key "title" and value "a:b".
-				string[] array = text.Split(new char[]
+				string[] keyAndValue = criterion.Split(new char[]
 				{
 					':'
 				}, 2);
-				string key = array[0];
-				string value = array[1];
+				string key = keyAndValue[0];
+				string value = keyAndValue[1];
 				switch (key)
 				{
 					case "document_id":
@@ -611,7 +611,7 @@ namespace ValvaLin.Forms
 			}
 			// When the archived box is hidden, the flag is still sent as true if any chosen folder
 			// sits in the archive context, so a directly picked archived folder is searched.
-			bool flag = this._currentTreeNodes.Any((Garnero.Services.ContextStore.TreeNode elem) => string.Equals(elem.ContextType, VelviZoConfig.ArchiveName));
+			bool scopeHasArchivedFolder = this._currentTreeNodes.Any((Garnero.Services.ContextStore.TreeNode elem) => string.Equals(elem.ContextType, VelviZoConfig.ArchiveName));
 			// The box is visible only in the all-workspaces or collections scope and only when the
 			// configuration allows it; its state is sent as given.
 			if (this.incArchivedWorkspaces.Visible)
@@ -620,7 +620,7 @@ namespace ValvaLin.Forms
 			}
 			else
 			{
-				if (flag)
+				if (scopeHasArchivedFolder)
 				{
 					stringBuilder.Append("(includeArchived:true)");
 				}

@@ -107,11 +107,11 @@ namespace ValvaLin.Forms
 				// The minimum saved size is 40% by 60% of the working area, so 1920x1040 gives
 				// 768x624. A smaller window is enlarged. The flags are also reset so the next load
 				// recomputes the size as if it were the first run.
-				int num = (int)((double)screen.WorkingArea.Width * 0.4);
-				int num2 = (int)((double)screen.WorkingArea.Height * 0.6);
-				if (base.Width < num || base.Height < num2)
+				int minWidth = (int)(screen.WorkingArea.Width * 0.4);
+				int minHeight = (int)(screen.WorkingArea.Height * 0.6);
+				if (base.Width < minWidth || base.Height < minHeight)
 				{
-					base.Size = new Size(num, num2);
+					base.Size = new Size(minWidth, minHeight);
 					Settings.Default.IsFirstRun = true;
 					Settings.Default.CSisMoved = false;
 					Settings.Default.Save();
@@ -145,9 +145,9 @@ namespace ValvaLin.Forms
 				if (Settings.Default.IsFirstRun)
 				{
 					Screen screen = Screen.FromControl(this);
-					int num = (int)((double)screen.WorkingArea.Width * 0.4);
-					int num2 = (int)((double)screen.WorkingArea.Height * 0.6);
-					base.Size = new Size(num, num2);
+					int minWidth = (int)(screen.WorkingArea.Width * 0.4);
+					int minHeight = (int)(screen.WorkingArea.Height * 0.6);
+					base.Size = new Size(minWidth, minHeight);
 					Settings.Default.IsFirstRun = false;
 					Settings.Default.Save();
 				}
@@ -585,8 +585,8 @@ namespace ValvaLin.Forms
 					TreeNode contextNode = enumerator.Current;
 					// Nodes are added only when no recent entry has the same Id. Duplicates within
 					// treeNodeList are also skipped.
-					bool flag = Globals.ThisAddIn.RecentSearchs.Any((TreeNode n) => n.Id == contextNode.Id);
-					if (!flag)
+					bool alreadyRecent = Globals.ThisAddIn.RecentSearchs.Any((TreeNode n) => n.Id == contextNode.Id);
+					if (!alreadyRecent)
 					{
 						Globals.ThisAddIn.RecentSearchs.Add(contextNode);
 					}

@@ -16,11 +16,11 @@ namespace ValvaLin.UserControls
             var secondItem = (UltraGridCell)y;
             // Reads the row's Extension cell, not the sorted cell's own value; a non-string value
             // becomes null and sorts before any text.
-            var first = secondItem.Row.Cells["Extension"].Value as string;
-            var second = firstItem.Row.Cells["Extension"].Value as string;
+            var secondExtension = secondItem.Row.Cells["Extension"].Value as string;
+            var firstExtension = firstItem.Row.Cells["Extension"].Value as string;
 
-            // The swapped names cancel out, so this orders x against y ascending, ignoring case.
-            return string.Compare(second, first, true, CultureInfo.CurrentCulture);
+            // Orders x against y ascending, ignoring case.
+            return string.Compare(firstExtension, secondExtension, true, CultureInfo.CurrentCulture);
         }
     }
 
@@ -34,18 +34,18 @@ namespace ValvaLin.UserControls
             var firstItem = (UltraGridCell)x;
             var secondItem = (UltraGridCell)y;
             // Throws if the cell is null or not a boxed int.
-            var num1 = (int)secondItem.Row.Cells["NumOfPreviousVersions"].Value;
-            var num2 = (int)firstItem.Row.Cells["NumOfPreviousVersions"].Value;
-            var str1 = secondItem.Row.Cells["SeriesId"].Value as string;
-            var str2 = firstItem.Row.Cells["SeriesId"].Value as string;
+            var secondVersions = (int)secondItem.Row.Cells["NumOfPreviousVersions"].Value;
+            var firstVersions = (int)firstItem.Row.Cells["NumOfPreviousVersions"].Value;
+            var secondSeries = secondItem.Row.Cells["SeriesId"].Value as string;
+            var firstSeries = firstItem.Row.Cells["SeriesId"].Value as string;
 
-            if (str1 != str2)
+            if (secondSeries != firstSeries)
             {
                 // Groups rows by SeriesId ordinally; within a series, fewer previous versions come
                 // first.
-                return string.Compare(str2, str1, StringComparison.Ordinal);
+                return string.Compare(firstSeries, secondSeries, StringComparison.Ordinal);
             }
-            return num2.CompareTo(num1);
+            return firstVersions.CompareTo(secondVersions);
         }
     }
 }

@@ -20,11 +20,11 @@ namespace ValvaLin.Services.Commands
 		{
 			ContextList favouriteContexts = _session.MainService.GetFavouriteContexts(null);
 			// Checks the server's current favourites first so the same context is not added twice.
-			bool flag = (
+			bool alreadyFavourite = (
 				from fav in favouriteContexts
 				where fav.Id == _contextId
 				select fav).Any<Context>();
-			if (!flag)
+			if (!alreadyFavourite)
 			{
 				ThisAddIn.ContextTreeModel.AddFavourite(_contextId);
 				TreeNode treeNode = new TreeNode()
