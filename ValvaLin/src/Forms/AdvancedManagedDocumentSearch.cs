@@ -398,12 +398,7 @@ namespace ValvaLin.Forms
 						}
 						else
 						{
-							Infragistics.Win.ValueListItem modifiedItem = this.ModifiedDateUltraComboEditor.Items.Cast<Infragistics.Win.ValueListItem>().FirstOrDefault(i => object.Equals(i.Tag, value));
-							if (modifiedItem != null)
-							{
-								this.ModifiedDateUltraComboEditor.SelectedItem = modifiedItem;
-							}
-							else
+							if (!AdvancedManagedDocumentSearch.SelectPreset(this.ModifiedDateUltraComboEditor, value))
 							{
 								this.uDateTimeEditor1.DateTime = DateTime.Parse(value, cultureInfo);
 							}
@@ -423,12 +418,7 @@ namespace ValvaLin.Forms
 						}
 						else
 						{
-							Infragistics.Win.ValueListItem createdItem = this.CreatedDateUltraComboEditor.Items.Cast<Infragistics.Win.ValueListItem>().FirstOrDefault(i => object.Equals(i.Tag, value));
-							if (createdItem != null)
-							{
-								this.CreatedDateUltraComboEditor.SelectedItem = createdItem;
-							}
-							else
+							if (!AdvancedManagedDocumentSearch.SelectPreset(this.CreatedDateUltraComboEditor, value))
 							{
 								this.cdateFromDateTime.DateTime = DateTime.Parse(value, cultureInfo);
 							}

@@ -217,13 +217,7 @@ namespace ValvaLin.Forms.AdvancedSearch
                             }
                             else
                             {
-                                foreach (Infragistics.Win.ValueListItem item in CreatedDateUltraComboEditor.Items)
-                                {
-                                    if (item.Tag != null && item.Tag.ToString() == val)
-                                    {
-                                        CreatedDateUltraComboEditor.SelectedItem = item;
-                                    }
-                                }
+                                SelectPreset(CreatedDateUltraComboEditor, val);
                             }
                         }
                         break;
