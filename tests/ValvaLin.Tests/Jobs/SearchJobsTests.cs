@@ -54,6 +54,14 @@ namespace ValvaLin.Tests.Jobs {
     /// Presses a button whose handler opens a modal dialog, without waiting for it to close.
     static void ClickAsync(AddInSession s, Control button) { s.Window.BeginInvoke((Action)(() => ((Button)button).PerformClick())); }
 
+    /// Saves a search of the given type, loads its tree node and runs it from there.
+    static void RunSavedSearch(AddInSession s, string name, string type, string definition) {
+      var saved = ThisAddIn.LorviniaSession.MainService.CreateSavedSearch(new Garnero.Services.ContextStore.SavedSearch { Name = name, Type = type, Definition = definition });
+      s.Ui(() => ThisAddIn.ContextTreeModel.LoadAllNodesSavedSearch(saved.Id));
+      var node = s.Node(name);
+      s.Ui(() => ((Engine)s.AddIn.Engine).SetContainer(node, false));
+    }
+
     static T Dialog<T>(AddInSession s) where T : Form {
       Assert.True(s.WaitFor(() => Application.OpenForms.OfType<T>().Any()), "no " + typeof(T).Name);
       return s.Ui(() => Application.OpenForms.OfType<T>().Last());
@@ -148,10 +156,7 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Contains("(context_subcode:PROP)", grid.LastSearchDefinition.ToString());
 
         // A saved search with a preset received range and a collection refills a new form, the collection with its label.
-        var saved = ThisAddIn.LorviniaSession.MainService.CreateSavedSearch(new Garnero.Services.ContextStore.SavedSearch { Name = "Property yesterday", Type = "EMAIL", Definition = "(received:Yesterday)(context_subcode:PROP)" });
-        s.Ui(() => ThisAddIn.ContextTreeModel.LoadAllNodesSavedSearch(saved.Id));
-        var node = s.Node("Property yesterday");
-        s.Ui(() => ((Engine)s.AddIn.Engine).SetContainer(node, false));
+        RunSavedSearch(s, "Property yesterday", "EMAIL", "(received:Yesterday)(context_subcode:PROP)");
         s.Ui(() => Find<Button>(pane, "advanceSearch").PerformClick());
         var refilled = s.Ui(() => Application.OpenForms.OfType<AdvancedEmailSearch>().Single());
         Assert.Equal("Yesterday", s.Ui(() => Find<UltraComboEditor>(refilled, "CreatedDateUltraComboEditor").SelectedItem.Tag));
@@ -214,10 +219,7 @@ namespace ValvaLin.Tests.Jobs {
         WaitForIds(s, () => Docs(s, grid));   // no document carries Draft
 
         // A saved search of it, run from its tree node, refills a new form.
-        var saved = ThisAddIn.LorviniaSession.MainService.CreateSavedSearch(new Garnero.Services.ContextStore.SavedSearch { Name = "November pleadings", Type = "MANAGED_DOC", Definition = definition });
-        s.Ui(() => ThisAddIn.ContextTreeModel.LoadAllNodesSavedSearch(saved.Id));
-        var node = s.Node("November pleadings");
-        s.Ui(() => ((Engine)s.AddIn.Engine).SetContainer(node, false));
+        RunSavedSearch(s, "November pleadings", "MANAGED_DOC", definition);
         WaitForIds(s, () => Docs(s, grid), "KNOW-MD-0002");
         s.Ui(() => Find<Button>(pane, "advanceSearch").PerformClick());
         var refilled = s.Ui(() => Application.OpenForms.OfType<AdvancedManagedDocumentSearch>().Single());
@@ -227,10 +229,7 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal("Particulars", s.Ui(() => Find<TextBox>(refilled, "documentTitleTextBox").Text));
 
         // Several categories and a preset date are refilled too.
-        saved = ThisAddIn.LorviniaSession.MainService.CreateSavedSearch(new Garnero.Services.ContextStore.SavedSearch { Name = "Recent drafts", Type = "MANAGED_DOC", Definition = "(categories:Urgent,Draft)(cdate:in the Last 30 Days)" });
-        s.Ui(() => ThisAddIn.ContextTreeModel.LoadAllNodesSavedSearch(saved.Id));
-        node = s.Node("Recent drafts");
-        s.Ui(() => ((Engine)s.AddIn.Engine).SetContainer(node, false));
+        RunSavedSearch(s, "Recent drafts", "MANAGED_DOC", "(categories:Urgent,Draft)(cdate:in the Last 30 Days)");
         s.Ui(() => Find<Button>(pane, "advanceSearch").PerformClick());
         refilled = s.Ui(() => Application.OpenForms.OfType<AdvancedManagedDocumentSearch>().Single());
         Assert.Equal(new[] { "Draft", "Urgent" }, s.Ui(() => Find<UltraComboEditor>(refilled, "catagoriesComboEditor").CheckedItems.Select(i => i.DisplayText).OrderBy(i => i).ToArray()));
