@@ -280,7 +280,6 @@ namespace ValvaLin.One_Drive
                                    {
                                        try
                                        {
-                                           fileStream.Position = 0;
                                            fileStream.SetLength(0);
                                            ThisAddIn.LorviniaSession.StreamService.GetArtifactBinaryContentNew(artifact.Id, fileStream, "DMS");
                                            maxRetry = 4;
