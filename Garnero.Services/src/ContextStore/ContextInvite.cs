@@ -124,7 +124,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool cDateSpecified {
+        public bool CDateSpecified {
             get {
                 return this.cDateFieldSpecified;
             }
@@ -148,7 +148,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool uDateSpecified {
+        public bool UDateSpecified {
             get {
                 return this.uDateFieldSpecified;
             }

@@ -393,7 +393,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool fromReceivedDateSpecified {
+        public bool FromReceivedDateSpecified {
             get {
                 return this.fromReceivedDateFieldSpecified;
             }
@@ -417,7 +417,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool toReceivedDateSpecified {
+        public bool ToReceivedDateSpecified {
             get {
                 return this.toReceivedDateFieldSpecified;
             }
@@ -441,7 +441,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool fromSentDateSpecified {
+        public bool FromSentDateSpecified {
             get {
                 return this.fromSentDateFieldSpecified;
             }
@@ -465,7 +465,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool toSentDateSpecified {
+        public bool ToSentDateSpecified {
             get {
                 return this.toSentDateFieldSpecified;
             }
@@ -489,7 +489,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool fromCreateDateSpecified {
+        public bool FromCreateDateSpecified {
             get {
                 return this.fromCreateDateFieldSpecified;
             }
@@ -513,7 +513,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool toCreateDateSpecified {
+        public bool ToCreateDateSpecified {
             get {
                 return this.toCreateDateFieldSpecified;
             }
@@ -537,7 +537,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool fromUpdateDateSpecified {
+        public bool FromUpdateDateSpecified {
             get {
                 return this.fromUpdateDateFieldSpecified;
             }
@@ -561,7 +561,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool toUpdateDateSpecified {
+        public bool ToUpdateDateSpecified {
             get {
                 return this.toUpdateDateFieldSpecified;
             }
@@ -585,7 +585,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool receivedDateOlderThanSpecified {
+        public bool ReceivedDateOlderThanSpecified {
             get {
                 return this.receivedDateOlderThanFieldSpecified;
             }
@@ -609,7 +609,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool sentDateOlderThanSpecified {
+        public bool SentDateOlderThanSpecified {
             get {
                 return this.sentDateOlderThanFieldSpecified;
             }
@@ -633,7 +633,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool updateDateOlderThanSpecified {
+        public bool UpdateDateOlderThanSpecified {
             get {
                 return this.updateDateOlderThanFieldSpecified;
             }
@@ -657,7 +657,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool createDateOlderThanSpecified {
+        public bool CreateDateOlderThanSpecified {
             get {
                 return this.createDateOlderThanFieldSpecified;
             }
@@ -681,7 +681,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool receivedDateNewerThanSpecified {
+        public bool ReceivedDateNewerThanSpecified {
             get {
                 return this.receivedDateNewerThanFieldSpecified;
             }
@@ -705,7 +705,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool sentDateNewerThanSpecified {
+        public bool SentDateNewerThanSpecified {
             get {
                 return this.sentDateNewerThanFieldSpecified;
             }
@@ -729,7 +729,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool updateDateNewerThanSpecified {
+        public bool UpdateDateNewerThanSpecified {
             get {
                 return this.updateDateNewerThanFieldSpecified;
             }
@@ -753,7 +753,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool createDateNewerThanSpecified {
+        public bool CreateDateNewerThanSpecified {
             get {
                 return this.createDateNewerThanFieldSpecified;
             }
@@ -777,7 +777,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool responseTimeLongerThanSpecified {
+        public bool ResponseTimeLongerThanSpecified {
             get {
                 return this.responseTimeLongerThanFieldSpecified;
             }
@@ -801,7 +801,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool sourceExternalSpecified {
+        public bool SourceExternalSpecified {
             get {
                 return this.sourceExternalFieldSpecified;
             }
@@ -825,7 +825,7 @@ namespace Garnero.Services.ContextStore {
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool destExternalSpecified {
+        public bool DestExternalSpecified {
             get {
                 return this.destExternalFieldSpecified;
             }

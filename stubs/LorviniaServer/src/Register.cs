@@ -494,7 +494,7 @@ namespace LorviniaStandIn
                 Check(q.User.IsAdmin || S.AclOf(c.Id)?.Owner == q.User.User.Id || q.User.HasRole("WorkspaceInvitationCreators"));
                 var to = S.UserByLogon(i.ToEmailAddress ?? "");
                 i.Id = Store.NewId("IN"); i.ContainerId = c.Id; i.Context = c; i.FromUserId = q.User.User.Id; i.FromUser = q.User.User;
-                i.ToUserId = to?.User.Id; i.ToUser = to?.User; i.CDate = i.UDate = DateTime.Now; i.cDateSpecified = i.uDateSpecified = true;
+                i.ToUserId = to?.User.Id; i.ToUser = to?.User; i.CDate = i.UDate = DateTime.Now; i.CDateSpecified = i.UDateSpecified = true;
                 S.D.Invites.Add(i); Audit(q, c.Id, "INVITE", i.ToEmailAddress);
                 return Saved(Resp.Xml(i));
             });
