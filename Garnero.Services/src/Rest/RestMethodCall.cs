@@ -187,13 +187,11 @@ namespace Garnero.Services.Rest
             foreach (var key in optionalParameters.Keys)
             {
                 var value = optionalParameters[key];
-                // Values are appended without URL escaping, so a value containing & or = corrupts
-                // the query.
                 if (!string.IsNullOrEmpty(value))
                 {
                     sb.Append((first) ? "?" : "&");
                     first = false;
-                    sb.Append(string.Format("{0}={1}", key, value));
+                    sb.Append(string.Format("{0}={1}", key, Uri.EscapeDataString(value)));
                 }
             }
 
@@ -312,10 +310,9 @@ namespace Garnero.Services.Rest
                         }
                         catch (Exception exception)
                         {
-                            // When sending fails, completed is set only by RaiseException in
-                            // synchronous mode; an asynchronous caller waiting on WaitHandle is never
-                            // signalled.
                             HandleException(exception);
+                            SetState(State.Completed);
+                            completed.Set();
                         }
                     }, null);
                 }
@@ -361,7 +358,7 @@ namespace Garnero.Services.Rest
                     var webResponse = webException.Response as HttpWebResponse;
                     if (webResponse != null)
                     {
-                        RaiseException(GetRestExceptionFromResponse(webResponse));
+                        using (webResponse) RaiseException(GetRestExceptionFromResponse(webResponse));
                         return;
                     }
                 }

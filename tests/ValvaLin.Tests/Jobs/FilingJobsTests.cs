@@ -317,7 +317,7 @@ namespace ValvaLin.Tests.Jobs {
     [Fact]
     public void AnAttachmentIsSavedAsADocumentAndIntoAnExistingDocument() {
       string lease = Mail("Signed lease", "a1", extra: "MIME-Version: 1.0\r\nContent-Type: multipart/mixed; boundary=\"m\"\r\n",
-        body: "\r\n--m\r\nContent-Type: text/plain\r\n\r\nSee attached.\r\n--m\r\nContent-Type: text/plain; name=\"lease.txt\"\r\nContent-Disposition: attachment; filename=\"lease.txt\"\r\n\r\nLease terms v2\r\n--m--\r\n");
+        body: "\r\n--m\r\nContent-Type: text/plain\r\n\r\nSee attached.\r\n--m\r\nContent-Type: text/plain; name=\"lease & plan.txt\"\r\nContent-Disposition: attachment; filename=\"lease & plan.txt\"\r\n\r\nLease terms v2\r\n--m--\r\n");
       using (var s = Start(lease)) {
         Select(s, "Signed lease");
         Click(s, "File Emails");
