@@ -208,14 +208,12 @@ namespace ValvaLin
 
         private string GetAttachmentContentHash(string internetMessageId, RDOAttachment attachment)
         {
-            // AsArray is read outside the try, so a failure there always propagates.
-            dynamic attachmentData =  attachment.AsArray;
             // This starts from whatever ContentHash a new AttachedDoc holds. Empty data keeps that
             // default.
             string attachedDocHash = new AttachedDoc().ContentHash;
             try
             {
-                
+                dynamic attachmentData =  attachment.AsArray;
                 if (attachmentData.Length > 0)
                 {
                     attachedDocHash = Hashing.CalculateSHA512Hash(attachmentData);

@@ -201,12 +201,10 @@ namespace ValvaLin
             else if (VelviZoConfig.TabOptions == 1)
             {
                 var path = f;
-                // This read sits outside the try. An unreadable file throws out of Array.ForEach
-                // and ends the walk of the current directory.
-                byte[] decompressedBytes = File.ReadAllBytes(@path);
 
                 try
                 {
+                    byte[] decompressedBytes = File.ReadAllBytes(@path);
                     CreateManagedDocArtifact(containerId, decompressedBytes, path);
 
                 }

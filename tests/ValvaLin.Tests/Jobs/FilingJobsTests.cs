@@ -229,8 +229,11 @@ namespace ValvaLin.Tests.Jobs {
         File(s, "Matter/letter.eml", Mail("PC letter", "p1"));
         Outlook.MailFiles.Save(Outlook.MailFiles.Load(File(s, "memo.eml", Mail("PC memo", "p2"))), Path.Combine(s.Folder, "Matter", "memo.msg"), true);
         File(s, "Matter/Exhibits/plan.txt", "site plan");
-        // The folder the user picked in the folder browser, then the workspace picked.
-        s.Ui(() => typeof(Filing).GetMethod("AsyncProcessing", Hidden).Invoke(null, new object[] { Path.Combine(s.Folder, "Matter"), "KNOW-CF-ACMEPLEAD" }));
+        // The folder the user picked in the folder browser, then the workspace picked. A document
+        // another program holds open is skipped, and the walk goes on to the subfolders.
+        using (new FileStream(File(s, "Matter/notes.txt", "in use"), FileMode.Open, FileAccess.Read, FileShare.None))
+          s.Ui(() => typeof(Filing).GetMethod("AsyncProcessing", Hidden).Invoke(null, new object[] { Path.Combine(s.Folder, "Matter"), "KNOW-CF-ACMEPLEAD" }));
+        Assert.DoesNotContain(s.Read(data => data.Docs.Select(d => d.Name).ToList()), n => n == "notes.txt");
         Assert.Equal(new[] { "PC letter", "PC memo" }, Subjects(s, "KNOW-CF-ACMEPLEAD"));
         Assert.All(Emails(s, "KNOW-CF-ACMEPLEAD"), e => Assert.True(HasContent(s, e)));
         var exhibits = s.Read(data => data.Folders.Single(f => f.Name == "Exhibits"));
