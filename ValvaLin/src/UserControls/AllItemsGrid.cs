@@ -537,6 +537,7 @@ namespace ValvaLin.UserControls
                 }
                 if (_lastClickedColumn != null)
                 {
+                    if (!Globals.ThisAddIn.isOffline) ResetMenuItems(headerContextMenuStrip);
                     headerContextMenuStrip.Show(ultraGrid1, p);
                 }
             }
@@ -547,7 +548,8 @@ namespace ValvaLin.UserControls
 
             SetRowIfNotSelected(row);
             // Only top-level items are made visible again; drop-down sub-items keep whatever
-            // visibility was last set.
+            // visibility was last set. Items disabled by an earlier menu or while offline are
+            // enabled again.
             ResetMenuItems(documentContextMenu);
             // This reads _selectedAllItem, which is set by OnActiveRow. Activating a row fires
             // AfterRowActivate, and that is what updates it. If the right-clicked row was already
@@ -773,7 +775,8 @@ namespace ValvaLin.UserControls
         }
 
         /// <summary>
-        /// Only direct items of the strip are visited.
+        /// Direct items of the strip are made visible and enabled again; their drop-down sub-items
+        /// are enabled again but keep whatever visibility was last set.
         /// </summary>
         private void ResetMenuItems(ContextMenuStrip menuStrip)
         {
@@ -782,6 +785,12 @@ namespace ValvaLin.UserControls
                 if (toolStripItem is ToolStripItem)
                 {
                     ((ToolStripItem)toolStripItem).Visible = true;
+                    ((ToolStripItem)toolStripItem).Enabled = true;
+                }
+                if (toolStripItem is ToolStripMenuItem)
+                {
+                    foreach (ToolStripItem subItem in ((ToolStripMenuItem)toolStripItem).DropDownItems)
+                        subItem.Enabled = true;
                 }
             }
         }
@@ -1305,7 +1314,7 @@ namespace ValvaLin.UserControls
             catch (Garnero.Services.Rest.RestException ex)
             {
                 // Error Code:		4004, A lock already exists on the Managed Document
-                if (ex.ErrorList[0].ErrorCode == 4004)
+                if (ex.ErrorList?[0].ErrorCode == 4004)
                 {
                     // The current user has Admin permissions, so they can unlock the document.
                     if (Globals.ThisAddIn.IsAdmin)
@@ -1326,7 +1335,7 @@ namespace ValvaLin.UserControls
                             MessageBoxIcon.Error);
                     }
                 }
-                else if (ex.ErrorList[0].ErrorCode == 4003) // "FORCE_UNLOCK_MANAGED_DOC_NOT_ALLOWED "
+                else if (ex.ErrorList?[0].ErrorCode == 4003) // "FORCE_UNLOCK_MANAGED_DOC_NOT_ALLOWED "
                 {
                     MessageBox.Show(
                             "Request made to force unlock. However, the system setting FORCE_UNLOCK_MANAGED_DOCS is disabled.\r\nPlease contact your IT administrator.",
@@ -1334,6 +1343,11 @@ namespace ValvaLin.UserControls
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
 
+                }
+                else
+                {
+                    MessageBox.Show(new RestExceptionMessageBuilder(ex).GetRestExceptionMessage(), Properties.Resources.VelviZoName,
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             finally
@@ -1541,7 +1555,15 @@ namespace ValvaLin.UserControls
         /// </summary>
         private void moveAllItems(ManagedDocArtifactListDecorator managedDocArtifactListDecorator, TreeNode destnTreeNode)
         {
-            managedDocArtifactListDecorator.Move(_gridController.LastSelectedTreeNode, destnTreeNode);
+            try
+            {
+                managedDocArtifactListDecorator.Move(_gridController.LastSelectedTreeNode, destnTreeNode);
+            }
+            catch (Garnero.Services.Rest.RestException ex)
+            {
+                ShowErrorOnUiThread(ex);
+                return;
+            }
             this.MaybeInvoke(() =>
             {
                 _gridController.Refresh("MANAGED_DOC");
@@ -1574,9 +1596,23 @@ namespace ValvaLin.UserControls
 
         private void copyAllItems(ManagedDocArtifactListDecorator managedDocArtifactListDecorator, TreeNode destnTreeNode)
         {
-            managedDocArtifactListDecorator.Copy(GridController.LastSelectedTreeNode, destnTreeNode);
+            try
+            {
+                managedDocArtifactListDecorator.Copy(GridController.LastSelectedTreeNode, destnTreeNode);
+            }
+            catch (Garnero.Services.Rest.RestException ex)
+            {
+                ShowErrorOnUiThread(ex);
+                return;
+            }
             this.MaybeInvoke(() => MessageBox.Show("All items have been copied successfully.", ValvaLin.Properties.Resources.VelviZoName,
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk));
+        }
+
+        private void ShowErrorOnUiThread(Garnero.Services.Rest.RestException ex)
+        {
+            this.MaybeInvoke(() => MessageBox.Show(new RestExceptionMessageBuilder(ex).GetRestExceptionMessage(), ValvaLin.Properties.Resources.VelviZoName,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error));
         }
 
 

@@ -132,11 +132,29 @@ namespace ValvaLin.Tests.Jobs {
     // ---- rules and error paths ----
 
     [Fact]
-    public void WithoutDeletePermissionTheEmailStays() {
+    public void WithoutDeletePermissionTheEmailAndTheDocumentStay() {
       using (var s = new AddInSession("bob", "bob-pw")) {
         var grid = Show(s, "Opponent", AllItem.KMType.EMAIL, "KNOW-EM-0001");
         Do(s, grid, "deleteToolStripMenuItem_Click", Box(DialogResult.OK), Box(DialogResult.OK));
         Assert.Equal(new[] { "KNOW-CF-ACMEOPP" }, Containers(s, "KNOW-EM-0001"));
+        // The server refuses the move on the background task, and he is told.
+        var docs = Show(s, "Pleadings", AllItem.KMType.MANAGED_DOC, "KNOW-MD-0002");
+        Do(s, docs, "moveToFolderToolStripMenuItem_Click", Picker(s.Node("[BUD-003] Budget 2027")), Box(DialogResult.OK));
+        Assert.Equal(new[] { "KNOW-CF-ACMEPLEAD" }, Containers(s, "KNOW-MD-0002"));
+      }
+    }
+
+    [Fact]
+    public void MenuItemsDisabledOfflineAreEnabledAgainOnline() {
+      using (var s = new AddInSession()) {
+        var grid = Show(s, "Pleadings", AllItem.KMType.MANAGED_DOC, "KNOW-MD-0002");
+        Func<string, bool> enabled = item => s.Ui(() => ((ToolStripItem)grid.GetType().GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).Enabled);
+        foreach (var offline in new[] { true, false }) {
+          s.AddIn.isOffline = offline;
+          s.Ui(() => { Invoke(grid, "ShowManagedDocContextMenu", UG(grid).ActiveRow, System.Drawing.Point.Empty); ((ContextMenuStrip)grid.GetType().GetField("documentContextMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).Close(); });
+          Assert.Equal(!offline, enabled("openToolStripMenuItem"));
+          Assert.Equal(!offline, enabled("asAttachmentToolStripMenuItem"));
+        }
       }
     }
 
@@ -161,6 +179,9 @@ namespace ValvaLin.Tests.Jobs {
         var grid = Show(s, "Drafts", AllItem.KMType.MANAGED_DOC, "KNOW-MD-0003");
         Do(s, grid, "releaseLockToolStripMenuItem_Click", Box(DialogResult.OK));
         Assert.Equal("KNOW-US-BOB", Doc(s, "KNOW-MD-0003").LockedBy.Id);
+        // Any other failure, here a document deleted meanwhile, is reported too.
+        s.Read(data => data.Docs.RemoveAll(d => d.Id == "KNOW-MD-0003"));
+        Do(s, grid, "releaseLockToolStripMenuItem_Click", Box(DialogResult.OK));
       }
     }
 
