@@ -74,7 +74,7 @@ namespace ValvaLin.UserControls
         public EmailDomainList CheckedEmailDomains {
             get {
                 var emailDomainsList = new EmailDomainList();
-                emailDomainsList.AddRange(emailAddressTreeUltraTree.Nodes.Cast<UltraTreeNode>().Where(node => node.CheckedState == CheckState.Checked).Select(node =>
+                emailDomainsList.AddRange(emailDomainTreeUltraTree.Nodes.Cast<UltraTreeNode>().Where(node => node.CheckedState == CheckState.Checked).Select(node =>
                     new EmailDomain {
                         SmtpDomain = node.Text,
                         Id = node.Key
@@ -86,7 +86,7 @@ namespace ValvaLin.UserControls
         public UserList CheckedUsers {
             get {
                 var userList = new UserList();
-                userList.AddRange(emailAddressTreeUltraTree.Nodes.Cast<UltraTreeNode>().Where(node => node.CheckedState == CheckState.Checked).Select(node =>
+                userList.AddRange(usersTreeUltraTree.Nodes.Cast<UltraTreeNode>().Where(node => node.CheckedState == CheckState.Checked).Select(node =>
                     new User {
                         DisplayName = node.Text,
                         Id = node.Key
@@ -98,7 +98,7 @@ namespace ValvaLin.UserControls
         public CategoryList CheckedCategories {
             get {
                 var categoryList = new CategoryList();
-                categoryList.AddRange(emailAddressTreeUltraTree.Nodes.Cast<UltraTreeNode>().Where(node => node.CheckedState == CheckState.Checked).Select(node =>
+                categoryList.AddRange(categoriesTreeUltraTree.Nodes.Cast<UltraTreeNode>().Where(node => node.CheckedState == CheckState.Checked).Select(node =>
                     new Category {
                         DisplayName = node.Text,
                         Name = node.Key
@@ -110,7 +110,7 @@ namespace ValvaLin.UserControls
         public ContainerList CheckedContainers {
             get {
                 var containerList = new ContainerList();
-                containerList.AddRange(emailAddressTreeUltraTree.Nodes.Cast<UltraTreeNode>().Where(node => node.CheckedState == CheckState.Checked).Select(node =>
+                containerList.AddRange(contextTreeUltraTree.Nodes.Cast<UltraTreeNode>().Where(node => node.CheckedState == CheckState.Checked).Select(node =>
                     new Container {
                         FolderPath = node.Text,
                         Name = node.Key
