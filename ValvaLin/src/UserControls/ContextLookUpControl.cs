@@ -515,7 +515,7 @@ namespace ValvaLin.UserControls
 
                     if (kmTreeNode != null && kmTreeNode.Type.Contains("LABEL"))
                     {
-                        var node = contextTreeView.FindNode(n => ((Garnero.Services.ContextStore.TreeNode)n.Tag).Id == kmTreeNode.Id);
+                        var node = contextTreeView.FindNode(n => (n.Tag as Garnero.Services.ContextStore.TreeNode)?.Id == kmTreeNode.Id);
                         if (node == null) return;
                         contextTreeView.SelectedNode = node;
                         EnsureVisibleWithoutRightScrolling(node);
@@ -963,8 +963,9 @@ namespace ValvaLin.UserControls
                 {
                     Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                    // handle copy / cut clipboard files
-                    if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
+                    // handle copy / cut clipboard files; a drop below the last node has no
+                    // destination and is ignored
+                    if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop) && destinationNode != null)
                     {
                         //To bring the outlook window to front
                         SwitchToThisWindow(Globals.ThisAddIn.MainOutlookHwnd, true);
@@ -1172,7 +1173,7 @@ namespace ValvaLin.UserControls
             var tn = draggingNode.Tag as Garnero.Services.ContextStore.TreeNode;
             // Only folders can be dragged, and only when the user may delete items in them. The
             // node's Garnero tag is the payload, and DragDrop reads it back by type.
-            if (tn.Type== "CONTEXT_FOLDER"&& tn.CanDeleteArts)
+            if (tn != null && tn.Type== "CONTEXT_FOLDER"&& tn.CanDeleteArts)
             {
                 this.DoDragDrop(tn, DragDropEffects.Move);
             }
@@ -1948,9 +1949,8 @@ namespace ValvaLin.UserControls
                         Globals.ThisAddIn.treeView1 = contextTreeView;
                     }
 
-                    // An empty node list leaves no root, and this index then throws
-                    // ArgumentOutOfRangeException.
-                    contextTreeView.Nodes[0].EnsureVisible();
+                    // An empty node list leaves no root to scroll to.
+                    if (contextTreeView.Nodes.Count > 0) contextTreeView.Nodes[0].EnsureVisible();
 
                     contextTreeView.EndUpdate();
 
@@ -2242,7 +2242,7 @@ namespace ValvaLin.UserControls
                         Globals.ThisAddIn.treeView1 = contextTreeView;
                     }
 
-                    contextTreeView.Nodes[0].EnsureVisible();
+                    if (contextTreeView.Nodes.Count > 0) contextTreeView.Nodes[0].EnsureVisible();
 
                     contextTreeView.EndUpdate();
 
@@ -2470,9 +2470,8 @@ namespace ValvaLin.UserControls
                 if (node.Type == nameof( KmTreeNodeType.CONTEXT))
                 {
                     // Workspaces whose ContextName contains Personal, Office or Garbage keep Name
-                    // even with codes hidden. ContextName must be non-null here, because Contains
-                    // runs before the fallback below.
-                    if (node.ContextName.Contains("Personal") || node.ContextName.Contains("Office") || node.ContextName.Contains("Garbage"))
+                    // even with codes hidden. A null ContextName takes the fallback below.
+                    if (node.ContextName != null && (node.ContextName.Contains("Personal") || node.ContextName.Contains("Office") || node.ContextName.Contains("Garbage")))
                     {
                         treeNode.Text = node.Name;
                     }

@@ -314,6 +314,15 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal("KNOW-CF-ACMEPLEAD", scans.Pid);
         Assert.Equal("KNOW-CF-ACMEPLEAD", s.Read(data => data.Docs.Single(d => d.Name == "report.txt").Containers.Single().Id));
         Assert.True(HasContent(s, s.Read(data => data.Docs.Single(d => d.Name == "scan1.txt" && d.Containers.Single().Id == scans.Id))));
+        // Dropped on the empty space below the last node, they go nowhere.
+        s.Ui(() => {
+          var tree = (TreeView)((Engine)s.AddIn.Engine).LookUpControl.Controls.Find("contextTreeView", true)[0];
+          var below = new Point(4, tree.ClientSize.Height - 4);
+          Assert.Null(tree.GetNodeAt(below));
+          var at = tree.PointToScreen(below);
+          typeof(Control).GetMethod("OnDragDrop", Hidden).Invoke(tree, new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { report }), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move) });
+        });
+        Assert.Single(s.Read(data => data.Docs.Where(d => d.Name == "report.txt").ToList()));
       }
     }
 

@@ -208,6 +208,8 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal("KNOW-EM-0001", ThisAddIn.SelectedEmailArtifact);
         Shown(s, "[ACM-001] Acme v Widget", "Recent Lookups");
         Assert.True(s.WaitFor(() => Tree(s).SelectedNode?.Text == "Opponent"));
+        // Its label stands for no workspace, so dragging it starts nothing.
+        s.Ui(() => Call(Lookup(s), "contextTreeView_ItemDrag", Tree(s), new ItemDragEventArgs(MouseButtons.Left, All(Tree(s).Nodes).Single(n => n.Text == "Recent Lookups"))));
         // An outside program's call, through the add-in's WCF host.
         var commands = new System.ServiceModel.ChannelFactory<ICommandService>(new System.ServiceModel.BasicHttpBinding(), VelviZoConfig.CommandServiceUrl).CreateChannel();
         commands.SendCommand("addtofavourites", "KNOW-CX-HARB");
