@@ -165,7 +165,7 @@ namespace ValvaLin.Tests.Jobs {
     }
 
     [Fact]
-    public void StopStopsTheRunningAdvancedSearch() {
+    public void StopStopsTheRunningAdvancedSearchAndAFailedOneEnds() {
       using (var s = new AddInSession()) {
         var pane = Open(s, "[ACM-001] Acme v Widget", "Emails");
         s.Ui(() => Find<Button>(pane, "advanceSearch").PerformClick());
@@ -183,6 +183,10 @@ namespace ValvaLin.Tests.Jobs {
         });
         Assert.True(search.IsCancellationRequested);
         Assert.False(s.Ui(() => Find<Button>(form, "stopButton").Visible));
+        // A dated search the server cannot answer ends as well.
+        s.Server.Stop();
+        s.Ui(() => { Find<UltraComboEditor>(form, "CreatedDateUltraComboEditor").SelectedIndex = 1; Find<Button>(form, "searchButton").PerformClick(); });
+        Assert.True(s.WaitFor(() => !s.Ui(() => Find<Button>(form, "stopButton").Visible)), "the failed search did not end");
       }
     }
 

@@ -76,7 +76,7 @@ namespace ValvaLin.Model.Grid
         /// <summary>
         /// Only the partitioned path swallows errors: any exception there, including a date that
         /// fails to parse, yields an empty list. Errors from the non-partitioned call propagate to
-        /// the caller.
+        /// Execute, which logs them and ends the load.
         /// </summary>
         private ArtifactList PerformSearch(string artifactType, string simpleAqs, string aqsStr)
         {
@@ -130,6 +130,14 @@ namespace ValvaLin.Model.Grid
 
                 getResultsTask.ContinueWith(t =>
                 {
+                    // A failed search still sends Finished, so the grid leaves its loading state.
+                    if (t.IsFaulted)
+                    {
+                        Logging.Log.Error("GetGeneralSearchTask: the search failed", t.Exception);
+                        _managedDocGridBackingStore.StatusUpdate(new LoadStatusMessage { Status = LoadStatus.Finished });
+                        _emailGridBackingStore.StatusUpdate(new LoadStatusMessage { Status = LoadStatus.Finished });
+                        return;
+                    }
                     var searchResultsArtifacts = t.Result;
 
                     // The kind is read from the id: "-MD-" marks a managed doc and "-EM-" an
