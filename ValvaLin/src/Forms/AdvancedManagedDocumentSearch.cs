@@ -380,19 +380,18 @@ namespace ValvaLin.Forms
 						this.incSubFoldersCheckBox.Checked = (value == "yes");
 						break;
 					case "udate":
-						// ".." separates the from and to dates. A lone date fills only the "from"
-						// editor.
+						// ".." separates the from and to dates, and "..to" has no from date. A lone
+						// date fills only the "from" editor.
 						if (value.Contains(".."))
 						{
 							string[] modifiedRange = value.Split(new string[]
 							{
 								".."
-							}, StringSplitOptions.RemoveEmptyEntries);
-							DateTime modifiedFrom = DateTime.Parse(modifiedRange[0], cultureInfo);
+							}, StringSplitOptions.None);
 							DateTime modifiedTo = DateTime.Parse(modifiedRange[1], cultureInfo);
-							if (this.uDateTimeEditor1.IsDateValid && this.uDateTimeEditor2.IsDateValid)
+							if (modifiedRange[0] != "" && this.uDateTimeEditor1.IsDateValid && this.uDateTimeEditor2.IsDateValid)
 							{
-								this.uDateTimeEditor1.DateTime = modifiedFrom;
+								this.uDateTimeEditor1.DateTime = DateTime.Parse(modifiedRange[0], cultureInfo);
 							}
 							this.uDateTimeEditor2.DateTime = modifiedTo;
 						}
@@ -410,10 +409,9 @@ namespace ValvaLin.Forms
 							string[] createdRange = value.Split(new string[]
 							{
 								".."
-							}, StringSplitOptions.RemoveEmptyEntries);
-							DateTime createdFrom = DateTime.Parse(createdRange[0], cultureInfo);
+							}, StringSplitOptions.None);
 							DateTime createdTo = DateTime.Parse(createdRange[1], cultureInfo);
-							this.cdateFromDateTime.DateTime = createdFrom;
+							if (createdRange[0] != "") this.cdateFromDateTime.DateTime = DateTime.Parse(createdRange[0], cultureInfo);
 							this.cdateToDateTime.DateTime = createdTo;
 						}
 						else
@@ -639,7 +637,7 @@ namespace ValvaLin.Forms
 							}
 							if (this.cdateToDateTime.IsDateValid)
 							{
-								stringBuilder.Append(string.Format("(cdate:{0})", this.cdateToDateTime.DateTime.AddDays(1.0).Date.ToString(cultureInfo)));
+								stringBuilder.Append(string.Format("(cdate:..{0})", this.cdateToDateTime.DateTime.AddDays(1.0).Date.ToString(cultureInfo)));
 							}
 						}
 					}
@@ -667,7 +665,7 @@ namespace ValvaLin.Forms
 							}
 							if (this.uDateTimeEditor2.IsDateValid)
 							{
-								stringBuilder.Append(string.Format("(udate:{0})", this.uDateTimeEditor2.DateTime.AddDays(1.0).Date.ToString(cultureInfo)));
+								stringBuilder.Append(string.Format("(udate:..{0})", this.uDateTimeEditor2.DateTime.AddDays(1.0).Date.ToString(cultureInfo)));
 							}
 						}
 					}

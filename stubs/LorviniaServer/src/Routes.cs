@@ -240,7 +240,7 @@ namespace LorviniaStandIn
                 case "last month": to = new DateTime(now.Year, now.Month, 1); from = to.AddMonths(-1); break;
                 default:
                     var parts = v.Split(new[] { ".." }, StringSplitOptions.None);
-                    if (!Date(parts[0], out from)) return true;
+                    if (parts[0] != "" && !Date(parts[0], out from)) return true;
                     DateTime t; if (parts.Length > 1 && Date(parts[1], out t)) to = t;
                     break;
             }

@@ -154,6 +154,11 @@ namespace ValvaLin.Tests.Jobs {
           }
         }
         Assert.Contains("(context_subcode:PROP)", grid.LastSearchDefinition.ToString());
+        // With only an end date, the search reaches up to that day: the mail of 10 November is after 9 November.
+        s.Ui(() => { Find<UltraDateTimeEditor>(form, "receivedFromDateTime").Value = null; Find<UltraDateTimeEditor>(form, "receivedToDateTime").Value = new DateTime(2026, 11, 9); Find<Button>(form, "searchButton").PerformClick(); });
+        Assert.True(s.WaitFor(() => !s.Ui(() => Find<Button>(form, "stopButton").Visible)), "the search did not end");
+        WaitForIds(s, () => Emails(s, grid));
+        Assert.Contains("(received:..10/11/2026 00:00:00)", grid.LastSearchDefinition.ToString());
 
         // A saved search with a preset received range and a collection refills a new form, the collection with its label.
         RunSavedSearch(s, "Property yesterday", "EMAIL", "(received:Yesterday)(context_subcode:PROP)");

@@ -197,14 +197,13 @@ namespace ValvaLin.Forms.AdvancedSearch
                         this.incSubFoldersCheckBox.Checked = val == "yes";
                         break;
                     case "received":
-                        // A range is stored as "start..end". A single date fills only the start
-                        // field.
+                        // A range is stored as "start..end", or "..end" with no start. A single
+                        // date fills only the start field.
                         if (val.Contains(".."))
                         {
-                            var dates = val.Split(new []{".."},StringSplitOptions.RemoveEmptyEntries);
-                            var start = DateTime.Parse(dates[0], cultureInfo);
+                            var dates = val.Split(new []{".."},StringSplitOptions.None);
                             var end = DateTime.Parse(dates[1], cultureInfo);
-                            receivedFromDateTime.DateTime = start;
+                            if (dates[0] != "") receivedFromDateTime.DateTime = DateTime.Parse(dates[0], cultureInfo);
                             receivedToDateTime.DateTime = end;
 
                         }
@@ -341,14 +340,15 @@ namespace ValvaLin.Forms.AdvancedSearch
                         else
                         {
                             // Only one of the two dates is valid here, so a single open-ended
-                            // bound is written. If both are invalid, no date term is added.
+                            // bound is written: "start" or "..end". If both are invalid, no date
+                            // term is added.
                             if (receivedFromDateTime.IsDateValid)
                             {
                                 builder.Append(string.Format("(received:{0})", receivedFromDateTime.DateTime.Date.ToString(cultureInfo)));
                             }
                             if (receivedToDateTime.IsDateValid)
                             {
-                                builder.Append(string.Format("(received:{0})", receivedToDateTime.DateTime.AddDays(1).Date.ToString(cultureInfo)));
+                                builder.Append(string.Format("(received:..{0})", receivedToDateTime.DateTime.AddDays(1).Date.ToString(cultureInfo)));
                             }
                         }
                     }
