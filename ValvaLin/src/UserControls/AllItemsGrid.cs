@@ -1247,7 +1247,7 @@ namespace ValvaLin.UserControls
         /// <summary>
         /// The first attempt asks for the lock without forcing. On error 4004 an Admin takes over
         /// the lock with a forced call, and other users see the failure message. The takeover path
-        /// shows no confirmation.
+        /// shows no confirmation. Any other failure is reported as the server gave it.
         /// </summary>
         private void aquireLockToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -1265,7 +1265,7 @@ namespace ValvaLin.UserControls
             catch (Garnero.Services.Rest.RestException ex)
             {
                 // Error Code 4004:   LOCK_ON_MANAGED_DOC_EXISTS_ALREADY("Lock on document already exists")
-                if (ex.ErrorList[0].ErrorCode == 4004)
+                if (ex.ErrorList?[0].ErrorCode == 4004)
                 {
                     // The current user has Admin permissions, so they can take over the lock.
                     if (Globals.ThisAddIn.IsAdmin)
@@ -1282,6 +1282,11 @@ namespace ValvaLin.UserControls
                             MessageBoxIcon.Error);
                     }
                 }
+                else
+                {
+                    MessageBox.Show(new RestExceptionMessageBuilder(ex).GetRestExceptionMessage(), Properties.Resources.VelviZoName,
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
 
             finally
@@ -1293,7 +1298,7 @@ namespace ValvaLin.UserControls
         /// <summary>
         /// A SysAdmin always requests a forced release. Everyone else requests a normal release
         /// first; on 4004 an Admin is asked to confirm before forcing, and 4003 means the server
-        /// does not allow forced releases.
+        /// does not allow forced releases. Any other failure is reported as the server gave it.
         /// </summary>
         private void releaseLockToolStripMenuItem_Click(object sender, EventArgs e)
         {

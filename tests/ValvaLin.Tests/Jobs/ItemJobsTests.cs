@@ -168,6 +168,10 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal("KNOW-US-ALICE", Doc(s, "KNOW-MD-0003").LockedBy.Id);
         Do(s, grid, "requestLockReleaseToolStripMenuItem_Click", Box(DialogResult.OK));
         Assert.Contains(s.Read(data => data.LockRequests.ToList()), r => r.ManagedDocId == "KNOW-MD-0003" && r.RequestorId == "KNOW-US-BOB" && r.LockOwnerId == "KNOW-US-ALICE");
+        // A document deleted meanwhile: the server's 404 carries no error list, and he is told.
+        grid = Show(s, "Pleadings", AllItem.KMType.MANAGED_DOC, "KNOW-MD-0002");
+        s.Read(data => data.Docs.RemoveAll(d => d.Id == "KNOW-MD-0002"));
+        Do(s, grid, "aquireLockToolStripMenuItem_Click", Box(DialogResult.OK));
       }
     }
 
