@@ -856,6 +856,9 @@ namespace ValvaLin.UserControls
                 // space before GetNodeAt.
                 Point point = contextTreeView.PointToClient(new Point(e.X, e.Y));
                 TreeNode destinationNode = contextTreeView.GetNodeAt(point);
+                // The Recent Lookups label carries no workspace, so like the space below the last
+                // node it is no destination.
+                if (destinationNode != null && destinationNode.Tag == null) destinationNode = null;
 
                 // Formats are tested in a fixed order. Data offering several formats is handled by
                 // the first match only.

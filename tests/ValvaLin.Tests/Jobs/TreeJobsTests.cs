@@ -208,8 +208,13 @@ namespace ValvaLin.Tests.Jobs {
         Assert.Equal("KNOW-EM-0001", ThisAddIn.SelectedEmailArtifact);
         Shown(s, "[ACM-001] Acme v Widget", "Recent Lookups");
         Assert.True(s.WaitFor(() => Tree(s).SelectedNode?.Text == "Opponent"));
-        // Its label stands for no workspace, so dragging it starts nothing.
-        s.Ui(() => Call(Lookup(s), "contextTreeView_ItemDrag", Tree(s), new ItemDragEventArgs(MouseButtons.Left, All(Tree(s).Nodes).Single(n => n.Text == "Recent Lookups"))));
+        // Its label stands for no workspace: dragging it starts nothing, and mail dropped on it goes nowhere.
+        s.Ui(() => {
+          var label = All(Tree(s).Nodes).Single(n => n.Text == "Recent Lookups");
+          Call(Lookup(s), "contextTreeView_ItemDrag", Tree(s), new ItemDragEventArgs(MouseButtons.Left, label));
+          var at = Tree(s).PointToScreen(new Point(label.Bounds.X + 4, label.Bounds.Y + 4));
+          Call(Lookup(s), "contextTreeView_DragDrop", Tree(s), new DragEventArgs(new DataObject("RenPrivateMessages", new MemoryStream()), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move));
+        });
         // An outside program's call, through the add-in's WCF host.
         var commands = new System.ServiceModel.ChannelFactory<ICommandService>(new System.ServiceModel.BasicHttpBinding(), VelviZoConfig.CommandServiceUrl).CreateChannel();
         commands.SendCommand("addtofavourites", "KNOW-CX-HARB");
