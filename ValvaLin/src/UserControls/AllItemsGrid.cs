@@ -1284,8 +1284,7 @@ namespace ValvaLin.UserControls
                 }
                 else
                 {
-                    MessageBox.Show(new RestExceptionMessageBuilder(ex).GetRestExceptionMessage(), Properties.Resources.VelviZoName,
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ShowRestError(ex);
                 }
             }
 
@@ -1351,8 +1350,7 @@ namespace ValvaLin.UserControls
                 }
                 else
                 {
-                    MessageBox.Show(new RestExceptionMessageBuilder(ex).GetRestExceptionMessage(), Properties.Resources.VelviZoName,
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ShowRestError(ex);
                 }
             }
             finally
@@ -1566,7 +1564,7 @@ namespace ValvaLin.UserControls
             }
             catch (Garnero.Services.Rest.RestException ex)
             {
-                ShowErrorOnUiThread(ex);
+                ShowRestError(ex);
                 return;
             }
             this.MaybeInvoke(() =>
@@ -1607,14 +1605,18 @@ namespace ValvaLin.UserControls
             }
             catch (Garnero.Services.Rest.RestException ex)
             {
-                ShowErrorOnUiThread(ex);
+                ShowRestError(ex);
                 return;
             }
             this.MaybeInvoke(() => MessageBox.Show("All items have been copied successfully.", ValvaLin.Properties.Resources.VelviZoName,
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk));
         }
 
-        private void ShowErrorOnUiThread(Garnero.Services.Rest.RestException ex)
+        /// <summary>
+        /// Shows the server's error on the grid's thread, so the background move and copy can
+        /// report through it as the menu handlers do.
+        /// </summary>
+        private void ShowRestError(Garnero.Services.Rest.RestException ex)
         {
             this.MaybeInvoke(() => MessageBox.Show(new RestExceptionMessageBuilder(ex).GetRestExceptionMessage(), ValvaLin.Properties.Resources.VelviZoName,
                             MessageBoxButtons.OK, MessageBoxIcon.Error));
