@@ -96,12 +96,19 @@ namespace ValvaLin.Tests.Jobs {
     internal static Action DropOn(AddInSession s, string node, IDataObject data, int keyState) {
       s.Node(node);
       return () => {
-        var tree = (TreeView)((Engine)s.AddIn.Engine).LookUpControl.Controls.Find("contextTreeView", true)[0];
+        var tree = Tree(s);
         var target = Flatten(tree.Nodes).First(n => (n.Tag as Garnero.Services.ContextStore.TreeNode)?.Name == node);
         target.EnsureVisible();
-        var at = tree.PointToScreen(new Point(target.Bounds.X + 4, target.Bounds.Y + 4));
-        typeof(Control).GetMethod("OnDragDrop", Hidden).Invoke(tree, new object[] { new DragEventArgs(data, keyState, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move) });
+        DropAt(tree, new Point(target.Bounds.X + 4, target.Bounds.Y + 4), data, keyState);
       };
+    }
+
+    static TreeView Tree(AddInSession s) { return (TreeView)((Engine)s.AddIn.Engine).LookUpControl.Controls.Find("contextTreeView", true)[0]; }
+
+    /// <summary>The drop of data at this point of the tree, on the UI thread.</summary>
+    static void DropAt(TreeView tree, Point point, IDataObject data, int keyState) {
+      var at = tree.PointToScreen(point);
+      typeof(Control).GetMethod("OnDragDrop", Hidden).Invoke(tree, new object[] { new DragEventArgs(data, keyState, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move) });
     }
 
     static System.Collections.Generic.IEnumerable<System.Windows.Forms.TreeNode> Flatten(TreeNodeCollection nodes) {
@@ -316,11 +323,10 @@ namespace ValvaLin.Tests.Jobs {
         Assert.True(HasContent(s, s.Read(data => data.Docs.Single(d => d.Name == "scan1.txt" && d.Containers.Single().Id == scans.Id))));
         // Dropped on the empty space below the last node, they go nowhere.
         s.Ui(() => {
-          var tree = (TreeView)((Engine)s.AddIn.Engine).LookUpControl.Controls.Find("contextTreeView", true)[0];
+          var tree = Tree(s);
           var below = new Point(4, tree.ClientSize.Height - 4);
           Assert.Null(tree.GetNodeAt(below));
-          var at = tree.PointToScreen(below);
-          typeof(Control).GetMethod("OnDragDrop", Hidden).Invoke(tree, new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { report }), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move) });
+          DropAt(tree, below, new DataObject(DataFormats.FileDrop, new[] { report }), 0);
         });
         Assert.Single(s.Read(data => data.Docs.Where(d => d.Name == "report.txt").ToList()));
       }
